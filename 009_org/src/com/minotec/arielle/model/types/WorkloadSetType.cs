@@ -1,0 +1,23 @@
+#pragma warning disable 1591
+
+namespace com.minotec.arielle.model.types
+{
+	public interface WorkloadSetType
+	{
+		/// <summary>
+		/// These members are deprecated for both Java callers and C# callers, so that both
+		/// toolchains warn. Prefer getName and getRootType.
+		/// </summary>
+		[global::System.Obsolete]
+		[global::java.lang.Deprecated()]
+		string getUiName();
+		string getName();
+		global::com.minotec.arielle.model.types.WorkloadSetType getRootType();
+		[global::System.Obsolete]
+		[global::java.lang.Deprecated()]
+		global::com.minotec.arielle.model.types.Preset getPreset();
+		[global::System.Obsolete]
+		[global::java.lang.Deprecated()]
+		bool isDemo();
+	}
+}

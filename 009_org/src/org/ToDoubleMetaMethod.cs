@@ -1,0 +1,40 @@
+using System.Collections.Concurrent;
+using System.Security;
+using System.Runtime.CompilerServices;
+
+using Microsoft.CSharp.RuntimeBinder;
+
+namespace org {
+namespace ralnodor {
+namespace groovy {
+namespace runtime {
+    public class ToDoubleMetaMethod : org.ralnodor.groovy.reflection.GeneratedMetaMethod
+    {
+        public ToDoubleMetaMethod(string name, org.ralnodor.groovy.reflection.CachedClass declaringClass, java.lang.Class returnType, java.lang.Class[] parameterTypes)
+            : base(name, declaringClass, returnType, parameterTypes)
+        {
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override object invoke(object object_, object[] paramArrayOfObject)
+        {
+            return DefaultGroovyMethods.toDouble(
+                (java.lang.Number) object_);
+        }
+
+        /// <summary>
+        /// Coercion is called for uniformity with other adapters; its result is not used.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public sealed override object doMethodInvoke(object object_, object[] paramArrayOfObject)
+        {
+            coerceArgumentsToClasses(paramArrayOfObject);
+
+            return DefaultGroovyMethods.toDouble(
+                (java.lang.Number) object_);
+        }
+    }
+}
+}
+}
+}

@@ -1,0 +1,43 @@
+using System.Collections.Concurrent;
+using System.Security;
+using System.Runtime.CompilerServices;
+
+using Microsoft.CSharp.RuntimeBinder;
+
+namespace org {
+namespace ralnodor {
+namespace groovy {
+namespace runtime {
+    /// <summary>
+    /// Exposes toFloat on a Number receiver with no arguments.
+    /// </summary>
+    public class ToFloatMetaMethod : org.ralnodor.groovy.reflection.GeneratedMetaMethod
+    {
+        public ToFloatMetaMethod(string name, org.ralnodor.groovy.reflection.CachedClass declaringClass, java.lang.Class returnType, java.lang.Class[] parameterTypes)
+            : base(name, declaringClass, returnType, parameterTypes)
+        {
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override object invoke(object object_, object[] paramArrayOfObject)
+        {
+            return DefaultGroovyMethods.toFloat(
+                (java.lang.Number) object_);
+        }
+
+        /// <summary>
+        /// The coerced array is discarded because toFloat takes only the receiver.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public sealed override object doMethodInvoke(object object_, object[] paramArrayOfObject)
+        {
+            coerceArgumentsToClasses(paramArrayOfObject);
+
+            return DefaultGroovyMethods.toFloat(
+                (java.lang.Number) object_);
+        }
+    }
+}
+}
+}
+}

@@ -1,0 +1,42 @@
+using System.Collections.Concurrent;
+using System.Security;
+using System.Runtime.CompilerServices;
+
+using Microsoft.CSharp.RuntimeBinder;
+
+namespace org {
+namespace ralnodor {
+namespace groovy {
+namespace runtime {
+    /// <summary>
+    /// Exposes toList on an Iterable receiver with no arguments.
+    /// </summary>
+    public class ToListFromIterableMetaMethod : org.ralnodor.groovy.reflection.GeneratedMetaMethod
+    {
+        public ToListFromIterableMetaMethod(string name, org.ralnodor.groovy.reflection.CachedClass declaringClass, java.lang.Class returnType, java.lang.Class[] parameterTypes)
+            : base(name, declaringClass, returnType, parameterTypes)
+        {
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override object invoke(object object_, object[] paramArrayOfObject)
+        {
+            return DefaultGroovyMethods.toList((java.lang.Iterable) object_);
+        }
+
+        /// <summary>
+        /// Coercion result is unused; the receiver is cast to Iterable and converted.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public sealed override object doMethodInvoke(object object_, object[] paramArrayOfObject)
+        {
+            coerceArgumentsToClasses(paramArrayOfObject);
+            
+            return DefaultGroovyMethods.toList(
+                (java.lang.Iterable) object_);
+        }
+    }
+}
+}
+}
+}

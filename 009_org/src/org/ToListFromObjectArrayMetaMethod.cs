@@ -1,0 +1,41 @@
+using System.Collections.Concurrent;
+using System.Security;
+using System.Runtime.CompilerServices;
+
+using Microsoft.CSharp.RuntimeBinder;
+
+namespace org {
+namespace ralnodor {
+namespace groovy {
+namespace runtime {
+    /// <summary>
+    /// Exposes toList on an object array receiver; a primitive array receiver fails the cast here.
+    /// </summary>
+    public class ToListFromObjectArrayMetaMethod : org.ralnodor.groovy.reflection.GeneratedMetaMethod
+    {
+        public ToListFromObjectArrayMetaMethod(string name, org.ralnodor.groovy.reflection.CachedClass declaringClass, java.lang.Class returnType, java.lang.Class[] parameterTypes)
+            : base(name, declaringClass, returnType, parameterTypes)
+        {
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override object invoke(object object_, object[] paramArrayOfObject)
+        {
+            return DefaultGroovyMethods.toList((object[]) object_);
+        }
+
+        /// <summary>
+        /// Coercion result is unused; the object array is converted directly.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public sealed override object doMethodInvoke(object object_, object[] paramArrayOfObject)
+        {
+            coerceArgumentsToClasses(paramArrayOfObject);
+            
+            return DefaultGroovyMethods.toList((object[]) object_);
+        }
+    }
+}
+}
+}
+}

@@ -1,0 +1,42 @@
+using org.ralnodor.groovy.reflection;
+using global::java.lang;
+using global::java.util;
+using global::org.ralnodor.groovy.runtime.typehandling;
+
+namespace org.ralnodor.groovy.runtime
+{
+	/// <summary>
+	/// Adapter for the bounded map-string helper; the receiver must be a Map and one int argument
+	/// gives the length limit.
+	/// </summary>
+	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public)]
+	public class BoundedMapToString : GeneratedMetaMethod
+	{
+		
+		
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public BoundedMapToString(string str, CachedClass cc, Class c, Class[] carr) : 
+				base(str, cc, c, carr)
+		{
+		}
+		
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override object invoke(object obj, object[] objarr)
+		{
+			Map self = (Map) obj;
+			// Expects the argument already coerced to an int type; a null or non-numeric value
+			// fails here.
+			int num = DefaultTypeTransformation.intUnbox(objarr[0]);
+			return DefaultGroovyMethods.toMapString(self, num);
+		}
+		
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public sealed override object doMethodInvoke(object obj, object[] objarr)
+		{
+			// The coerced array replaces the original so that the unboxing reads the converted
+			// value.
+			objarr = coerceArgumentsToClasses(objarr);
+			return this.invoke(obj, objarr);
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using IKVM.Attributes;
+using java.lang;
+using org.ralnodor.groovy.reflection;
+using org.ralnodor.groovy.runtime.typehandling;
+using System.Runtime.CompilerServices;
+
+namespace org.ralnodor.groovy.runtime
+{
+    /// <summary>
+    /// Dispatches the no-argument round on a Double receiver and boxes the primitive result back
+    /// into an object.
+    /// </summary>
+    [Modifiers(IKVM.Attributes.Modifiers.Public)]
+    [SourceFile(null)]
+    public class DoubleRoundMetaMethod : GeneratedMetaMethod
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DoubleRoundMetaMethod(string str, CachedClass cc, Class c, Class[] carr)
+            : base(str, cc, c, carr)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override object invoke(object obj, object[] objarr)
+        {
+            return DefaultTypeTransformation.box(DefaultGroovyMethods.round((java.lang.Double)obj));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public sealed override object doMethodInvoke(object obj, object[] objarr)
+        {
+            // The coerced result is ignored since no argument is read; a receiver that is not a
+            // Double fails at the cast.
+            coerceArgumentsToClasses(objarr);
+            return DefaultTypeTransformation.box(DefaultGroovyMethods.round((java.lang.Double)obj));
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using org.ralnodor.groovy.reflection;
+using global::java.lang;
+using global::java.util;
+
+namespace org.ralnodor.groovy.runtime
+{
+	/// <summary>
+	/// Adapter that exposes the set conversion for int arrays; the receiver must be an int array.
+	/// </summary>
+	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public)]
+	public class IntArrayToSet : GeneratedMetaMethod
+	{
+		
+		
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public IntArrayToSet(string str, CachedClass cc, Class c, Class[] carr) : 
+				base(str, cc, c, carr)
+		{
+		}
+		
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override object invoke(object obj, object[] objarr)
+		{
+			// Only an exact int array passes this cast; other array types have their own adapters.
+			int[] array = (int[]) obj;
+			return DefaultGroovyMethods.toSet(array);
+		}
+		
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public sealed override object doMethodInvoke(object obj, object[] objarr)
+		{
+			// The helper takes no arguments, so the coerced array is discarded.
+			coerceArgumentsToClasses(objarr);
+			return this.invoke(obj, objarr);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+namespace org.ralnodor.groovy.runtime {
+    using IKVM.Attributes;
+    using org.ralnodor.groovy.runtime.typehandling;
+
+    /// <summary>
+    /// Adapter for case matching when the receiver is a Map; the candidate is passed on uncast.
+    /// </summary>
+    [SourceFile(null)]
+    [Modifiers(Modifiers.Public)]
+    public class MapIsCaseMetaMethod : org.ralnodor.groovy.reflection.GeneratedMetaMethod {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public MapIsCaseMetaMethod(string str, org.ralnodor.groovy.reflection.CachedClass cc, java.lang.Class c, java.lang.Class[] carr) : base(str, cc, c, carr) { }
+
+        /// <summary>
+        /// Only the receiver is cast, to Map; the candidate may be any object.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override object invoke(object obj, object[] objarr) { return DefaultTypeTransformation.box(DefaultGroovyMethods.isCase((java.util.Map) obj, objarr[0])); }
+
+        /// <summary>
+        /// The coerced array replaces the incoming one before matching.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override sealed object doMethodInvoke(object obj, object[] objarr) { objarr = coerceArgumentsToClasses(objarr); return DefaultTypeTransformation.box(DefaultGroovyMethods.isCase((java.util.Map) obj, objarr[0])); }
+    }
+}

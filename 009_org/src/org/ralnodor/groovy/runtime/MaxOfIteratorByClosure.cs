@@ -1,0 +1,29 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace org.ralnodor.groovy.runtime
+{
+	/// <summary>
+	/// Exposes max() on Iterator receivers ranked by a Closure; the iterator is consumed by the
+	/// call.
+	/// </summary>
+	public class MaxOfIteratorByClosure:org.ralnodor.groovy.reflection.GeneratedMetaMethod
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public MaxOfIteratorByClosure(System.String str, org.ralnodor.groovy.reflection.CachedClass cc, java.lang.Class c, java.lang.Class[] carr):base(str, cc, c, carr)
+		{
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override System.Object invoke(System.Object obj, System.Object[] objarr)
+		{
+			return DefaultGroovyMethods.max((global::java.util.Iterator) obj, (global::groovy.lang.Closure) objarr[0]);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public sealed override System.Object doMethodInvoke(System.Object obj, System.Object[] objarr)
+		{
+			// Reassigned so the Closure cast below sees the coerced argument.
+			objarr = coerceArgumentsToClasses(objarr);
+			return DefaultGroovyMethods.max((global::java.util.Iterator) obj, (global::groovy.lang.Closure) objarr[0]);
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using groovy.lang;
+using IKVM.Attributes;
+using java.lang;
+using org.ralnodor.groovy.reflection;
+using System.Runtime.CompilerServices;
+
+namespace org.ralnodor.groovy.runtime
+{
+    /// <summary>
+    /// Sorts an object array receiver using the closure in argument zero to order elements.
+    /// </summary>
+    [Modifiers(IKVM.Attributes.Modifiers.Public)]
+    [SourceFile(null)]
+    public class ObjectArraySortByClosureMetaMethod : GeneratedMetaMethod
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ObjectArraySortByClosureMetaMethod(string str, CachedClass cc, Class c, Class[] carr)
+            : base(str, cc, c, carr)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override object invoke(object obj, object[] objarr)
+        {
+            return DefaultGroovyMethods.sort((object[])obj, (Closure)objarr[0]);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public sealed override object doMethodInvoke(object obj, object[] objarr)
+        {
+            // The closure cast reads from the coerced array, so conversion happens before the
+            // cast.
+            objarr = coerceArgumentsToClasses(objarr);
+            return DefaultGroovyMethods.sort((object[])obj, (Closure)objarr[0]);
+        }
+    }
+}

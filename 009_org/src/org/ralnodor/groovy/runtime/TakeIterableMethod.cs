@@ -1,0 +1,35 @@
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+using IKVM.Runtime;
+using org.ralnodor.groovy.reflection;
+
+namespace org.ralnodor.groovy.runtime
+{
+	/// <summary>
+	/// Dispatch entry for take on an Iterable receiver with one count argument.
+	/// </summary>
+	[SourceFile(null)]
+	[Modifiers(Modifiers.Public)]
+	public class TakeIterableMethod : GeneratedMetaMethod
+	{
+		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
+		public TakeIterableMethod(string str, CachedClass cc, java.lang.Class c, java.lang.Class[] carr) : base(str, cc, c, carr)
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
+		public override object invoke(object obj, object[] objarr)
+		{
+			// Lists also pass this cast; TakeListMethod is the separate entry for the List
+			// overload of take.
+			return DefaultGroovyMethods.take((java.lang.Iterable)obj, org.ralnodor.groovy.runtime.typehandling.DefaultTypeTransformation.intUnbox(objarr[0]));
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
+		public sealed override object doMethodInvoke(object obj, object[] objarr)
+		{
+			objarr = coerceArgumentsToClasses(objarr);
+			return DefaultGroovyMethods.take((java.lang.Iterable)obj, org.ralnodor.groovy.runtime.typehandling.DefaultTypeTransformation.intUnbox(objarr[0]));
+		}
+	}
+}

@@ -1,0 +1,31 @@
+namespace org.ralnodor.groovy.runtime
+{
+	/// <summary>
+	/// Adapter for getText on a URL with one Map argument.
+	/// </summary>
+	public class UrlGetTextWithParamsMetaMethod : global::org.ralnodor.groovy.reflection.GeneratedMetaMethod
+	{
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public UrlGetTextWithParamsMetaMethod(string str, global::org.ralnodor.groovy.reflection.CachedClass cc, global::java.lang.Class c, global::java.lang.Class[] carr)
+			: base(str, cc, c, carr)
+		{
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public override object invoke(object obj, object[] objarr)
+		{
+			// Cast directly with no coercion, so a non-Map argument fails here.
+			return global::org.ralnodor.groovy.runtime.ResourceGroovyMethods.getText((global::java.net.URL)obj, (global::java.util.Map)objarr[0]);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public sealed override object doMethodInvoke(object obj, object[] objarr)
+		{
+			// Coerced to the declared classes before the cast, unlike invoke.
+			objarr = coerceArgumentsToClasses(objarr);
+			return global::org.ralnodor.groovy.runtime.ResourceGroovyMethods.getText((global::java.net.URL)obj, (global::java.util.Map)objarr[0]);
+		}
+
+	}
+}
