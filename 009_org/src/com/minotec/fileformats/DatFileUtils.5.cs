@@ -54,7 +54,7 @@ namespace com.minotec.fileformats
                                         dataOutputStream.writeInt(!this.compressionEnabled ? DatFileUtils.DAT_ARCHIVE_VERSION : DatFileUtils.DAT_COMPRESSED_ARCHIVE_VERSION);
                                         // The count uses the packed unsigned form. An empty file
                                         // list writes a count of 0 and no entries.
-                                        DatFileUtils.writePackedUnsigned32((java.io.DataOutput)dataOutputStream, this.fileInfos.size());
+                                        DatFileUtils.writePackedUnsigned32((java.io.OutputStream)dataOutputStream, this.fileInfos.size());
                                         com.google.common.collect.UnmodifiableIterator unmodifiableIterator = this.fileInfos.iterator();
                                         while (((java.util.Iterator)unmodifiableIterator).hasNext())
                                         {
@@ -63,7 +63,7 @@ namespace com.minotec.fileformats
                                             // The prefix is the length in bytes of the encoded
                                             // path, not its character count. A reader needs it to
                                             // know where the path ends.
-                                            DatFileUtils.writePackedUnsigned32((java.io.DataOutput)dataOutputStream, fileNameBytes.Length);
+                                            DatFileUtils.writePackedUnsigned32((java.io.OutputStream)dataOutputStream, fileNameBytes.Length);
                                             dataOutputStream.write(fileNameBytes);
                                             // The cast keeps only the low 32 bits of the size. A
                                             // size of 3,000,000,000 would be stored as a negative

@@ -5,9 +5,9 @@ using java.io;
 
 namespace com.minotec.fileformats
 {
-    public partial class DatFileUtils : object
+    public partial class DatFileUtils : global::java.lang.Object
     {
-        internal sealed class SourceFileInfo : FileInfo
+        internal sealed partial class SourceFileInfo : FileInfo
         {
             public override InputStream getInputStream()
             {

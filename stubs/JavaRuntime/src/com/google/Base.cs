@@ -1,0 +1,102 @@
+// Stand-in for Guava's com.google.common.base and com.google.common.primitives (the members the converted code
+// calls): argument/state checks, the charsets, toString helpers and checked casts.
+using java.lang;
+
+namespace com.google.common.@base
+{
+    public static class Preconditions
+    {
+        public static object checkNotNull(object reference)
+        {
+            if (reference == null)
+                throw new NullPointerException();
+            return reference;
+        }
+
+        public static void checkState(bool expression, object errorMessage)
+        {
+            if (!expression)
+                throw new IllegalStateException(String.valueOf(errorMessage));
+        }
+    }
+
+    public static class Charsets
+    {
+        public static readonly java.nio.charset.Charset UTF_8 = java.nio.charset.StandardCharsets.UTF_8;
+
+        /// <summary>
+        /// The charset the converted code reads as Charsets.gyi (an obfuscated name in this copy of Guava).
+        /// Its callers decode JSON, CSV text and archive entry names that the same code writes as UTF-8, so it
+        /// is UTF-8.
+        /// </summary>
+        public static readonly java.nio.charset.Charset gyi = UTF_8;
+    }
+
+    public static class Objects
+    {
+        public static ToStringHelper toStringHelper(object self)
+        {
+            return new ToStringHelper(self.GetType().Name);
+        }
+
+        /// <summary>Guava's "ClassName{name=value, ...}" text.</summary>
+        public sealed class ToStringHelper : java.lang.Object
+        {
+            private readonly string className;
+
+            private readonly System.Text.StringBuilder values = new System.Text.StringBuilder();
+
+            internal ToStringHelper(string className)
+            {
+                this.className = className;
+            }
+
+            public ToStringHelper add(string name, object value)
+            {
+                if (values.Length > 0)
+                    values.Append(", ");
+                values.Append(name).Append('=').Append(String.valueOf(value));
+                return this;
+            }
+
+            public ToStringHelper add(string name, long value)
+            {
+                return add(name, (object)Long.toString(value));
+            }
+
+            public ToStringHelper add(string name, int value)
+            {
+                return add(name, (object)Integer.toString(value));
+            }
+
+            public ToStringHelper add(string name, double value)
+            {
+                return add(name, (object)Double.toString(value));
+            }
+
+            public ToStringHelper add(string name, bool value)
+            {
+                return add(name, (object)(value ? "true" : "false"));
+            }
+
+            public override string toString()
+            {
+                return className + "{" + values + "}";
+            }
+        }
+    }
+}
+
+namespace com.google.common.primitives
+{
+    public static class Ints
+    {
+        public static int checkedCast(long value)
+        {
+            int result = (int)value;
+            if (result != value)
+                throw new IllegalArgumentException("Out of range: " + value);
+            return result;
+        }
+    }
+}

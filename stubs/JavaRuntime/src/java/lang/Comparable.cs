@@ -1,0 +1,8 @@
+// Stand-in for java.lang.Comparable.
+namespace java.lang
+{
+    public interface Comparable
+    {
+        int compareTo(object other);
+    }
+}

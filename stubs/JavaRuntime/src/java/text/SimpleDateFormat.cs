@@ -1,0 +1,144 @@
+// Stand-in for java.text.SimpleDateFormat's parsing: numeric fields (y M d H m s S) and literal text, lenient
+// like Java's default (an out-of-range day or month rolls over), in the local time zone, trailing text ignored.
+using System;
+using System.Collections.Generic;
+
+namespace java.text
+{
+    public class SimpleDateFormat : java.lang.Object
+    {
+        private readonly List<KeyValuePair<char, int>> fields = new List<KeyValuePair<char, int>>();
+
+        private readonly string pattern;
+
+        public SimpleDateFormat(string pattern)
+        {
+            this.pattern = pattern ?? throw new java.lang.NullPointerException();
+            for (int i = 0; i < pattern.Length;)
+            {
+                char c = pattern[i];
+                int n = 1;
+                if (c == '\'')
+                {
+                    int end = pattern.IndexOf('\'', i + 1);
+                    if (end < 0)
+                        throw new java.lang.IllegalArgumentException("Unterminated quote");
+                    string literal = end == i + 1 ? "'" : pattern.Substring(i + 1, end - i - 1);
+                    foreach (char l in literal)
+                        fields.Add(new KeyValuePair<char, int>(l, 0));
+                    i = end + 1;
+                    continue;
+                }
+                if ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z'))
+                {
+                    if ("yMdHmsS".IndexOf(c) < 0)
+                        throw new java.lang.IllegalArgumentException("Illegal pattern character '" + c + "'");
+                    while (i + n < pattern.Length && pattern[i + n] == c)
+                        n++;
+                    fields.Add(new KeyValuePair<char, int>(c, n));
+                }
+                else
+                {
+                    fields.Add(new KeyValuePair<char, int>(c, 0));
+                }
+                i += n;
+            }
+        }
+
+        public virtual java.util.Date parse(string source)
+        {
+            if (source == null)
+                throw new java.lang.NullPointerException();
+            long year = 1970, month = 1, day = 1, hour = 0, minute = 0, second = 0, millis = 0;
+            int pos = 0;
+            for (int f = 0; f < fields.Count; f++)
+            {
+                char c = fields[f].Key;
+                int count = fields[f].Value;
+                if (count == 0)
+                {
+                    if (pos >= source.Length || source[pos] != c)
+                        throw new ParseException("Unparseable date: \"" + source + "\"", pos);
+                    pos++;
+                    continue;
+                }
+                // A field directly followed by another numeric field takes exactly its pattern width.
+                bool abutting = f + 1 < fields.Count && fields[f + 1].Value > 0;
+                int start = pos;
+                bool negative = false;
+                if (pos < source.Length && source[pos] == '-' && c == 'y')
+                {
+                    negative = true;
+                    pos++;
+                }
+                int limit = abutting ? System.Math.Min(source.Length, pos + count) : source.Length;
+                long value = 0;
+                int digitsStart = pos;
+                while (pos < limit && source[pos] >= '0' && source[pos] <= '9')
+                {
+                    value = value * 10 + (source[pos] - '0');
+                    pos++;
+                    if (value > int.MaxValue)
+                        throw new ParseException("Unparseable date: \"" + source + "\"", start);
+                }
+                if (pos == digitsStart)
+                    throw new ParseException("Unparseable date: \"" + source + "\"", start);
+                if (negative)
+                    value = -value;
+                switch (c)
+                {
+                    case 'y':
+                        if (count <= 2 && pos - digitsStart == 2 && !negative)
+                        {
+                            int now = DateTime.Now.Year;
+                            long candidate = (now - 80) / 100 * 100 + value;
+                            if (candidate < now - 80)
+                                candidate += 100;
+                            value = candidate;
+                        }
+                        year = value;
+                        break;
+                    case 'M': month = value; break;
+                    case 'd': day = value; break;
+                    case 'H': hour = value; break;
+                    case 'm': minute = value; break;
+                    case 's': second = value; break;
+                    case 'S': millis = value; break;
+                }
+            }
+            try
+            {
+                var local = new DateTime(1, 1, 1, 0, 0, 0, DateTimeKind.Unspecified)
+                    .AddYears((int)year - 1)
+                    .AddMonths((int)month - 1)
+                    .AddDays(day - 1)
+                    .AddHours(hour)
+                    .AddMinutes(minute)
+                    .AddSeconds(second)
+                    .AddMilliseconds(millis);
+                DateTime utc = TimeZoneInfo.ConvertTimeToUtc(local, TimeZoneInfo.Local);
+                return new java.util.Date((long)(utc - java.util.Date.Epoch).TotalMilliseconds);
+            }
+            catch (ArgumentException)
+            {
+                throw new ParseException("Unparseable date: \"" + source + "\"", 0);
+            }
+        }
+
+        public override string toString()
+        {
+            return "SimpleDateFormat[" + pattern + "]";
+        }
+    }
+
+    public class ParseException : java.lang.Exception
+    {
+        private readonly int errorOffset;
+
+        public ParseException(string s, int errorOffset)
+            : base(s)
+        {
+            this.errorOffset = errorOffset;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+// Stand-in for java.util.Arrays (the members the converted code calls).
+using java.lang;
+
+namespace java.util
+{
+    public static class Arrays
+    {
+        /// <summary>A copy of the given length, of the same runtime element type, padded with nulls.</summary>
+        public static object[] copyOf(object[] original, int newLength)
+        {
+            if (newLength < 0)
+                throw new NegativeArraySizeException(newLength.ToString());
+            var copy = (object[])System.Array.CreateInstance(original.GetType().GetElementType(), newLength);
+            System.Array.Copy(original, copy, System.Math.Min(original.Length, newLength));
+            return copy;
+        }
+
+        /// <summary>A fixed-size list backed by the array: set writes through, add and remove throw.</summary>
+        public static List asList(params object[] a)
+        {
+            return new ArrayView(a);
+        }
+
+        private sealed class ArrayView : AbstractList
+        {
+            private readonly object[] a;
+
+            internal ArrayView(object[] a)
+            {
+                this.a = a ?? throw new NullPointerException();
+            }
+
+            public override int size()
+            {
+                return a.Length;
+            }
+
+            public override object get(int index)
+            {
+                if (index < 0 || index >= a.Length)
+                    throw new ArrayIndexOutOfBoundsException(index.ToString());
+                return a[index];
+            }
+
+            public override object set(int index, object element)
+            {
+                object old = get(index);
+                a[index] = element;
+                return old;
+            }
+        }
+    }
+}
+
+namespace java.lang
+{
+    public class NegativeArraySizeException : RuntimeException
+    {
+        public NegativeArraySizeException() { }
+        public NegativeArraySizeException(string message) : base(message) { }
+    }
+}
