@@ -63,7 +63,7 @@ namespace PhotoEditingTransformImage
             }
         }
 
-        private static float[][] BrightnessContrastMatrix(float brightness, float contrast)
+        internal static float[][] BrightnessContrastMatrix(float brightness, float contrast)
         {
             float[][] matrix;
             matrix = new float[5][];
@@ -79,9 +79,9 @@ namespace PhotoEditingTransformImage
             return matrix;
         }
 
-        private static float[][] SaturationMatrix(float saturation)
+        internal static float[][] SaturationMatrix(float saturation)
         {
-            float RedLuminance = 0.2086f;
+            float RedLuminance = 0.3086f;
             float GreenLuminance = 0.6094f;
             float BlueLuminance = 0.0820f;
 
@@ -129,7 +129,7 @@ namespace PhotoEditingTransformImage
         /// Computes rhs × lhs, since result[row][col] sums rhs[row][k] · lhs[k][col]. GDI+
         /// multiplies row vectors by the matrix, so a colour passes through rhs first and then lhs.
         /// </summary>
-        private static float[][] Multiply5x5(float[][] lhs, float[][] rhs)
+        internal static float[][] Multiply5x5(float[][] lhs, float[][] rhs)
         {
             float[][] result;
             result = new float[5][];
