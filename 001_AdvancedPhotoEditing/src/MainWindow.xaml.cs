@@ -150,7 +150,7 @@ namespace AdvancedPhotoEditing
 
         public static bool Success(IntPtr exceptionPtr)
         {
-            return ExceptionFromPointer(exceptionPtr).severity < ErrorTypes.ResourceLimitError;
+            return ExceptionFromPointer(exceptionPtr).severity < ExceptionType.ResourceLimitError;
         }
 
         public static IntPtr LoadImage(string filename)
@@ -257,6 +257,59 @@ namespace AdvancedPhotoEditing
             DestroyExceptionInfo(exceptionPtr);
 
             return outImagePtr;
+        }
+
+        /// <summary>
+        /// Changes the saturation of a copy of the image, in percent (100 leaves it as it is);
+        /// brightness and hue stay at 100.
+        /// </summary>
+        public static unsafe IntPtr ModulateImage(IntPtr imagePtr, int saturation)
+        {
+            if (imagePtr == IntPtr.Zero) return IntPtr.Zero;
+            IntPtr exceptionPtr = AcquireExceptionInfo();
+            IntPtr outImagePtr = CloneImage(imagePtr, 0, 0, MagickBooleanType.MagickTrue, exceptionPtr);
+            if (Success(exceptionPtr))
+            {
+                byte[] modulate = System.Text.Encoding.ASCII.GetBytes("100," + saturation + "\0");
+                fixed (byte* modulatePtr = modulate)
+                {
+                    if (ModulateImage(outImagePtr, modulatePtr) == MagickBooleanType.MagickFalse)
+                    {
+                        DestroyImage(outImagePtr);
+                        outImagePtr = IntPtr.Zero;
+                    }
+                }
+            }
+            DestroyExceptionInfo(exceptionPtr);
+
+            return outImagePtr;
+        }
+
+        public static IntPtr CropImage(IntPtr imagePtr, int x, int y, int width, int height)
+        {
+            if (imagePtr == IntPtr.Zero) return IntPtr.Zero;
+
+            RectangleInfo geometry = new RectangleInfo();
+            geometry.x = x;
+            geometry.y = y;
+            geometry.width = (nuint)width;
+            geometry.height = (nuint)height;
+            IntPtr geometryPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(RectangleInfo)));
+            Marshal.StructureToPtr(geometry, geometryPtr, false);
+
+            IntPtr exceptionPtr = AcquireExceptionInfo();
+            IntPtr newImagePtr = CropImage(imagePtr, geometryPtr, exceptionPtr);
+
+            if ((Success(exceptionPtr) == false) && (newImagePtr != IntPtr.Zero))
+            {
+                DestroyImage(newImagePtr);
+                newImagePtr = IntPtr.Zero;
+            }
+
+            DestroyExceptionInfo(exceptionPtr);
+            Marshal.FreeHGlobal(geometryPtr);
+
+            return newImagePtr;
         }
 
         public static IntPtr GaussianBlurImage(IntPtr imagePtr, double radius, double sigma)

@@ -2,7 +2,7 @@ using System;
 
 using Minotec.BenchmarkUtility;
 
-public unsafe class FireflyWorkloadContent : IWorkloadContent, IDisposable
+public unsafe partial class FireflyWorkloadContent : IWorkloadContent, IDisposable
 {
 	public FireflyWorkloadContent()
 	{
@@ -35,7 +35,7 @@ public unsafe class FireflyWorkloadContent : IWorkloadContent, IDisposable
 
 	public virtual WorkloadContentResult SingleInit()
 	{
-		return WorkloadContentResult.Ok;
+		return WorkloadContentResult.OK;
 	}
 
 	public virtual event EventHandler EnterWorkExtra;

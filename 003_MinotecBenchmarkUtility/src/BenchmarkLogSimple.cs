@@ -97,7 +97,7 @@ namespace Minotec.BenchmarkUtility
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]  // Threadsafe call of non threadsafe functions
-        public bool TryToWriteLine(string message, bool flush)
+        public bool TryToWriteLine(string message, bool flush = false)
         {
             if(logWriter == null)
             {

@@ -1,6 +1,4 @@
 using System;
-using Minotec.Product.PublicSchema.ProductService;
-using Minotec.Product.PublicSchema;
 using System.IO;
 using System.Windows.Forms;
 

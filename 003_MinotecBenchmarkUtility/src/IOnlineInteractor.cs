@@ -1,6 +1,3 @@
-using Minotec.Product.PublicSchema;
-using Minotec.Product.PublicSchema.ProductService;
-
 namespace Minotec.BenchmarkUtility
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Minotec.Product.PublicSchema;
 using Minotec.BenchmarkUtility.Monitoring;
 using System.Xml.Linq;
 

@@ -1,4 +1,3 @@
-using Minotec.BenchmarkUtility.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -662,10 +662,10 @@ namespace Minotec.BenchmarkUtility
 
             try
             {
-                Type type = Marshal.GetTypeFromCLSID(new Guid("F9C82199-B002-41B4-8B00-0F1ECA89425F"));
-                // A failed creation is swallowed. fmsi stays null and initialized stays false, so
-                // Init throws SystemInfoException.
-                this.fmsi = (dalvatro.MinotecSystemInfo)Activator.CreateInstance(type);
+                // The component's class (CLSID F9C82199-B002-41B4-8B00-0F1ECA89425F) is created with
+                // new, as for a COM coclass. A failed creation is swallowed. fmsi stays null and
+                // initialized stays false, so Init throws SystemInfoException.
+                this.fmsi = new dalvatro.MinotecSystemInfo();
             }
             catch (Exception)
             {

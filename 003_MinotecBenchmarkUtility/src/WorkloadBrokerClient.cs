@@ -140,7 +140,7 @@ namespace Minotec.BenchmarkUtility
         public string Results
         {
             // When nothing has been collected, results are requested and the getter waits up to 5
-            // s for ResultsEnd. After a timeout it may return a partial or empty string.
+            // s for ResultEnd. After a timeout it may return a partial or empty string.
             get
             {
                 if (ResultsStringContents == string.Empty)
@@ -746,11 +746,13 @@ namespace Minotec.BenchmarkUtility
                         State = WorkloadState.Idle;
                         break;
 
-                    case WorkloadResponseCode.CancelOK:
+                    case WorkloadResponseCode.SingleInitCancel:
+                    case WorkloadResponseCode.InitCancel:
+                    case WorkloadResponseCode.WorkCancel:
                         State = WorkloadState.Idle;
                         break;
 
-                    case WorkloadResponseCode.FinishOK:
+                    case WorkloadResponseCode.WorkBatteryDepleted:
                         State = WorkloadState.Idle;
                         break;
 
@@ -774,11 +776,11 @@ namespace Minotec.BenchmarkUtility
                         State = WorkloadState.Idle;
                         break;
 
-                    case WorkloadResponseCode.WatchdogError:
+                    case WorkloadResponseCode.WatchdogFailed:
                         State = WorkloadState.Idle;
                         break;
 
-                    case WorkloadResponseCode.Idle:
+                    case WorkloadResponseCode.SingleInitOK:
                         State = WorkloadState.Idle;
                         break;
 
@@ -797,20 +799,20 @@ namespace Minotec.BenchmarkUtility
                         State = WorkloadState.Idle;
                         break;
 
-                    // ResultsBegin drops earlier content, so only the last results block survives.
-                    case WorkloadResponseCode.ResultsBegin:
+                    // ResultBegin drops earlier content, so only the last results block survives.
+                    case WorkloadResponseCode.ResultBegin:
                         InitializeResultsString();
                         break;
 
-                    case WorkloadResponseCode.ResultsMore:
+                    case WorkloadResponseCode.ResultLine:
                         AppendToResultsString(lastResponse);
                         break;
 
-                    case WorkloadResponseCode.ResultsEnd:
+                    case WorkloadResponseCode.ResultEnd:
                         ResultEvent.Set();
                         break;
 
-                    case WorkloadResponseCode.WorkloadError:
+                    case WorkloadResponseCode.SingleInitError:
                         State = WorkloadState.Idle;
                         break;
 

@@ -76,7 +76,7 @@ namespace Minotec.BenchmarkUtility
                 }
 
                 if (stateChanged && StateChanged != null)
-                    StateChanged(this, new WorkloadStateChangedArgs(state));
+                    StateChanged(this, new WorkloadStateChangedArgs(value));
             }
         }
 

@@ -4,7 +4,7 @@ using System.IO;
 
 using Minotec.BenchmarkUtility;
 
-public class MFFXCWorkloadContent : IWorkloadContent, IDisposable
+public unsafe partial class MFFXCWorkloadContent : IWorkloadContent, IDisposable
 {
     #region Members
     private ISettingsParser m_settings_parser;
@@ -35,7 +35,7 @@ public class MFFXCWorkloadContent : IWorkloadContent, IDisposable
     private ConcurrentQueue<string> m_work_queue_files;
     private readonly ConcurrentQueue<string> m_destination_files;
 
-    private log_spool m_log;
+    private log_spool* m_log;
     private bool m_log_to_file;
     private string m_log_path;
     private bool m_leave_files;
@@ -75,7 +75,7 @@ public class MFFXCWorkloadContent : IWorkloadContent, IDisposable
     {
         if(m_log != null)
         {
-            m_log.destroy_log();
+            m_log->destroy_log();
             m_log = null;
         }
     }
@@ -103,7 +103,7 @@ public class MFFXCWorkloadContent : IWorkloadContent, IDisposable
 
     public virtual WorkloadContentResult SingleInit()
     {
-        return WorkloadContentResult.Success;
+        return WorkloadContentResult.OK;
     }
 
     /// <summary>

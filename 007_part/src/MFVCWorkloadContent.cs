@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using Minotec.BenchmarkUtility;
+using static Minotec.BenchmarkUtility.EncoderParams;
 
 public partial class MFVCWorkloadContent : IWorkloadContent, IDisposable
 {
@@ -65,7 +66,7 @@ public partial class MFVCWorkloadContent : IWorkloadContent, IDisposable
   }
   public virtual WorkloadContentResult SingleInit()
   {
-    return WorkloadContentResult.Success;
+    return WorkloadContentResult.OK;
   }
 
   public virtual event EventHandler EnterWorkExtra;

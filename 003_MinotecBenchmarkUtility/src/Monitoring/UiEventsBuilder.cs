@@ -1,4 +1,3 @@
-using Minotec.BenchmarkEngine.Tools;
 using System;
 
 namespace Minotec.BenchmarkUtility.Monitoring

@@ -1,0 +1,338 @@
+// Stand-in for the benchmark's online service (it cannot be had here), served over HTTP on the prefix it is given:
+//  - messaging, GET <any path>/<action>?<fields>, answered with XML as OnlineMessenger reads it:
+//    application_update (compares benchmark_version with the latest version it knows), activate_key (as a licence
+//    server it refuses every key), benchmark_begin, set_begin, benchmark_complete (kept per benchmark_run_id);
+//  - result receiver, POST <any path> with a multipart form holding a "result" zip: the result XML (Result.xml) is
+//    checked and kept, and the answer names the page where it can be fetched back (GET <prefix>result/<n>).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+
+namespace OnlineServer
+{
+    public class OnlineServer : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly string prefix;
+        private readonly string updatePageUrl;
+        private readonly Version latestBenchmarkVersion;
+        private readonly string latestSystemInfoVersion;
+        private readonly Dictionary<string, BenchmarkRun> runs = new Dictionary<string, BenchmarkRun>();
+        private readonly List<string> results = new List<string>();
+        private Thread thread;
+
+        /// <param name="prefix">Where to listen, e.g. http://127.0.0.1:8080/ (ends with '/').</param>
+        /// <param name="updatePageUrl">The download page an update check names.</param>
+        /// <param name="latestBenchmarkVersion">The newest benchmark version the update check knows.</param>
+        /// <param name="latestSystemInfoVersion">The newest system info version the update check knows.</param>
+        public OnlineServer(string prefix, string updatePageUrl, string latestBenchmarkVersion, string latestSystemInfoVersion)
+        {
+            this.prefix = prefix;
+            this.updatePageUrl = updatePageUrl;
+            this.latestBenchmarkVersion = new Version(latestBenchmarkVersion);
+            this.latestSystemInfoVersion = latestSystemInfoVersion;
+            listener.Prefixes.Add(prefix);
+        }
+
+        /// <summary>
+        /// The runs reported with benchmark_begin, by benchmark_run_id.
+        /// </summary>
+        public IDictionary<string, BenchmarkRun> Runs
+        {
+            get { lock (runs) { return new Dictionary<string, BenchmarkRun>(runs); } }
+        }
+
+        public void Start()
+        {
+            listener.Start();
+            thread = new Thread(Serve) { IsBackground = true, Name = "OnlineServer" };
+            thread.Start();
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+
+        public static void Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: OnlineServer <prefix, e.g. http://127.0.0.1:8080/> [update page URL] [latest benchmark version] [latest systeminfo version]");
+                Environment.Exit(2);
+            }
+            var server = new OnlineServer(args[0], args.Length > 1 ? args[1] : string.Empty,
+                args.Length > 2 ? args[2] : "0.0", args.Length > 3 ? args[3] : "0.0");
+            server.Start();
+            Console.WriteLine("Listening on " + args[0] + "; press Enter to stop.");
+            Console.ReadLine();
+            server.Dispose();
+        }
+
+        private void Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = listener.GetContext();
+                }
+                catch (HttpListenerException)
+                {
+                    return;
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                ThreadPool.QueueUserWorkItem(_ => Handle(context));
+            }
+        }
+
+        private void Handle(HttpListenerContext context)
+        {
+            HttpListenerRequest request = context.Request;
+            try
+            {
+                string[] path = request.Url.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                string action = path.Length == 0 ? string.Empty : path[path.Length - 1];
+                if (request.HttpMethod == "POST")
+                {
+                    ReceiveResult(context);
+                }
+                else if (path.Length >= 2 && path[path.Length - 2] == "result")
+                {
+                    SendStoredResult(context, action);
+                }
+                else
+                {
+                    Answer(context, 200, Message(action, request.QueryString));
+                }
+            }
+            catch (ArgumentException e)
+            {
+                Answer(context, 400, new XElement("response", new XElement("status", "ERROR"), new XElement("error", e.Message)));
+            }
+            catch (Exception e)
+            {
+                Answer(context, 500, new XElement("response", new XElement("status", "ERROR"), new XElement("error", e.Message)));
+            }
+        }
+
+        private XElement Message(string action, System.Collections.Specialized.NameValueCollection query)
+        {
+            string runId = query["benchmark_run_id"];
+            switch (action)
+            {
+                case "application_update":
+                    {
+                        bool newer = latestBenchmarkVersion > ParseVersion(query["benchmark_version"]);
+                        return new XElement("response",
+                            new XElement("update_available", newer ? "true" : "false"),
+                            new XElement("ui_message", newer ? "Version " + latestBenchmarkVersion + " is available." : "The benchmark is up to date."),
+                            new XElement("url", updatePageUrl),
+                            new XElement("latest_benchmark_version", latestBenchmarkVersion.ToString()),
+                            new XElement("latest_systeminfo_version", latestSystemInfoVersion));
+                    }
+                case "activate_key":
+                    // A licence server stand-in: no key is ever activated.
+                    return new XElement("response",
+                        new XElement("is_valid", "false"),
+                        new XElement("ui_message", "The key could not be activated."),
+                        new XElement("url", string.Empty));
+                case "benchmark_begin":
+                    lock (runs)
+                    {
+                        runs[Required(runId, "benchmark_run_id")] = new BenchmarkRun(query["definition"]);
+                    }
+                    return new XElement("response");
+                case "set_begin":
+                    lock (runs)
+                    {
+                        Run(runId).Sets.Add(Required(query["set"], "set"));
+                    }
+                    return new XElement("response",
+                        new XElement("url", prefix + "run/" + Uri.EscapeDataString(runId) + "/" + Uri.EscapeDataString(query["set"])));
+                case "benchmark_complete":
+                    lock (runs)
+                    {
+                        Run(runId).Complete = true;
+                    }
+                    return new XElement("response");
+                default:
+                    throw new ArgumentException("Unknown action: " + action);
+            }
+        }
+
+        private BenchmarkRun Run(string runId)
+        {
+            BenchmarkRun run;
+            if (!runs.TryGetValue(Required(runId, "benchmark_run_id"), out run))
+            {
+                throw new ArgumentException("Unknown benchmark run: " + runId);
+            }
+            return run;
+        }
+
+        private static string Required(string value, string name)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                throw new ArgumentException("Missing " + name);
+            }
+            return value;
+        }
+
+        private static Version ParseVersion(string text)
+        {
+            Version version;
+            return Version.TryParse(text, out version) ? version : new Version(0, 0);
+        }
+
+        /// <summary>
+        /// Keeps the Result.xml of the posted package and answers with the page that serves it back.
+        /// </summary>
+        private void ReceiveResult(HttpListenerContext context)
+        {
+            byte[] body;
+            using (var buffer = new MemoryStream())
+            {
+                context.Request.InputStream.CopyTo(buffer);
+                body = buffer.ToArray();
+            }
+            string boundary = context.Request.ContentType == null ? null : context.Request.ContentType.Split(';')
+                .Select(p => p.Trim()).Where(p => p.StartsWith("boundary=")).Select(p => p.Substring("boundary=".Length).Trim('"')).FirstOrDefault();
+            byte[] package = FormPart(body, Required(boundary, "multipart boundary"), "result");
+            if (package == null)
+            {
+                throw new ArgumentException("Missing result");
+            }
+            string result;
+            using (var archive = new ZipArchive(new MemoryStream(package)))
+            {
+                ZipArchiveEntry entry = archive.GetEntry("Result.xml");
+                if (entry == null)
+                {
+                    throw new ArgumentException("The package has no Result.xml.");
+                }
+                using (var reader = new StreamReader(entry.Open(), Encoding.UTF8))
+                {
+                    result = reader.ReadToEnd();
+                }
+            }
+            XElement.Parse(result);
+            int index;
+            lock (results)
+            {
+                results.Add(result);
+                index = results.Count;
+            }
+            Answer(context, 200, new XElement("response",
+                new XElement("status", "OK"),
+                new XElement("url", prefix + "result/" + index)));
+        }
+
+        private void SendStoredResult(HttpListenerContext context, string id)
+        {
+            int index;
+            string result = null;
+            lock (results)
+            {
+                if (int.TryParse(id, out index) && index >= 1 && index <= results.Count)
+                {
+                    result = results[index - 1];
+                }
+            }
+            if (result == null)
+            {
+                Answer(context, 404, new XElement("response", new XElement("status", "ERROR"), new XElement("error", "No result " + id)));
+                return;
+            }
+            Write(context, 200, Encoding.UTF8.GetBytes(result));
+        }
+
+        /// <summary>
+        /// The content of the named part of a multipart/form-data body.
+        /// </summary>
+        private static byte[] FormPart(byte[] body, string boundary, string name)
+        {
+            byte[] delimiter = Encoding.ASCII.GetBytes("--" + boundary);
+            int start = IndexOf(body, delimiter, 0);
+            while (start >= 0)
+            {
+                int headerStart = start + delimiter.Length + 2;
+                int headerEnd = IndexOf(body, Encoding.ASCII.GetBytes("\r\n\r\n"), headerStart);
+                int next = IndexOf(body, delimiter, headerStart);
+                if (headerEnd < 0 || next < 0)
+                {
+                    return null;
+                }
+                string headers = Encoding.UTF8.GetString(body, headerStart, headerEnd - headerStart);
+                if (headers.Contains("name=\"" + name + "\""))
+                {
+                    int contentStart = headerEnd + 4;
+                    // The part ends with CRLF before the next delimiter.
+                    return body.Skip(contentStart).Take(next - 2 - contentStart).ToArray();
+                }
+                start = next;
+            }
+            return null;
+        }
+
+        private static int IndexOf(byte[] data, byte[] pattern, int from)
+        {
+            for (int i = from; i <= data.Length - pattern.Length; i++)
+            {
+                int j = 0;
+                while (j < pattern.Length && data[i + j] == pattern[j])
+                {
+                    j++;
+                }
+                if (j == pattern.Length)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        private static void Answer(HttpListenerContext context, int status, XElement answer)
+        {
+            Write(context, status, Encoding.UTF8.GetBytes(answer.ToString()));
+        }
+
+        private static void Write(HttpListenerContext context, int status, byte[] data)
+        {
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.ContentLength64 = data.Length;
+            context.Response.OutputStream.Write(data, 0, data.Length);
+            context.Response.Close();
+        }
+
+        /// <summary>
+        /// A benchmark run reported to the service.
+        /// </summary>
+        public class BenchmarkRun
+        {
+            public BenchmarkRun(string definition)
+            {
+                Definition = definition;
+                Sets = new List<string>();
+            }
+
+            public string Definition { get; private set; }
+
+            public List<string> Sets { get; private set; }
+
+            public bool Complete { get; set; }
+        }
+    }
+}

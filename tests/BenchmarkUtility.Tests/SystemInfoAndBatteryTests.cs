@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+using Minotec.BenchmarkUtility;
+using Xunit;
+
+namespace BenchmarkUtility.Tests
+{
+    /// <summary>
+    /// System info through the stand-in component, battery status (WinForms power status) and the simulated battery.
+    /// </summary>
+    public class SystemInfoAndBatteryTests
+    {
+        [Fact]
+        public void SystemInfoCollectsThroughTheComponent()
+        {
+            ISystemInfo info = TestSupport.Factory.CreateSystemInfo();
+            Assert.Equal("<SystemInfo></SystemInfo>", info.GetXML());
+            info.Init();
+            try
+            {
+                Assert.Equal(string.Empty, info.GetGuid());
+                info.Collect();
+                while (info.Collecting)
+                {
+                    Thread.Sleep(10);
+                }
+
+                XElement xml = XElement.Parse(info.GetXML());
+                Assert.Equal(info.GetGuid(), (string)xml.Element("Guid"));
+                Assert.Equal(xml.ToString(), XElement.Parse(Encoding.UTF8.GetString(info.GetUTF8XML())).ToString());
+                Assert.True(info.GetMemory() > 0);
+                Assert.Equal(info.GetMemory().ToString(), (string)xml.Element("Memory"));
+                Assert.False(string.IsNullOrEmpty(info.GetOperatingSystem()));
+                Assert.Equal("Storage_Info", XElement.Parse(info.GetStorageInfo()).Name.LocalName);
+                Assert.Equal(info.GetXMLVersion(), (string)xml.Attribute("version"));
+                Assert.True(info.GetMultiGPUCount() >= 1);
+                info.UpdateCPU();
+            }
+            finally
+            {
+                info.Deinit();
+            }
+            Assert.Equal("<SystemInfo></SystemInfo>", info.GetXML());
+        }
+
+        [Fact]
+        public void UpdatesNeedAnInitializedSystemInfo()
+        {
+            ISystemInfo info = TestSupport.Factory.CreateSystemInfo();
+            Assert.Throws<SystemInfoException>(() => info.UpdateProcesses());
+            Assert.Equal("<Storage_Info></Storage_Info>", info.GetStorageInfo());
+            Assert.Equal(1, info.GetMultiGPUCount());
+        }
+
+        [Fact]
+        public void BatteryStatusReadsThePowerStatus()
+        {
+            var battery = new BatteryStatus();
+            bool readable = battery.Update();
+            bool hasBattery = System.IO.Directory.Exists("/sys/class/power_supply")
+                && System.IO.Directory.GetDirectories("/sys/class/power_supply").Any(d => System.IO.File.ReadAllText(System.IO.Path.Combine(d, "type")).Trim() == "Battery");
+
+            Assert.Equal(readable, battery.Readable);
+            Assert.False(battery.SuspendStarted);
+            if (!hasBattery)
+            {
+                Assert.False(readable);
+                Assert.False(battery.Discharging);
+                Assert.Equal(-1, battery.EstimatedMinutesRemaining);
+            }
+            else
+            {
+                Assert.InRange(battery.EstimatedIntChargeRemaining, 0, 100);
+            }
+        }
+
+        [Fact]
+        public void SimulatedBatteryDrainsAtItsRate()
+        {
+            var battery = new SimulatedBatteryStatus(0.5f, 0.01f);
+            Assert.True(battery.Discharging);
+            Assert.InRange(battery.EstimatedRealChargeRemaining, 0.49f, 0.5f);
+            Assert.InRange(battery.EstimatedMinutesRemaining, 49, 50);
+
+            battery.SetChargeSpentPerMinute(0.25f);
+            Assert.InRange(battery.EstimatedMinutesRemaining, 1, 2);
+            battery.SetCharge(0);
+            Assert.Equal(0, battery.EstimatedIntChargeRemaining);
+            Assert.True(battery.SuspendStarted);
+            battery.SetCharge(80);
+            Assert.InRange(battery.EstimatedIntChargeRemaining, 79, 80);
+            Assert.True(battery.ResumedAfterSuspend);
+        }
+    }
+}

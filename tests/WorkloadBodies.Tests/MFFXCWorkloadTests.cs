@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+using Minotec.BenchmarkUtility;
+using Xunit;
+
+namespace WorkloadBodies.Tests
+{
+    public class MFFXCWorkloadTests
+    {
+        [Fact]
+        public void RunsItsPhasesThroughTheSimulatorAndTranscodesEachQueuedSource()
+        {
+            using (var files = new TestFiles())
+            {
+                string clip = files.WriteClip("clip.y4m", 32, 32, 10, 25);
+                var run = files.RunThroughSimulator("mffxc",
+                    ("source_file", clip), ("source_count", 3), ("thread_count", 2), ("run_time", 0),
+                    ("base_temp_path", files.Folder), ("leave_files", 1));
+
+                TestFiles.AssertPhasesRan(run.Phases, false);
+                Assert.Equal("s", (string)run.Result.Element("primary_result").Attribute("unit"));
+                Assert.True(TestFiles.Value(run.Result.Element("primary_result")) > 0);
+                Assert.Equal(3, TestFiles.Value(TestFiles.Secondary(run.Result, "transcoded_files")));
+                Assert.Equal(3 * 400, TestFiles.Value(TestFiles.Secondary(run.Result, "content_duration")));
+                foreach (int n in new[] { 1, 2, 3 })
+                    Assert.StartsWith("YUV4MPEG2 W16 H16", File.ReadLines(files.PathOf("clip_" + n + ".y4m")).First());
+            }
+        }
+
+        private static MFFXCWorkloadContent Start(TestFiles files, params (string Name, object Value)[] settings)
+        {
+            var content = new MFFXCWorkloadContent();
+            content.Settings(TestFiles.Parser(settings.Concat(new (string, object)[] { ("base_temp_path", files.Folder) }).ToArray()));
+            Assert.Equal(WorkloadContentResult.OK, content.Init());
+            return content;
+        }
+
+        [Fact]
+        public void DeinitDeletesTheTranscodedFiles()
+        {
+            using (var files = new TestFiles())
+            using (var content = Start(files, ("source_file", files.WriteClip("clip.y4m", 32, 32, 2, 25)), ("source_count", 2)))
+            {
+                Assert.Equal(WorkloadContentResult.OK, content.Work());
+                Assert.True(File.Exists(files.PathOf("clip_2.y4m")));
+
+                Assert.True(content.Deinit());
+                Assert.Equal(new[] { files.PathOf("clip.y4m") }, Directory.GetFiles(files.Folder, "*.y4m"));
+            }
+        }
+
+        [Fact]
+        public void RepeatsWholePassesUntilTheRunTimeHasPassed()
+        {
+            using (var files = new TestFiles())
+            using (var content = Start(files, ("source_file", files.WriteClip("clip.y4m", 32, 32, 2, 25)), ("source_count", 2), ("run_time", 300)))
+            {
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                Assert.Equal(WorkloadContentResult.OK, content.Work());
+                Assert.True(clock.ElapsedMilliseconds >= 300);
+
+                var result = XElement.Parse(content.Results());
+                double passes = TestFiles.Value(TestFiles.Secondary(result, "transcoded_files")) / 2;
+                Assert.Equal(System.Math.Floor(passes), passes);
+                Assert.InRange(TestFiles.Value(result.Element("primary_result")) * passes, 0.3, clock.ElapsedMilliseconds / 1000.0 + 0.01);
+            }
+        }
+
+        [Fact]
+        public void InRealTimeAPassTakesAtLeastTheClipsDuration()
+        {
+            using (var files = new TestFiles())
+            using (var content = Start(files, ("source_file", files.WriteClip("clip.y4m", 32, 32, 10, 25)), ("realtime", 1)))
+            {
+                Assert.Equal(WorkloadContentResult.OK, content.Work());
+                Assert.True(TestFiles.Value(XElement.Parse(content.Results()).Element("primary_result")) >= 0.36);
+            }
+        }
+
+        [Fact]
+        public void ASourceThatCannotBeTranscodedFailsWork()
+        {
+            using (var files = new TestFiles())
+            using (var content = Start(files, ("source_file", files.WriteFile("clip.y4m", "not a clip")), ("source_count", 4), ("thread_count", 2)))
+            {
+                var log = new List<string>();
+                content.LogEntry += (sender, e) => log.Add(e.Message);
+
+                Assert.Equal(WorkloadContentResult.Error, content.Work());
+                Assert.Contains(log, m => m.StartsWith("Transcoding") && m.EndsWith("failed"));
+            }
+        }
+    }
+}
