@@ -1,4 +1,4 @@
-ïŧŋusing System;
+﻿using System;
 
 namespace Minotec.PCMark8.PCMarkEssence
 {
@@ -44,10 +44,10 @@ namespace Minotec.PCMark8.PCMarkEssence
                 case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.EndSystemInfoCollect:
                     result += "[End SystemInfo collect]";
                     break;
-                case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BeginBenchmark:
+                case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BeginMainTest:
                     result += "[Begin benchmark]";
                     break;
-                case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.EndBenchmark:
+                case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.EndMainTest:
                     result += "[End benchmark]";
                     break;
                 case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BeginSet:
@@ -74,7 +74,7 @@ namespace Minotec.PCMark8.PCMarkEssence
                 case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.EndSetDeinit:
                     result += "[End set deinit]";
                     break;
-                case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.Canceled:
+                case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.Cancel:
                     result += "[Canceled]";
                     break;
                 case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.Error:
@@ -89,7 +89,7 @@ namespace Minotec.PCMark8.PCMarkEssence
                 case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadLog:
                     result += "[Workload Log] " + args.Message;
                     break;
-                case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.RunLog:
+                case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BenchmarkRunLog:
                     result += "[Run Log] " + args.Message;
                     break;
             }
@@ -100,37 +100,37 @@ namespace Minotec.PCMark8.PCMarkEssence
             {
                 switch (args.EventType)
                 {
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadSingleInit_Begin:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BeginWorkloadSingleInit:
                         result += "[Begin Workload Single Init] " + WorkloadDetails(args);
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadSingleInit_End:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.EndWorkloadSingleInit:
                         result += "[End Workload Single Init] " + WorkloadDetails(args);
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadInit_Begin:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BeginWorkloadInit:
                         result += "[Begin Workload Init] " + WorkloadDetails(args);
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadInit_End:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.EndWorkloadInit:
                         result += "[End Workload Init] " + WorkloadDetails(args);
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadWork_Begin:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BeginWorkloadWork:
                         result += "[Begin Workload Work] " + WorkloadDetails(args);
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadWorkExtra_Begin:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BeginWorkloadWorkExtra:
                         result += "[Begin Workload Work Extra] " + WorkloadDetails(args);
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadWork_End:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.EndWorkloadWork:
                         result += "[End Workload Work] " + WorkloadDetails(args);
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadDeinit_Begin:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BeginWorkloadDeinit:
                         result += "[Begin Workload Deinit] " + WorkloadDetails(args);
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadDeinit_End:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.EndWorkloadDeinit:
                         result += "[End Workload Deinit] " + WorkloadDetails(args);
                         break;
                     case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.WorkloadVerboseLog:
                         result += "[Workload Verbose Log] " + args.Message;
                         break;
-                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.RunVerboseLog:
+                    case Minotec.BenchmarkUtility.BenchmarkRunEventArgs.Type.BenchmarkRunVerboseLog:
                         result += "[Run Verbose Log] " + args.Message;
                         break;
                 }

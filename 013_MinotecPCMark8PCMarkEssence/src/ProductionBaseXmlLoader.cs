@@ -89,7 +89,7 @@ namespace Minotec.PCMark8.PCMarkEssence
         // Any failure (missing archive, missing entry, bad XML) is reported here and then
         // swallowed, so the caller gets the empty fallback element instead of an exception.
         SimpleErrorHandler.Instance.Handle(
-            new WorkloadError(this, MessageCodeEnum.WORK_LOAD_FAILED, "Loading Base XML failed.", exc));
+            new WorkloadError(this, MessageCodeEnum.UnknownGenericError, "Loading Base XML failed.", exc));
       }
 
       return rootElement;

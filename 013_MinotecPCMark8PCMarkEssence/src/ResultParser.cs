@@ -251,7 +251,7 @@ namespace Minotec.PCMark8.PCMarkEssence
                                 // Rounds leftover seconds to the nearest minute, so 3630 s gives
                                 // 1h 1min and 3629 s gives 1h 0min. A rounded result can reach 60,
                                 // as 7199 s shows as "1h 60min".
-                                var roundedMin = min + (long)Math.Round(secs / 60.0);
+                                var roundedMin = min + (long)Math.Round(secs / 60.0, MidpointRounding.AwayFromZero);
                                 result += hours.ToString() + "h " + roundedMin.ToString() + "min";
                             }
                             else
@@ -265,7 +265,7 @@ namespace Minotec.PCMark8.PCMarkEssence
                             var secs = score % 60;
                             if (useSeconds == false)
                             {
-                                var roundedMin = min + (long)Math.Round(secs / 60.0);
+                                var roundedMin = min + (long)Math.Round(secs / 60.0, MidpointRounding.AwayFromZero);
                                 result += roundedMin.ToString() + "min";
                             }
                             else
@@ -510,7 +510,7 @@ namespace Minotec.PCMark8.PCMarkEssence
             }
             catch (Exception exception)
             {
-                SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.Unknown,
+                SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.UnknownGenericError,
                     "Failed to dump Storage information.", exception));
             }
         }

@@ -1,9 +1,11 @@
+#if ARIELLE_EXPORT
 using com.minotec.arielle.benchmarkresult;
 using com.minotec.arielle.benchmarkresult.impl;
 using com.minotec.arielle.model.types;
 using com.minotec.arielle.resultpackage;
 using com.minotec.arielle.resultpackage.impl;
 using com.google.common.collect;
+#endif
 using Minotec.BenchmarkUtility;
 using Minotec.PCMark8.PCMarkEssence.Properties;
 using Newtonsoft.Json.Linq;
@@ -49,11 +51,11 @@ namespace Minotec.PCMark8.PCMarkEssence {
 		public event EventHandler<BenchmarkRunEventArgs> OnBenchmarkRunEvent;
 
 		public static readonly ResultExporterDetailLevel DefaultResultExporterDetailLevel =
-			ResultExporterDetailLevel.RawResults |
-			ResultExporterDetailLevel.EnvironmentInformation |
-			ResultExporterDetailLevel.ComparisonDetails |
-			ResultExporterDetailLevel.ComparisonResults |
-			ResultExporterDetailLevel.GameModeResults;
+			ResultExporterDetailLevel.PrimaryResults |
+			ResultExporterDetailLevel.SystemInfo |
+			ResultExporterDetailLevel.BenchmarkInfo |
+			ResultExporterDetailLevel.Scores |
+			ResultExporterDetailLevel.CompoundResults;
 
 		public UIController() {}
 
@@ -66,14 +68,14 @@ namespace Minotec.PCMark8.PCMarkEssence {
 			m_SystemInfo = benchmarkUtilityFactory.CreateSystemInfo();
 
 			m_ResultPackage = benchmarkUtilityFactory.CreateResultPackage();
-			m_ResultPackage.SetUrl(ServerChoice.Release,	"http://www.benchresults.example/receiver/pcm8");
-			m_ResultPackage.SetUrl(ServerChoice.Stage,		"http://dev.benchresults.example/receiver/pcm8");
-			m_ResultPackage.SetUrl(ServerChoice.Local,		"http://localhost/receiver/pcm8");
+			m_ResultPackage.SetUrl(ServerChoice.Official,	"http://www.benchresults.example/receiver/pcm8");
+			m_ResultPackage.SetUrl(ServerChoice.Development,		"http://dev.benchresults.example/receiver/pcm8");
+			m_ResultPackage.SetUrl(ServerChoice.Localhost,		"http://localhost/receiver/pcm8");
 
 			m_OnlineMessenger = benchmarkUtilityFactory.CreateOnlineMessenger();
-			m_OnlineMessenger.SetUrl(ServerChoice.Release,	"http://www.benchresults.example/messaging/pcm8");
-			m_OnlineMessenger.SetUrl(ServerChoice.Stage,	"http://dev.benchresults.example/messaging/pcm8");
-			m_OnlineMessenger.SetUrl(ServerChoice.Local,	"http://localhost/messaging/pcm8");
+			m_OnlineMessenger.SetUrl(ServerChoice.Official,	"http://www.benchresults.example/messaging/pcm8");
+			m_OnlineMessenger.SetUrl(ServerChoice.Development,	"http://dev.benchresults.example/messaging/pcm8");
+			m_OnlineMessenger.SetUrl(ServerChoice.Localhost,	"http://localhost/messaging/pcm8");
 
 			m_ResultParser = new ResultParser(benchmarkUtilityFactory, null);
 
@@ -126,7 +128,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 					try {
 						m_ResultParser = new ResultParser(m_BenchmarkUtilityFactory, XElement.Parse(m_ResultPackage.Result));
 					} catch (Exception e) {
-						SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.FailedToParseResultXml, "Failed to parse result XML.", e));
+						SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.ResultLoadFailed, "Failed to parse result XML.", e));
 						m_ResultParser = new ResultParser(m_BenchmarkUtilityFactory, null);
 					}
 				}
@@ -200,15 +202,15 @@ namespace Minotec.PCMark8.PCMarkEssence {
 
 		public void BenchmarkRunEvent(object sender, BenchmarkRunEventArgs args) {
 			OnBenchmarkRunEvent?.Invoke(sender, args);
-			if (args.EventType == BenchmarkRunEventArgs.Type.ScoringErred) {
-				m_RunError = new WorkloadError(sender, MessageCodeEnum.BenchmarkRunFailed, args.Message, "");
+			if (args.EventType == BenchmarkRunEventArgs.Type.Error) {
+				m_RunError = new WorkloadError(sender, MessageCodeEnum.UnknownErrorDuringBenchmarkRun, args.Message, "");
 			}
-			if (args.EventType == BenchmarkRunEventArgs.Type.RunCanceled) {
+			if (args.EventType == BenchmarkRunEventArgs.Type.Cancel) {
 				m_HasRunCanceled = true;
 			}
 
-			if (args.EventType == BenchmarkRunEventArgs.Type.RunBegin || args.EventType == BenchmarkRunEventArgs.Type.ScoringBegin) {
-				// One SystemManager spans from the first RunBegin or ScoringBegin to ScoringEnd;
+			if (args.EventType == BenchmarkRunEventArgs.Type.BeginOpenCLTest || args.EventType == BenchmarkRunEventArgs.Type.BeginMainTest) {
+				// One SystemManager spans from the first BeginOpenCLTest or BeginMainTest to EndMainTest;
 				// the null check keeps a second begin event from starting another.
 				if (m_EnableSystemManager && m_SystemManager == null) {
 					m_SystemManager = new SystemManager();
@@ -218,13 +220,13 @@ namespace Minotec.PCMark8.PCMarkEssence {
 
 			m_BenchmarkLog.AddRunEvent(args);
 
-			if (args.EventType == BenchmarkRunEventArgs.Type.ScoringEnd && m_SystemManager != null) {
+			if (args.EventType == BenchmarkRunEventArgs.Type.EndMainTest && m_SystemManager != null) {
 				m_SystemManager.Stop();
 				m_SystemManager = null;
 			}
 
 			// Pick the best OpenCL device for each workload type
-			if (args.EventType == BenchmarkRunEventArgs.Type.DispatchPlanExpanded) {
+			if (args.EventType == BenchmarkRunEventArgs.Type.EndOpenCLTest) {
 				IOpenCLDeviceTest openCLDeviceTest = m_Planner.OpenCLDeviceTest;
 				openCLDeviceTest.ProcessBestDevices(OpenCLDeviceScanner.Instance, args.BenchmarkXml);
 				args.BestOpenCLDevices[WorkloadSetTypeEnum.Pcm8VideoChat] = openCLDeviceTest.GetBestVideoChatDevice();
@@ -314,6 +316,9 @@ namespace Minotec.PCMark8.PCMarkEssence {
 		}
 
 		private void ExportPdf(string outputFileName, XElement result, XElement systemInfo) {
+#if !ARIELLE_EXPORT
+			throw new NotSupportedException("PDF export needs 009's export classes (com.minotec.arielle), which are not built yet.");
+#else
 			ExportService service = new ExportServiceImpl(Product.PCMARK_8);
 			var rpFactory = new ResultPackageFactoryImpl();
 			ResultPackageAsModels pkg = rpFactory.getPackage(
@@ -358,6 +363,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 					Directory.Delete(tempDir, true);
 				}
 			}
+#endif
 		}
 
 		public string ExportUnique(string outputFileName, ResultExporterDetailLevel details) {
@@ -446,7 +452,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 								// directory; an existing file with that name is refused.
 								if (File.Exists(exportFile)) {
 									SimpleErrorHandler.Instance.Handle(new GeneralError(
-										this, MessageCodeEnum.FailedToExportResultFiles,
+										this, MessageCodeEnum.ResultXmlExportFailed,
 										"Failed to export result files",
 										"Exporting multiple result files into single PDF is not supported."));
 									return false;
@@ -476,7 +482,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 									"Export failed for " + failedToExportCount + " results of " +
 									resultExportList.Count + ". Did you have hardware information in result files?";
 								SimpleErrorHandler.Instance.Handle(new GeneralError(this,
-									MessageCodeEnum.FailedToExportResultFiles, "Failed to export result files", message));
+									MessageCodeEnum.ResultXmlExportFailed, "Failed to export result files", message));
 							}
 							break;
 					}
@@ -486,7 +492,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 				}
 			} catch (Exception e) {
 				SimpleErrorHandler.Instance.Handle(new GeneralError(this,
-					MessageCodeEnum.FailedToExportResultFiles, "Failed to export result files.", e));
+					MessageCodeEnum.ResultXmlExportFailed, "Failed to export result files.", e));
 				return false;
 			}
 			return false;
@@ -526,7 +532,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 				return true;
 			} catch (Exception e) {
 				SimpleErrorHandler.Instance.Handle(new OnlineValidationError(this,
-					MessageCodeEnum.ResultPostFailed, "Online validation failed", e, onlineInstructions));
+					MessageCodeEnum.OnlineValidationFailed, "Online validation failed", e, onlineInstructions));
 				return false;
 			}
 		}
@@ -562,12 +568,12 @@ namespace Minotec.PCMark8.PCMarkEssence {
 				string responseUrl = m_ResultPackage.GetPostResponseUrl();
 				if (responseUrl != null && responseUrl != "") {
 					HandleOnlineValidationError(new OnlineValidationError(
-						this, MessageCodeEnum.ResultPostFailed,
+						this, MessageCodeEnum.OnlineValidationFailed,
 						"Posting result to www.benchresults.example failed", m_ResultPackage.GetPostError(), new Uri(responseUrl),
 						onlineInstructions));
 				} else {
 					HandleOnlineValidationError(new OnlineValidationError(
-						this, MessageCodeEnum.ResultPostFailed,
+						this, MessageCodeEnum.OnlineValidationFailed,
 						"Posting result to www.benchresults.example failed", m_ResultPackage.GetPostError(), onlineInstructions));
 				}
 				// Errors are recorded through HandleOnlineValidationError before throwing, so
@@ -637,7 +643,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 				PathManager.ClearTemp();
 			} catch (Exception e) {
 				SimpleErrorHandler.Instance.Handle(new GeneralError(this,
-					MessageCodeEnum.FailedToClearTemporaryFiles, "Failed to clear temporary files.", e));
+					MessageCodeEnum.ClearingTempFilesFailed, "Failed to clear temporary files.", e));
 			}
 		}
 
@@ -674,7 +680,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 					HandleBmRunJsonProtocolError((HttpWebResponse) e.Response, onlineInstructions);
 				} else {
 					HandleOnlineValidationError(new OnlineValidationError(this,
-						MessageCodeEnum.ConnectingServerFailedWWW,
+						MessageCodeEnum.ConnectionToMinotecComFailed,
 						"Connecting to www.benchresults.example failed. Are you connected to network?",
 						e.ToString(), onlineInstructions));
 					throw e;
@@ -710,7 +716,7 @@ namespace Minotec.PCMark8.PCMarkEssence {
 				BenchmarkRunJson = null;
 			} else {
 				HandleOnlineValidationError(new OnlineValidationError(this,
-					MessageCodeEnum.ResultPostFailed,
+					MessageCodeEnum.OnlineValidationFailed,
 					"Connecting to www.benchresults.example failed. Please try again later. ",
 					response.StatusCode + " " + response.StatusDescription, onlineInstructions));
 				throw new Exception("Connecting to www.benchresults.example failed");
