@@ -76,7 +76,7 @@ namespace BenchmarkUtility.Tests
             Assert.Equal(package.SystemInfoData, loaded.SystemInfoData);
             Assert.Equal("42", (string)loaded.SystemInfoXml.Element("Memory"));
             Assert.Equal(package.MonitoringCsv, loaded.MonitoringCsv);
-            Assert.Equal(new[] { "0.000" }, loaded.MonitoringData.MonitoringSeries[RunTimeSeriesKey.Instance].Samples.ToArray());
+            Assert.Equal(package.MonitoringData.MonitoringSeries[RunTimeSeriesKey.Instance].Samples.ToArray(), loaded.MonitoringData.MonitoringSeries[RunTimeSeriesKey.Instance].Samples.ToArray());
 
             loaded.HideResult = true;
             loaded.Post();
