@@ -1,5 +1,4 @@
 using Minotec.BenchmarkUtility;
-using Minotec.PCMark8.WorkloadUtility;
 using System;
 using System.Reflection;
 using System.Windows;

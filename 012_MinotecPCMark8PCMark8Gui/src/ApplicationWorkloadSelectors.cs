@@ -88,7 +88,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 		{
             //Home conv/acc
             EnableApplicationWorkloadsForPanel(mainWindow.benchmarkTabContent.stackPanelWorkloads, currentEdition);
-            // The tuning tab gets only the install-based rules, not the trial or manual-selection
+            // The tuning tab gets only the install-based rules, not the basic-edition or manual-selection
             // rules applied above.
             EnableApplicationCheckBoxes(mainWindow.tuningTabContent.workloads);
         }
@@ -96,7 +96,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 		// Enables or disables application workloads on the given panel, returns false if some workload was disabled while it shouldn't have been
 		public bool EnableApplicationWorkloadsForPanel(Panel panel, PCMarkEssence.LicenseManager.ProductEdition currentEdition)
 		{
-			// This turns false only when detection disables a checkbox. Trial mode disables every
+			// This turns false only when detection disables a checkbox. The basic edition disables every
 			// checkbox without unchecking it and without affecting the result.
 			var initialChecksRemoved = true;
 
@@ -107,8 +107,8 @@ namespace Minotec.PCMark8.PCMark8Gui
 				{
 					var cb = child as CheckBox;
 
-					// If trial edition, disable application workloads
-					if (currentEdition == PCMarkEssence.LicenseManager.ProductEdition.Trial)
+					// If basic edition, disable application workloads
+					if (currentEdition == PCMarkEssence.LicenseManager.ProductEdition.Basic)
 					{
 						cb.IsEnabled = false;
 						continue;

@@ -11,7 +11,8 @@ using Artefact.Animation;
 using Minotec.BenchmarkUtility;
 using Minotec.PCMark8.PCMark8Gui.Properties;
 using Minotec.PCMark8.PCMarkEssence;
-using Minotec.PCMark8.PCMarkEssence.BenchmarkPlanner;
+using LicenseManager = Minotec.PCMark8.PCMarkEssence.LicenseManager;
+using static Minotec.PCMark8.PCMarkEssence.BenchmarkPlanner;
 
 #endregion
 
@@ -160,7 +161,7 @@ namespace Minotec.PCMark8.PCMark8Gui
             var possible = ApplicationSelectionPossible() && RunPossible();
             buttonApplicationRun1.IsEnabled = possible;
             // The hint is hidden when a run is possible or when the upgrade prompt is visible, so
-            // the Free edition shows only the upgrade prompt.
+            // the Basic edition shows only the upgrade prompt.
             runPossibleText.Visibility = (possible || upgradeApplication.Visibility == Visibility.Visible)
                 ? Visibility.Collapsed
                 : Visibility.Visible;
@@ -186,7 +187,7 @@ namespace Minotec.PCMark8.PCMark8Gui
         }
 
         /// <summary>
-        /// Normal mode maps to WithAcceleration and battery mode to WithoutAcceleration. Storage
+        /// Normal mode maps to Benchmark and battery mode to BatteryLife. Storage
         /// has no mode buttons, so it falls through to the default, as does having no selection.
         /// </summary>
         public BenchmarkRunMode getRunModeSelection()
@@ -194,28 +195,28 @@ namespace Minotec.PCMark8.PCMark8Gui
             if (consumerSelected)
             {
                 return consumerNormalMode.IsChecked == true
-                    ? BenchmarkRunMode.WithAcceleration
-                    : BenchmarkRunMode.WithoutAcceleration;
+                    ? BenchmarkRunMode.Benchmark
+                    : BenchmarkRunMode.BatteryLife;
             }
             if (prosumerSelected)
             {
                 return prosumerNormalMode.IsChecked == true
-                    ? BenchmarkRunMode.WithAcceleration
-                    : BenchmarkRunMode.WithoutAcceleration;
+                    ? BenchmarkRunMode.Benchmark
+                    : BenchmarkRunMode.BatteryLife;
             }
             if (productivitySelected)
             {
                 return productivityNormalMode.IsChecked == true
-                    ? BenchmarkRunMode.WithAcceleration
-                    : BenchmarkRunMode.WithoutAcceleration;
+                    ? BenchmarkRunMode.Benchmark
+                    : BenchmarkRunMode.BatteryLife;
             }
             if (applicationsSelected)
             {
                 return applicationNormalMode.IsChecked == true
-                    ? BenchmarkRunMode.WithAcceleration
-                    : BenchmarkRunMode.WithoutAcceleration;
+                    ? BenchmarkRunMode.Benchmark
+                    : BenchmarkRunMode.BatteryLife;
             }
-            return BenchmarkRunMode.WithAcceleration;
+            return BenchmarkRunMode.Benchmark;
         }
 
         /// <summary>
@@ -227,35 +228,35 @@ namespace Minotec.PCMark8.PCMark8Gui
         {
             if (sender == buttonConsumerRun1)
             {
-                mainWindow.runBenchmark(Utils.UIMODE_HOME, BenchmarkComputeMode.WithoutAcceleration, false);
+                mainWindow.runBenchmark(Utils.UIMODE_HOME, BenchmarkComputeMode.Conventional, false);
             }
             else if (sender == buttonConsumerRunAdvanced)
             {
-                mainWindow.runBenchmark(Utils.UIMODE_HOME, BenchmarkComputeMode.WithAcceleration, false);
+                mainWindow.runBenchmark(Utils.UIMODE_HOME, BenchmarkComputeMode.Accelerated, false);
             }
             else if (sender == buttonProsumerRun1)
             {
-                mainWindow.runBenchmark(Utils.UIMODE_CREATIVE, BenchmarkComputeMode.WithoutAcceleration, false);
+                mainWindow.runBenchmark(Utils.UIMODE_CREATIVE, BenchmarkComputeMode.Conventional, false);
             }
             else if (sender == buttonProsumerRunAdvanced)
             {
-                mainWindow.runBenchmark(Utils.UIMODE_CREATIVE, BenchmarkComputeMode.WithAcceleration, false);
+                mainWindow.runBenchmark(Utils.UIMODE_CREATIVE, BenchmarkComputeMode.Accelerated, false);
             }
             else if (sender == buttonProductivityRun0)
             {
-                mainWindow.runBenchmark(Utils.UIMODE_WORK, BenchmarkComputeMode.WithAcceleration, false);
+                mainWindow.runBenchmark(Utils.UIMODE_WORK, BenchmarkComputeMode.Accelerated, false);
             }
             else if (sender == buttonProductivityRun1 || sender == buttonProductivityRunConventional)
             {
-                mainWindow.runBenchmark(Utils.UIMODE_WORK, BenchmarkComputeMode.WithoutAcceleration, false);
+                mainWindow.runBenchmark(Utils.UIMODE_WORK, BenchmarkComputeMode.Conventional, false);
             }
             else if (sender == buttonStorageRun1)
             {
-                mainWindow.runBenchmark(Utils.UIMODE_STORAGE, BenchmarkComputeMode.WithoutAcceleration, false);
+                mainWindow.runBenchmark(Utils.UIMODE_STORAGE, BenchmarkComputeMode.Conventional, false);
             }
             else if (sender == buttonApplicationRun1)
             {
-                mainWindow.runBenchmark(Utils.UIMODE_APPLICATIONS, BenchmarkComputeMode.WithoutAcceleration, false);
+                mainWindow.runBenchmark(Utils.UIMODE_APPLICATIONS, BenchmarkComputeMode.Conventional, false);
             }
         }
 
@@ -283,7 +284,7 @@ namespace Minotec.PCMark8.PCMark8Gui
                     // In compatibility mode the version comes from settings. Only an exact "2.0"
                     // keeps the cloud label; any other value shows the suite label.
                     var version = Utils.GetTestVersionFromUiString(Settings.Default.WorkloadCompatabilityModeSelectionAdobeCreativeSuite);
-                    var test = BenchmarkTestType.GetTestByBaseTypeAndVersion(BenchmarkTestType.BaseType.Pcm85Adobe, version);
+                    var test = BenchmarkTestType.GetTestByBaseTypeAndVersion(BenchmarkTestType.BaseType.Adobe, version);
                     if ("2.0".Equals(version))
                     {
                         radioButtonAdvancedAdobeCreativeSuiteTest.Content = FindResource("test.adobe.creative.cloud");
@@ -344,13 +345,13 @@ namespace Minotec.PCMark8.PCMark8Gui
                         buttonApplicationRun1.Visibility =
                             buttonStorageRun1.Visibility = Visibility.Visible;
             upgradeStorage.Visibility = upgradeApplication.Visibility = Visibility.Collapsed;
-            // Set to true only for Free below. SetBatteryTooltip uses it to choose the text.
+            // Set to true only for Basic below. SetBatteryTooltip uses it to choose the text.
             _basicEdition = false;
             mainWindow.applicationWorkloadSelector.EnableWorkloadListCheckBoxes(stackPanelWorkloads, BenchmarkTestType.Pcm8Home, true);
 
             switch (view)
             {
-                case LicenseManager.ProductEdition.Free:
+                case LicenseManager.ProductEdition.Basic:
                     consumerBatteryMode.IsEnabled =
                         prosumerBatteryMode.IsEnabled =
                             applicationBatteryMode.IsEnabled =
@@ -359,13 +360,13 @@ namespace Minotec.PCMark8.PCMark8Gui
                     openCLProsumer11.IsEnabled = true;
                     openCLProsumer12.IsEnabled = true;
                     Utils.enableChildren(stackPanelWorkloads, false);
-                    // In Free, the application and storage runs are replaced by upgrade prompts.
+                    // In Basic, the application and storage runs are replaced by upgrade prompts.
                     buttonApplicationRun1.Visibility = buttonStorageRun1.Visibility = Visibility.Collapsed;
                     upgradeStorage.Visibility = upgradeApplication.Visibility = Visibility.Visible;
                     runPossibleText.Visibility = Visibility.Collapsed;
                     _basicEdition = true;
                     break;
-                case LicenseManager.ProductEdition.Basic:
+                case LicenseManager.ProductEdition.Developer:
                     mainWindow.applicationWorkloadSelector.EnableApplicationWorkloadsForPanel(stackPanelWorkloads, view);
                     break;
                 case LicenseManager.ProductEdition.Advanced:
@@ -385,7 +386,7 @@ namespace Minotec.PCMark8.PCMark8Gui
                             prosumerBatteryMode.IsEnabled =
                                 productivityBatteryMode.IsEnabled = false;
                     break;
-                case LicenseManager.ProductEdition.Demo:
+                case LicenseManager.ProductEdition.ProfessionalWithoutPowerMeasurement:
                     mainWindow.applicationWorkloadSelector.EnableApplicationWorkloadsForPanel(stackPanelWorkloads, view);
                     break;
             }
@@ -397,11 +398,11 @@ namespace Minotec.PCMark8.PCMark8Gui
             // These setting names must match the ones read directly elsewhere: the Work name in
             // SetWorkRunOptions and the AdobeCreativeSuite name in
             // checkBoxAdvancedSuiteSelection_Click.
-            consumerVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Pcm8Home, "WorkloadCompatabilityModeSelectionHome");
-            prosumerVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Pcm8Creative, "WorkloadCompatabilityModeSelectionCreative");
-            productivityVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Pcm8Work, "WorkloadCompatabilityModeSelectionWork");
-            applicationVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Pcm85Adobe, "WorkloadCompatabilityModeSelectionAdobeCreativeSuite");
-            storageVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Pcm8Storage, "WorkloadCompatabilityModeSelectionStorage");
+            consumerVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Home, "WorkloadCompatabilityModeSelectionHome");
+            prosumerVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Creative, "WorkloadCompatabilityModeSelectionCreative");
+            productivityVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Work, "WorkloadCompatabilityModeSelectionWork");
+            applicationVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Adobe, "WorkloadCompatabilityModeSelectionAdobeCreativeSuite");
+            storageVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Storage, "WorkloadCompatabilityModeSelectionStorage");
 
             setApplicationCompatabilityMode();
         }
@@ -882,7 +883,7 @@ namespace Minotec.PCMark8.PCMark8Gui
         }
 
         /// <summary>
-        /// An enabled button has no tooltip. Free always shows the disabled text. Otherwise a
+        /// An enabled button has no tooltip. Basic always shows the disabled text. Otherwise a
         /// readable battery means battery mode was turned off by the edition, and an unreadable one
         /// gets the no-battery text.
         /// </summary>

@@ -8,9 +8,7 @@ using System.Windows.Controls;
 
 using Minotec.BenchmarkUtility;
 
-using Minotec.PCMark8.Utils;
 
-using Minotec.PCMark8.PCMark8Gui.Logging;
 
 using System.Windows.Threading;
 
@@ -64,11 +62,11 @@ namespace Minotec.PCMark8.PCMark8Gui
       }
       
       /// <summary>
-      /// Only errors marked ModalDialog lead to any UI here; other errors are ignored.
+      /// Only errors marked ModalDialogBox lead to any UI here; other errors are ignored.
       /// </summary>
       private static void MaybeShowModalErrorDialog(IError error)
       {
-          if (error.Visualization == ErrorVisualization.ModalDialog)
+          if (error.Visualization == ErrorVisualization.ModalDialogBox)
           {
               try
               {
@@ -78,7 +76,7 @@ namespace Minotec.PCMark8.PCMark8Gui
               }
               catch (Exception e)
               {
-                  SimpleErrorHandler.Instance.Handle(new LogOnlyError(null, MessageCodeEnum.SystemFailure, "Closing splash window failed.", e));
+                  SimpleErrorHandler.Instance.Handle(new LogOnlyError(null, MessageCodeEnum.UnknownGenericError, "Closing splash window failed.", e));
               }
 
               // Stays false if creating or showing the dialog throws, and then a plain message box
@@ -94,7 +92,7 @@ namespace Minotec.PCMark8.PCMark8Gui
               }
               catch (Exception e)
               {
-                  SimpleErrorHandler.Instance.Handle(new LogOnlyError(null, MessageCodeEnum.SystemFailure, "Opening Error dialog failed.", e));
+                  SimpleErrorHandler.Instance.Handle(new LogOnlyError(null, MessageCodeEnum.UnknownGenericError, "Opening Error dialog failed.", e));
               }
 
               if (!displayOk)
@@ -136,7 +134,7 @@ namespace Minotec.PCMark8.PCMark8Gui
          InitializeComponent();
          WindowStartupLocation = WindowStartupLocation.CenterScreen;
 
-         SimpleErrorTextBox.Text = Minotec.PCMark8.Utils.Utils.GetLocalizedErrorMessage(error);
+         SimpleErrorTextBox.Text = Utils.GetLocalizedErrorMessage(error);
          // This combined text is what the copy button places on the clipboard.
          ErrorMessageTextBox.Text = error.ShortHelpfulMessage + "\n" + error.LongDetailedError;
       }

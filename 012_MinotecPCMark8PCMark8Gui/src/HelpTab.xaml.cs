@@ -3,12 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using OxyPlot;
-using PCMark8.PCMarkEssence.Data;
-using Minotec.PCMark8.Workloads;
 using Minotec.PCMark8.PCMarkEssence;
-using Minotec.PCMark8.PCMarkEssence.LicenseManager;
-using Minotec.PCMark8.PCMarkEssence.BenchmarkManager;
-using Minotec.PCMark8.ApplicationWorkloadUtility;
+using static Minotec.PCMark8.PCMarkEssence.LicenseManager;
 
 namespace Minotec.PCMark8.PCMark8Gui
 {
@@ -76,7 +72,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
         public void InitEdition(Minotec.PCMark8.PCMarkEssence.LicenseManager.ProductEdition view, bool initialization)
         {
-            // Start from the registered layout on every call; the Free case overrides it, and
+            // Start from the registered layout on every call; the Basic case overrides it, and
             // unknown editions keep it.
             buttonHelpRegister.Visibility = Visibility.Collapsed;
             textBoxHelpRegister.Visibility = Visibility.Collapsed;
@@ -88,10 +84,10 @@ namespace Minotec.PCMark8.PCMark8Gui
 
             switch (view)
             {
-                case ProductEdition.Free:
+                case ProductEdition.Basic:
                     checkBoxAdvancedResultsAutoView.IsEnabled = false;
                     
-                    // At initialization the loaded checked state is kept; a later switch to Free
+                    // At initialization the loaded checked state is kept; a later switch to Basic
                     // forces the option on while disabling it.
                     if (!initialization)
                     {
@@ -103,7 +99,7 @@ namespace Minotec.PCMark8.PCMark8Gui
                     buttonHelpUnregister.Visibility = Visibility.Collapsed;
                     
                     break;
-                case ProductEdition.Basic:
+                case ProductEdition.Developer:
                     checkBoxCompatabilityMode.Visibility = Visibility.Visible;
                     break;
                 case ProductEdition.Advanced:
@@ -116,7 +112,7 @@ namespace Minotec.PCMark8.PCMark8Gui
                     break;
             }
 
-            // In the shown cases the tooltip appears only for Free, the one edition that disables
+            // In the shown cases the tooltip appears only for Basic, the one edition that disables
             // the checkbox.
             checkBoxAdvancedResultsAutoView.ToolTip = checkBoxAdvancedResultsAutoView.IsEnabled ? null : Utils.GetString("benchmarkTab.tooltip.pro.option");
         }

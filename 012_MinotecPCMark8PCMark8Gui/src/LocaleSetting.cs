@@ -242,7 +242,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 			}
 			catch (Exception ex)
 			{
-				SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.InternalError, "Error loading localization information", ex));
+				SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.UnknownGenericError, "Error loading localization information", ex));
 				return false;
 			}
 			// Culture state and the saved setting change only after the resources were swapped. On

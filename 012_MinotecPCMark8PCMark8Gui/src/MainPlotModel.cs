@@ -1,7 +1,10 @@
 using Minotec.BenchmarkUtility;
 using Minotec.BenchmarkUtility.Monitoring;
-using Minotec.PCMark8.Results;
 using OxyPlot;
+using OxyPlot.Annotations;
+using OxyPlot.Axes;
+using OxyPlot.Legends;
+using OxyPlot.Series;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,13 +36,15 @@ namespace Minotec.PCMark8.PCMark8Gui
         /// </summary>
         public void createChart(string title, List<UiDataBuilder> data, UiEventsBuilder events, bool showOnlyBeginning = false)
         {
-            PlotModel m = new PlotModel(title)
+            PlotModel m = new PlotModel
             {
+                Title = title,
+                Legends = { new Legend {
                 LegendBackground = OxyColor.FromArgb(200, 255, 255, 255),
                 LegendBorder = OxyColor.FromUInt32(0xFFCCCCCC),
                 LegendOrientation = LegendOrientation.Horizontal,
                 LegendPlacement = LegendPlacement.Outside,
-                LegendPosition = LegendPosition.TopLeft,
+                LegendPosition = LegendPosition.TopLeft } },
                 IsLegendVisible = false
             };
             zooming = true;
@@ -47,7 +52,7 @@ namespace Minotec.PCMark8.PCMark8Gui
             m.PlotAreaBorderColor = OxyColor.FromUInt32(0xFFCCCCCC);
             m.TextColor = OxyColor.FromUInt32(0xFF333333);
             m.PlotAreaBackground = OxyColor.FromUInt32(0xFFEEEEEE);
-            m.PlotAreaBorderThickness = 1;
+            m.PlotAreaBorderThickness = new OxyThickness(1);
             // Detach from the previous time axis so it can no longer overwrite the saved zoom once
             // the new chart replaces it.
             if(timeAxis != null)
@@ -87,8 +92,9 @@ namespace Minotec.PCMark8.PCMark8Gui
             double minSeconds = 666666.666;
             foreach (UiDataBuilder b in data)
             {
-                var series = new LineSeries(Utils.GetString("results.resultDetails.chart." + b.VariableType.Name))
+                var series = new LineSeries
                 {
+                    Title = Utils.GetString("results.resultDetails.chart." + b.VariableType.Name),
                     MarkerType = MarkerType.None
                 };
 
@@ -375,23 +381,23 @@ namespace Minotec.PCMark8.PCMark8Gui
                 annotation.Color = OxyColor.FromUInt32(0xFF333333);
                 annotation.X = timeSeconds;
                 annotation.LineStyle = LineStyle.Dash;
-                annotation.TextVerticalAlignment = OxyPlot.VerticalTextAlign.Top;
-                annotation.TextHorizontalAlignment = OxyPlot.HorizontalTextAlign.Left;
-                annotation.TextPosition = 0.0;
+                annotation.TextVerticalAlignment = OxyPlot.VerticalAlignment.Top;
+                annotation.TextHorizontalAlignment = OxyPlot.HorizontalAlignment.Left;
+                annotation.TextLinePosition = 0.0;
                 annotation.Layer = AnnotationLayer.AboveSeries;
 
                 switch (monitoringEvent.Type)
                 {
-                    case BenchmarkRunEventArgs.Type.WorkloadSetStarted:
+                    case BenchmarkRunEventArgs.Type.BeginSet:
                         annotation.Text = monitoringEvent.WorkloadSet.UiName;
                         break;
-                    case BenchmarkRunEventArgs.Type.WorkloadSetEnded:
+                    case BenchmarkRunEventArgs.Type.EndSet:
                         annotation.Text = monitoringEvent.WorkloadSet.UiName + " end";
                         break;
-                    case BenchmarkRunEventArgs.Type.WorkloadStarted:
+                    case BenchmarkRunEventArgs.Type.BeginWorkloadWork:
                         annotation.Text = monitoringEvent.Workload.UiName;
                         break;
-                    case BenchmarkRunEventArgs.Type.WorkloadEnded:
+                    case BenchmarkRunEventArgs.Type.EndWorkloadWork:
                         annotation.Text = monitoringEvent.Workload.UiName + " end";
                         break;
                     default:
@@ -399,7 +405,7 @@ namespace Minotec.PCMark8.PCMark8Gui
                 }
                 // Only start events are drawn, and none from an OpenCL detect set. WorkloadSet is
                 // read for every event, so each event needs one.
-                if (monitoringEvent.Type != BenchmarkRunEventArgs.Type.WorkloadSetEnded && monitoringEvent.Type != BenchmarkRunEventArgs.Type.WorkloadEnded && !monitoringEvent.WorkloadSet.IsOpenClDetect)
+                if (monitoringEvent.Type != BenchmarkRunEventArgs.Type.EndSet && monitoringEvent.Type != BenchmarkRunEventArgs.Type.EndWorkloadWork && !monitoringEvent.WorkloadSet.IsOpenClDetect)
                 {
                     m.Annotations.Add(annotation);
                 }

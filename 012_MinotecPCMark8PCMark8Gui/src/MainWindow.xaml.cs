@@ -12,6 +12,7 @@ using System.Windows.Media;
 using Artefact.Animation;
 using Minotec.BenchmarkUtility;
 using Minotec.PCMark8.PCMarkEssence;
+using LicenseManager = Minotec.PCMark8.PCMarkEssence.LicenseManager;
 using Minotec.PCMark.PCMarkWorkloadUtility.Watcher;
 using Minotec.PCMark8.PCMark8Gui.Properties;
 
@@ -66,7 +67,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 				if (!VersionNumbers.Instance.VerifySystemInfoVersion())
 				{
 					SimpleErrorHandler.Instance.Handle(new InitializationError(this,
-						MessageCodeEnum.INIT_ERR_OTHER,
+						MessageCodeEnum.SystemInfoInitializationError,
 						Utils.GetString("welcome.error.systeminfo.title"),
 						Utils.GetString("welcome.error.systeminfo.version.old")));
 				}
@@ -74,7 +75,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 			catch (Exception)
 			{
 				SimpleErrorHandler.Instance.Handle(new InitializationError(this,
-					MessageCodeEnum.INIT_ERR_OTHER,
+					MessageCodeEnum.SystemInfoInitializationError,
 					Utils.GetString("welcome.error.systeminfo.title"),
 					Utils.GetString("welcome.error.systeminfo")));
 
@@ -462,15 +463,15 @@ namespace Minotec.PCMark8.PCMark8Gui
 			m_Planner.EnableHardwareMfts = helpTabContent.checkBoxHelpEnableHardwareMfts.IsChecked.Value;
 			m_Planner.RepeatCount = 1;
 			m_Planner.PreWorkSleep = 0;
-			m_Planner.RunMode = BenchmarkPlanner.BenchmarkRunMode.BENCHMARK_RUN_TUNING;
+			m_Planner.RunMode = BenchmarkPlanner.BenchmarkRunMode.Benchmark;
 			m_Planner.ComputeMode = computeMode;
 
 			if (m_watcher == null)
 			{
-				m_watcher = new Watcher(failElem: ListenFail, logElem: ListenLog, successElem: ListenSuccess);
+				m_watcher = new Watcher(listnerFail: ListenFail, listnerLog: ListenLog, listnerSuccess: ListenSuccess);
 			}
 
-			if (computeMode == BenchmarkPlanner.BenchmarkComputeMode.BENCHMARK_COMPUTE_CLIENT)
+			if (computeMode == BenchmarkPlanner.BenchmarkComputeMode.Accelerated)
 			{
 				applicationWorkloadSelector.SetUserSelectedOpenCLs(m_Planner, tuningTabContent.GetOpenCL11Selection(), tuningTabContent.GetOpenCL12Selection());
 			}
@@ -553,10 +554,10 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 			if (m_watcher == null)
 			{
-				m_watcher = new Watcher(failElem: ListenFail, logElem: ListenLog, successElem: ListenSuccess);
+				m_watcher = new Watcher(listnerFail: ListenFail, listnerLog: ListenLog, listnerSuccess: ListenSuccess);
 			}
 
-			if (computeMode == BenchmarkPlanner.BenchmarkComputeMode.BENCHMARK_COMPUTE_CLIENT)
+			if (computeMode == BenchmarkPlanner.BenchmarkComputeMode.Accelerated)
 			{
 				// Select detected OpenCLs; The normal tests
 				var onDev = helpTabContent.checkBoxBypassOpenClDetection.IsChecked;
@@ -576,7 +577,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 			}
 
 			// Battery runs never collect system info monitoring data, whatever the option says.
-			if (m_Planner.RunMode == BenchmarkPlanner.BenchmarkRunMode.BENCHMARK_RUN_BATTERY)
+			if (m_Planner.RunMode == BenchmarkPlanner.BenchmarkRunMode.BatteryLife)
 			{
 				m_Planner.EnableSystemInfoMonitor = false;
 				
@@ -643,7 +644,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 						if (useCompatWorkloadSelection)
 						{
 							var workloadVersion = Utils.GetTestVersionFromUiString(Properties.Settings.Default.WorkloadCompatabilityModeSelectionAdobeCreativeSuite);
-							testType = BenchmarkTestType.GetTestByBaseTypeAndVersion(BenchmarkTestType.BaseType.Applications, workloadVersion);
+							testType = BenchmarkTestType.GetTestByBaseTypeAndVersion(BenchmarkTestType.BaseType.Adobe, workloadVersion);
 						}
 						else
 						{
@@ -798,7 +799,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 			// Saving to the default location and to the run log folder are both skipped in the
 			// basic edition. A save failure is only logged and does not stop the flow.
-			if (m_Controller.Options.AutoSave && m_Controller.LicenseManager.Edition != LicenseManager.ProductEdition.EDITION_BASIC)
+			if (m_Controller.Options.AutoSave && m_Controller.LicenseManager.Edition != LicenseManager.ProductEdition.Basic)
 			{
 				try
 				{
@@ -811,7 +812,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 				}
 			}
 
-			if (m_Controller.Options.ResultLog && m_Controller.LicenseManager.Edition != LicenseManager.ProductEdition.EDITION_BASIC)
+			if (m_Controller.Options.ResultLog && m_Controller.LicenseManager.Edition != LicenseManager.ProductEdition.Basic)
 			{
 				try
 				{
@@ -900,7 +901,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 				}
 				catch (Exception exc)
 				{
-					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RES_ERR_SAVE,
+					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.SavingResultsFailed,
 						Utils.GetString("results.error.saveFail"), exc));
 				}
 			}
@@ -920,7 +921,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 				}
 				catch (Exception exc)
 				{
-					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RES_ERR_EXPORT,
+					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.ResultXmlExportFailed,
 						Utils.GetString("results.error.exportFail"), exc));
 				}
 			}
@@ -941,7 +942,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 				}
 				catch (Exception exc)
 				{
-					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RES_ERR_EXPORT,
+					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.ResultXmlExportFailed,
 						Utils.GetString("results.error.exportFail"), exc));
 				}
 			}
@@ -970,7 +971,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 					}
 					catch (Exception exc)
 					{
-						SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RES_ERR_EXPORT,
+						SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.ResultXmlExportFailed,
 							Utils.GetString("results.error.exportFail"), exc));
 					}
 				}
@@ -999,7 +1000,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 					}
 					catch (Exception exc)
 					{
-						SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RES_ERR_EXPORT,
+						SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.ResultXmlExportFailed,
 							Utils.GetString("results.error.exportFail"), exc));
 					}
 				}
@@ -1198,7 +1199,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 				if (m_Controller.HasRunErred)
 				{
-					if (m_Controller.LicenseManager.Edition == LicenseManager.ProductEdition.EDITION_BASIC)
+					if (m_Controller.LicenseManager.Edition == LicenseManager.ProductEdition.Basic)
 					{
 						// results not able to be seen in basic edition, so go to results tab to show something
 						this.TopLevelTabs.SelectedItem = tabResults;
@@ -1244,7 +1245,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 			switch (args.EventType)
 			{
-				case BenchmarkRunEventArgs.Type.EVENT_SYSTEMINFO_STARTED:
+				case BenchmarkRunEventArgs.Type.BeginSystemInfoCollect:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						progressWindow.Reset();
@@ -1252,45 +1253,45 @@ namespace Minotec.PCMark8.PCMark8Gui
 					
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_TEST_STARTED:
+				case BenchmarkRunEventArgs.Type.BeginSet:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						progressWindow.InitProgress(args);
 					
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_TEST_WAITING:
+				case BenchmarkRunEventArgs.Type.BeginWaitBatteryLevel:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						notificationWindow.showMessage(Utils.GetString("errorMessage.notEnoughBattery.header"), Utils.GetString("errorMessage.notEnoughBattery"));
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_TEST_RUNNING:
+				case BenchmarkRunEventArgs.Type.BeginSetWork:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						progressWindow.SetTestDescriptions(args, m_Planner, m_BenchmarkStartTime);
 						progressWindow.SetWaiting();
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_TEST_CHARGING:
+				case BenchmarkRunEventArgs.Type.EndWaitBatteryLevel:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						notificationWindow.doHide();
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_TEST_PLUGGINGIN:
+				case BenchmarkRunEventArgs.Type.BeginWaitBatteryDischarging:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						notificationWindow.showMessage(Utils.GetString("errorMessage.pluggedIn.header"), Utils.GetString("errorMessage.pluggedIn"));
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_TEST_RUNNING_FROM_POWER:
+				case BenchmarkRunEventArgs.Type.EndWaitBatteryDischarging:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						notificationWindow.doHide();
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVEN_TESTATTEMPT_RESULT_COMPLETED:
+				case BenchmarkRunEventArgs.Type.WorkloadPrimaryResult:
 					string msg = BenchmarkRunEventTranslator.WorkloadPrimaryResultDetails(args);
 
 					// The tuning log has its own buffer and dispatch, so it is fed straight from
@@ -1304,7 +1305,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 						progressWindow.AddResult(msg);
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_TEST_EXTENDED_RESULT:
+				case BenchmarkRunEventArgs.Type.WorkloadSecondaryResult:
 					if (tuningRun)
 					{
 						var msg2 = BenchmarkRunEventTranslator.WorkloadSecondaryResultDetails(args);
@@ -1312,13 +1313,13 @@ namespace Minotec.PCMark8.PCMark8Gui
 					}
 					
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_ALL_TESTS_COMPLETED:
+				case BenchmarkRunEventArgs.Type.EndSetWork:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						progressWindow.SetTestDescriptions(args);
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_TEST_RUN_COMPLETED:
+				case BenchmarkRunEventArgs.Type.EndSet:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						progressWindow.InitProgress(args);
@@ -1326,13 +1327,13 @@ namespace Minotec.PCMark8.PCMark8Gui
 					break;
 				// Cancel is marshalled to the UI thread. cancelBenchmark sets the flag that the
 				// polling methods check.
-				case BenchmarkRunEventArgs.Type.EVENT_RUN_CANCEL:
+				case BenchmarkRunEventArgs.Type.Cancel:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						cancelBenchmark();
 					}, null);
 					break;
-				case BenchmarkRunEventArgs.Type.EVENT_RUN_LAUNCHED:
+				case BenchmarkRunEventArgs.Type.BeginMainTest:
 					this.Dispatcher.BeginInvoke(DispatcherPriority.Background, (SendOrPostCallback)delegate(object param0)
 					{
 						progressWindow.SetOpenCLDevices(OpenCLDeviceScanner.Instance.FindDeviceDisplayName(m_Planner.OpenCL11Device), OpenCLDeviceScanner.Instance.FindDeviceDisplayName(m_Planner.OpenCL12Device));
@@ -1343,7 +1344,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 		}
 
 		/// <summary>
-		/// This only asks the run to stop. The GUI cancel state is set when EVENT_RUN_CANCEL
+		/// This only asks the run to stop. The GUI cancel state is set when the Cancel event
 		/// arrives.
 		/// </summary>
 		public void cancelBenchmarkByUser()
@@ -1422,30 +1423,30 @@ namespace Minotec.PCMark8.PCMark8Gui
 			// Show allowed content
 			switch (view)
 			{
-				case LicenseManager.ProductEdition.EDITION_BASIC:
+				case LicenseManager.ProductEdition.Basic:
 					tabResults.Visibility = Visibility.Visible;
 					tabBenchmarking.Visibility = Visibility.Visible;
 					tabLog.Visibility = Visibility.Visible;
 					break;
-				case LicenseManager.ProductEdition.EDITION_MARKETING:
+				case LicenseManager.ProductEdition.Advanced:
 					tabTuning.Visibility = Visibility.Visible;
 					tabResults.Visibility = Visibility.Visible;
 					tabBenchmarking.Visibility = Visibility.Visible;
 					tabLog.Visibility = Visibility.Visible;
 					break;
-				case LicenseManager.ProductEdition.EDITION_COMMERCIAL:
+				case LicenseManager.ProductEdition.Professional:
 					tabTuning.Visibility = Visibility.Visible;
 					tabLog.Visibility = Visibility.Visible;
 					tabResults.Visibility = Visibility.Visible;
 					tabBenchmarking.Visibility = Visibility.Visible;
 					break;
-				case LicenseManager.ProductEdition.EDITION_QUALITY:
+				case LicenseManager.ProductEdition.ProfessionalWithoutPowerMeasurement:
 					tabTuning.Visibility = Visibility.Visible;
 					tabLog.Visibility = Visibility.Visible;
 					tabResults.Visibility = Visibility.Visible;
 					tabBenchmarking.Visibility = Visibility.Visible;
 					break;
-				case LicenseManager.ProductEdition.EDITION_DEVELOPER:
+				case LicenseManager.ProductEdition.Developer:
 					tabOptions.Visibility = Visibility.Visible;
 					tabTuning.Visibility = Visibility.Visible;
 					tabLog.Visibility = Visibility.Visible;
@@ -1514,7 +1515,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 				}
 				catch (Exception ex)
 				{
-					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RES_ERR_LOAD,
+					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.ResultLoadFailed,
 						Utils.GetString("results.error.loadFail"), ex));
 
 					ResetResultView();
@@ -1541,7 +1542,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 			// The view is forced to basic here rather than read back from the licence manager.
 			helpTabContent.labelHelpUpgradeKey.Text = "";
 
-			ActivateApplicationView(LicenseManager.ProductEdition.EDITION_BASIC, false);
+			ActivateApplicationView(LicenseManager.ProductEdition.Basic, false);
 
 			// Disable the speed run option for the basic version
 			Options.Default.SpeedRun = false;
@@ -1592,7 +1593,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 				if (!string.IsNullOrEmpty(m_Controller.LicenseManager.UIMessage))
 				{
 
-					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.UPGRADE_ERR_NOT_FOUND,
+					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.OnlineValidationFailed,
 					m_Controller.LicenseManager.UIMessage, m_Controller.LicenseManager.InfoUrl));
 				}
 				else
@@ -1667,7 +1668,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 					}
 					catch (Exception ex)
 					{
-						SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RES_ERR_LOAD,
+						SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.ResultLoadFailed,
 							Utils.GetString("results.error.loadFail"),ex.Message + "\n" + message));
 
 						ResetResultView();
@@ -1675,7 +1676,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 				}
 				else
 				{
-					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RES_ERR_LOADXML,
+					SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.ResultLoadFailedNoLicense,
 						Utils.GetString("results.error.loadNotSupportedInBasic"), message));
 				}
 			}
@@ -1822,7 +1823,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 		public bool BatteryMode()
 		{
 			// True for real battery runs and for simulated battery.
-			return (m_Planner.RunMode == BenchmarkPlanner.BenchmarkRunMode.BENCHMARK_RUN_BATTERY || m_Controller.Options.SimulateBattery);
+			return (m_Planner.RunMode == BenchmarkPlanner.BenchmarkRunMode.BatteryLife || m_Controller.Options.SimulateBattery);
 		}
 
 		private void checkTestRequirements()
@@ -1839,7 +1840,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 					// dialog is not covered and the app cannot be used.
 					ClearValue(TopmostProperty);
 					IsEnabled = false;
-					SimpleErrorHandler.Instance.Handle(new InitializationError(null, MessageCodeEnum.INIT_ERR_DX, "Checking DirectX compatibility failed.", "DirectX feature query failed with error message: " + dxTestStatus.ErrorMessage));
+					SimpleErrorHandler.Instance.Handle(new InitializationError(null, MessageCodeEnum.DirectXFeatureQueryFailed, "Checking DirectX compatibility failed.", "DirectX feature query failed with error message: " + dxTestStatus.ErrorMessage));
 				}
 				else
 				{
@@ -1945,7 +1946,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 			{
 				// failed finding any drives
 
-				SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.RUN_ERR_SECONDARY_STORAGE,
+				SimpleErrorHandler.Instance.Handle(new GeneralError(this, MessageCodeEnum.UnknownErrorDuringBenchmarkRun,
 					Utils.GetString("advancedBenchmark.error.secondaryStorageSelectionFail.message"), ""));
 				return false;
 			}

@@ -5,9 +5,7 @@ using System.Windows.Controls;
 
 using Minotec.BenchmarkUtility;
 
-using Minotec.PCMark8.Utils;
 
-using Minotec.PCMark8.PCMark8Gui.Logging;
 
 using Artefact.Animation;
 

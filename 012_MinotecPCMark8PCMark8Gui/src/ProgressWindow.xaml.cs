@@ -91,7 +91,7 @@ namespace Minotec.PCMark8.PCMark8Gui
         {
             progressGrid.Visibility = textBlockProgressBatteryStatus.Visibility = Visibility.Visible;
 
-            if (args.CurrentPhase == BenchmarkRunEventArgs.Phase.Phase1)
+            if (args.CurrentPhase == BenchmarkRunEventArgs.Phase.OpenCLTest)
             {
                 // OpenCL detection phase
                 m_OpenCLPhaseCount = args.PhasePassCount;
@@ -221,7 +221,7 @@ namespace Minotec.PCMark8.PCMark8Gui
             runInfo.Text = Utils.GetString("progress.start.time") + ": " + startTime;
 
             string text;
-            if (args.CurrentPhase == BenchmarkRunEventArgs.Phase.Phase1)
+            if (args.CurrentPhase == BenchmarkRunEventArgs.Phase.OpenCLTest)
                 text = Utils.GetString("progress.pass.openCL") + ": " + args.PhaseSetIndex.ToString() + "/" + args.PhaseSetCount.ToString();
             else if (args.PhasePassCount > 0)
                 text = string.Format(Utils.GetString("progress.nowRunning.testKnownPassCount"), args.PhaseSetIndex,
@@ -264,7 +264,7 @@ namespace Minotec.PCMark8.PCMark8Gui
         {
             // Battery mode outside the OpenCL phase, do not display progress
             if (m_MainWindow.BatteryMode() &&
-                args.CurrentPhase != BenchmarkRunEventArgs.Phase.Phase1)
+                args.CurrentPhase != BenchmarkRunEventArgs.Phase.OpenCLTest)
                 {
                 return;
             }
@@ -272,14 +272,14 @@ namespace Minotec.PCMark8.PCMark8Gui
             // 1-based. For example, pass 2, set 3 of 4 sets gives 1 * 4 + 3 = 7.
             double passSteps = ((args.PhasePassIndex-1) * args.PhaseSetCount) + args.PhaseSetIndex;
 
-            if (args.CurrentPhase == BenchmarkRunEventArgs.Phase.Phase1)
+            if (args.CurrentPhase == BenchmarkRunEventArgs.Phase.OpenCLTest)
             {
                 // The full-opacity bar shows completed steps and the half-opacity bar shows the
                 // step in progress. The value is clamped so the first step never goes below 0.
                 progressBarOpenCl0.Value = (passSteps - 1) < 0 ? 0 : passSteps - 1;
                 progressBarOpenCl1.Value = passSteps;
             }
-            else if (args.CurrentPhase == BenchmarkRunEventArgs.Phase.Phase2)
+            else if (args.CurrentPhase == BenchmarkRunEventArgs.Phase.MainTest)
             {
                 progressBar0.Value = (passSteps - 1) < 0 ? 0 : passSteps - 1;
                 progressBar1.Value = passSteps;

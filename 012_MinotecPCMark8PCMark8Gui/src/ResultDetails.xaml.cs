@@ -160,7 +160,7 @@ namespace Minotec.PCMark8.PCMark8Gui {
         /// default check states.
         /// </summary>
         private void EnableCheckboxSelections() {
-            List<IUiDataType> usedDataTypes = UiDataUtil.GetDataTypesWithData(_monitoringData);
+            List<IUiDataType> usedDataTypes = UiDataUtil.GetDataTypesWithData(_monitoringData, new UiDataParameters());
 
             foreach (IUiDataType uiDataType in usedDataTypes) {
                 toggleCheckboxByData(uiDataType.VariableType, true);
@@ -178,8 +178,8 @@ namespace Minotec.PCMark8.PCMark8Gui {
 
             UiDataParameters uiParams = new UiDataParameters();
 
-            uiParams.EventTypeKeepStart = BenchmarkRunEventArgs.Type.WorkloadStarted;
-            uiParams.EventTypeKeepEnd = BenchmarkRunEventArgs.Type.WorkloadStopped;
+            uiParams.EventTypeKeepStart = BenchmarkRunEventArgs.Type.BeginWorkloadWork;
+            uiParams.EventTypeKeepEnd = BenchmarkRunEventArgs.Type.EndWorkloadWork;
             uiParams.ContractSkippedTime = true;
             uiParams.MinContractTime = 5;
 
@@ -254,8 +254,8 @@ namespace Minotec.PCMark8.PCMark8Gui {
             if (showRepeats.IsChecked == true) {
                 uiParams.EventTypesKeep = new List<BenchmarkRunEventArgs.Type>()
                 {
-                    BenchmarkRunEventArgs.Type.WorkloadStarted,
-                    BenchmarkRunEventArgs.Type.WorkloadStopped
+                    BenchmarkRunEventArgs.Type.BeginWorkloadWork,
+                    BenchmarkRunEventArgs.Type.EndWorkloadWork
                 };
             }
             else

@@ -93,7 +93,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
             switch (view)
             {
-                case LicenseManager.ProductEdition.BasicEdition:
+                case LicenseManager.ProductEdition.Basic:
                     SavedResults.Visibility = Visibility.Collapsed;
                     PromoPanel.Visibility = Visibility.Visible;
                     buttonLoad.IsEnabled = false;
@@ -102,17 +102,17 @@ namespace Minotec.PCMark8.PCMark8Gui
                     isBasicMode = true;
                     ShowTeaserChart();
                     break;
-                case LicenseManager.ProductEdition.AdvancedEditionActivated:
+                case LicenseManager.ProductEdition.Advanced:
                     showPDFExport = true;
                     buttonAdvancedResultsExportPDF.Visibility = Visibility.Visible;
                     buttonExportResultsSavedPDF.Visibility = Visibility.Visible;
                     break;
-                case LicenseManager.ProductEdition.ProEdition:
+                case LicenseManager.ProductEdition.Professional:
                     showPDFExport = true;
                     buttonAdvancedResultsExportPDF.Visibility = Visibility.Visible;
                     buttonExportResultsSavedPDF.Visibility = Visibility.Visible;
                     break;
-                case LicenseManager.ProductEdition.DeveloperEdition:
+                case LicenseManager.ProductEdition.Developer:
                     showPDFExport = true;
                     buttonAdvancedResultsExportPDF.Visibility = Visibility.Visible;
                     buttonExportResultsSavedPDF.Visibility = Visibility.Visible;
@@ -458,8 +458,8 @@ namespace Minotec.PCMark8.PCMark8Gui
         private UiDataParameters GetDataParams(Boolean teaserData)
         {
             UiDataParameters parameters = new UiDataParameters();
-            parameters.EventTypeKeepStart = BenchmarkRunEventArgs.Type.WorkloadSetIterationStart;
-            parameters.EventTypeKeepEnd = BenchmarkRunEventArgs.Type.WorkloadSetIterationEnd;
+            parameters.EventTypeKeepStart = BenchmarkRunEventArgs.Type.BeginSetWork;
+            parameters.EventTypeKeepEnd = BenchmarkRunEventArgs.Type.EndSetWork;
             parameters.ContractSkippedTime = true;
             parameters.MinContractTime = 5;
 
@@ -627,8 +627,8 @@ namespace Minotec.PCMark8.PCMark8Gui
             // pass to GetDefaultCharts.
             parameters.EventTypesKeep = new List<BenchmarkRunEventArgs.Type>()
             {
-                BenchmarkRunEventArgs.Type.WorkloadSetIterationStart,
-                BenchmarkRunEventArgs.Type.WorkloadSetIterationEnd,
+                BenchmarkRunEventArgs.Type.BeginSetWork,
+                BenchmarkRunEventArgs.Type.EndSetWork,
             };
             return new UiEventsBuilder(parameters, data);
         }
@@ -752,7 +752,7 @@ namespace Minotec.PCMark8.PCMark8Gui
                         benchmarkType = mode + " ";
                     }
 
-                    item.Header = score.UiShortName + " " + benchmarkType + BenchmarkStructure.GetTestVersionForScore(score) + " " + Utils.GetString("results.header.score.1") + ": " + outputString;
+                    item.Header = score.UiShortName + " " + benchmarkType + BenchmarkStructure.GetTestVersionForScore(score, 3) + " " + Utils.GetString("results.header.score.1") + ": " + outputString;
 
                     treeViewScores.Items.Add(item);
 
@@ -767,7 +767,7 @@ namespace Minotec.PCMark8.PCMark8Gui
                         {
                             string unit = mainWindow.m_Controller.ResultParser.QueryWorkloadUnit(workloadKey);
 
-                            outputString = ResultParser.FormatWorkloadResult(workloadKey.WorkloadType, compoundResult.Value, unit);
+                            outputString = ResultParser.FormatWorkloadResult(workloadKey.WorkloadType, compoundResult.Value, unit, "");
 
                             System.Windows.Controls.TreeViewItem secondaryTest = new System.Windows.Controls.TreeViewItem();
                             secondaryTest.Header = outputString;

@@ -6,12 +6,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 
-using Minotec.PCMark8.PCMarkEssence.WorkloadLoaders;
 using Minotec.BenchmarkUtility;
 using Minotec.PCMark8.PCMarkEssence;
-using Minotec.PCMark8.PCMarkEssence.UserInterface;
 using System.ComponentModel;
-using Minotec.PCMark8.PCMarkWorkloadUtility.Workloads;
 
 namespace Minotec.PCMark8.PCMark8Gui
 {
@@ -159,12 +156,12 @@ namespace Minotec.PCMark8.PCMark8Gui
 
         private void buttonRunWithOpenCL_Click(object sender, RoutedEventArgs e)
         {
-            mainWindow.runTuning(BenchmarkPlanner.BenchmarkComputeMode.Yes);
+            mainWindow.runTuning(BenchmarkPlanner.BenchmarkComputeMode.Accelerated);
         }
 
         private void buttonRunConventional_Click(object sender, RoutedEventArgs e)
         {
-            mainWindow.runTuning(BenchmarkPlanner.BenchmarkComputeMode.No);
+            mainWindow.runTuning(BenchmarkPlanner.BenchmarkComputeMode.Conventional);
         }
 
         private void buttonTuningClear_Click(object sender, RoutedEventArgs e)

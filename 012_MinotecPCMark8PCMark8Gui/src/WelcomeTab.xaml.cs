@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Minotec.PCMark8.PCMarkEssence.LicenseManager;
+using static Minotec.PCMark8.PCMarkEssence.LicenseManager;
 
 namespace Minotec.PCMark8.PCMark8Gui
 {
@@ -91,12 +91,12 @@ namespace Minotec.PCMark8.PCMark8Gui
                     RunBenchmarkMain.Visibility = Visibility.Visible;
                     break;
 
-                case ProductEdition.SubscriptionMonthly:
+                case ProductEdition.ProfessionalWithoutPowerMeasurement:
                     WelcomePanel.Visibility = Visibility.Visible;
                     RunBenchmarkMain.Visibility = System.Windows.Visibility.Visible;
                     break;
 
-                case ProductEdition.SubscriptionYearly:
+                case ProductEdition.Developer:
                     WelcomePanel.Visibility = Visibility.Visible;
                     RunBenchmarkMain.Visibility = Visibility.Visible;
                     break;

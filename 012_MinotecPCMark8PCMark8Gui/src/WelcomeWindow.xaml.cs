@@ -6,12 +6,10 @@ using System.Threading;
 using System.Windows.Threading;
 using System.Windows.Controls;
 
-using Minotec.PCMark8.Utils;
 using Minotec.PCMark8.PCMarkEssence;
 using Minotec.PCMark8.PCMark8Gui;
 using Minotec.PCMark8.PCMark8Gui.Properties;
 using Minotec.BenchmarkUtility;
-using Minotec.PCMark8.PCMark8Gui.Logging;
 
 #endregion
 
@@ -166,7 +164,7 @@ namespace Minotec.PCMark8.PCMark8Gui
         private void UpgradeLaterButton_Click(object sender, RoutedEventArgs e)
         {
             // Continuing without a key resets options for edition None.
-            Options.Default.Reset(LicenseManager.ProductEdition.None);
+            Options.Default.Reset(LicenseManager.ProductEdition.Basic);
             Launch();
         }
 

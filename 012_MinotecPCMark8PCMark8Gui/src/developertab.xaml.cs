@@ -2,7 +2,8 @@ using System;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using Minotec.PCMark8.PCMarkEssence.BenchmarkPlanner;
+using Minotec.PCMark8.PCMarkEssence;
+using static Minotec.PCMark8.PCMarkEssence.BenchmarkPlanner;
 using Minotec.BenchmarkUtility;
 using Microsoft.Win32;
 
@@ -166,13 +167,13 @@ namespace Minotec.PCMark8.PCMark8Gui {
     }
 
     private void buttonRunWithOpenCL_Click(object sender, RoutedEventArgs e) {
-      // The accelerated button runs in FULL compute mode, and the conventional one runs without
+      // The accelerated button runs in Accelerated compute mode, and the conventional one runs without
       // OpenCL.
-      mainWindow.runBenchmark((string)Utils.UIMODE_DEVELOPER, BenchmarkComputeMode.FULL, true);
+      mainWindow.runBenchmark((string)Utils.UIMODE_DEVELOPER, BenchmarkComputeMode.Accelerated, true);
     }
 
     private void buttonRunConventional_Click(object sender, RoutedEventArgs e) {
-      mainWindow.runBenchmark((string)Utils.UIMODE_DEVELOPER, BenchmarkComputeMode.WITHOUT_OPENCL, true);
+      mainWindow.runBenchmark((string)Utils.UIMODE_DEVELOPER, BenchmarkComputeMode.Conventional, true);
     }
 
     private void ensureTextBoxIntegerOnly(object sender, TextChangedEventArgs e) {
@@ -269,7 +270,7 @@ namespace Minotec.PCMark8.PCMark8Gui {
       m_Planner.Platform = (string)((System.Windows.Controls.ComboBoxItem)this.comboBoxDeveloperPlatform.SelectedItem).Tag;
       m_Planner.WindowLock = (bool)checkBoxDeveloperWindowLock.IsChecked;
       // Anything other than benchmark mode being checked selects battery drain.
-      m_Planner.RunMode = (bool)radioButtonDeveloperBenchmarkMode.IsChecked ? BenchmarkRunMode.GENERAL : BenchmarkRunMode.BATTERY_DRAIN;
+      m_Planner.RunMode = (bool)radioButtonDeveloperBenchmarkMode.IsChecked ? BenchmarkRunMode.Benchmark : BenchmarkRunMode.BatteryLife;
     }
 
     /// <summary>

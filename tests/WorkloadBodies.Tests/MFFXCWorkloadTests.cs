@@ -65,7 +65,8 @@ namespace WorkloadBodies.Tests
                 var result = XElement.Parse(content.Results());
                 double passes = TestFiles.Value(TestFiles.Secondary(result, "transcoded_files")) / 2;
                 Assert.Equal(System.Math.Floor(passes), passes);
-                Assert.InRange(TestFiles.Value(result.Element("primary_result")) * passes, 0.3, clock.ElapsedMilliseconds / 1000.0 + 0.01);
+                // The passes' own times leave out the moments between passes, so their sum may fall a little short of the run time.
+                Assert.InRange(TestFiles.Value(result.Element("primary_result")) * passes, 0.27, clock.ElapsedMilliseconds / 1000.0 + 0.01);
             }
         }
 

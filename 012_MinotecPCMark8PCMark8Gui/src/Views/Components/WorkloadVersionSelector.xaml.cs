@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Data;
 using Minotec.BenchmarkUtility;
 using Minotec.PCMark8.PCMark8Gui.Properties;
-using Minotec.PCMark8.PCMarkEssence.LicenseManager;
+using static Minotec.PCMark8.PCMarkEssence.LicenseManager;
 
 namespace Minotec.PCMark8.PCMark8Gui.Views.Components
 {
@@ -21,7 +21,7 @@ namespace Minotec.PCMark8.PCMark8Gui.Views.Components
 
         public void InitEdition(ProductEdition view, BenchmarkTestType.BaseType type, string bindingName)
         {
-            if (view == ProductEdition.Demo_Trial || view == ProductEdition.Family || view == ProductEdition.Professional)
+            if (view == ProductEdition.ProfessionalWithoutPowerMeasurement || view == ProductEdition.Developer || view == ProductEdition.Professional)
             {
                 this.SetSelections(type, bindingName);
             }
