@@ -43,7 +43,7 @@ namespace Minotec.BenchmarkUtility
 
 		public void AddRunEvent(BenchmarkRunEventArgs args)
 		{
-			AddTimedEntry(translator.Translate(args));
+			AddTimedEntry(translator?.Translate(args));
 		}
 
 		public void AddTimedEntry(string msg)

@@ -11,7 +11,10 @@ namespace Minotec.BenchmarkUtility
     /// <summary>
     /// Runs the benchmark XML set by SetBenchmarkXml: "benchmark" with optional "settings" and "sets/set" elements,
     /// each set with "name", optional "index" and "settings", and "workloads/workload" elements with "name" and
-    /// "settings". Every pass runs the enabled sets in order; the workloads of a set are initialized one after
+    /// "settings". Run and DeveloperSpeedRun return at once; the run goes on in the background while Running is true.
+    /// The OpenCL test sets (those whose WorkloadSetTypeUtil type IsOpenClDetect, one per device) run first, once;
+    /// the handlers of EndOpenCLTest fill BestOpenCLDevices, and each main set then gets its device. Every pass of
+    /// the main test runs the other enabled sets in order; the workloads of a set are initialized one after
     /// another, work together and are deinitialized. Each workload is a process driven through the workload broker
     /// (CreateWorkload) with its own, its set's and the benchmark's settings, in that order of precedence. Each
     /// workload run adds a "results/result" element to its workload in the run result (GetBenchmarkXml).
@@ -25,6 +28,24 @@ namespace Minotec.BenchmarkUtility
 
         private const int DefaultMonitorInterval = 1000;
 
+        /// <summary>
+        /// The OpenCL test whose best device each OpenCL-capable set runs with (as 013's BenchmarkPlanner pairs
+        /// them); the test's OpenClRequiredVersion names the setting that carries the device.
+        /// </summary>
+        private static readonly Dictionary<IWorkloadSetType, WorkloadSetTypeOpenClOff> OpenCLTestBySet =
+            new Dictionary<IWorkloadSetType, WorkloadSetTypeOpenClOff>
+            {
+                { WorkloadSetTypeEnum.Pcm8VideoChat, WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoChatDeviceOff },
+                { WorkloadSetTypeEnum.Pcm8VideoGroupChat, WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoGroupChatDeviceOff },
+                { WorkloadSetTypeEnum.Pcm85VideoChat, WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoChatDeviceOff },
+                { WorkloadSetTypeEnum.Pcm85VideoGroupChat, WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoGroupChatDeviceOff },
+                { WorkloadSetTypeEnum.Pcm8BatchVideoEditing2, WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoEditing2DeviceOff },
+                { WorkloadSetTypeEnum.Pcm85VideoEditing4k1, WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoEditing4k1DeviceOff },
+                { WorkloadSetTypeEnum.Pcm85VideoEditing4k2, WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoEditing4k2DeviceOff },
+                { WorkloadSetTypeEnum.Pcm85AdvancedPhotoEditing1, WorkloadSetTypeOpenClOff.Pcm85OpenCLPhotoEditingDeviceOff },
+                { WorkloadSetTypeEnum.Pcm85AdvancedPhotoEditing2, WorkloadSetTypeOpenClOff.Pcm85OpenCLPhotoEditingDeviceOff }
+            };
+
         private readonly object eventLock = new object();
         private readonly List<IWorkload> activeWorkloads = new List<IWorkload>();
         private XElement benchmarkXml;
@@ -34,8 +55,12 @@ namespace Minotec.BenchmarkUtility
         private volatile bool running;
         private bool disableWaits;
         private bool speedRun;
+        private BenchmarkRunEventArgs.Phase phase;
+        // The pass and set counts of the current phase, and of the whole run.
         private int passCount;
         private int setCount;
+        private int totalPhaseCount;
+        private int totalSetCount;
         private int totalSetIndex;
 
         public event EventHandler<BenchmarkRunEventArgs> OnBenchmarkRunEvent;
@@ -78,11 +103,11 @@ namespace Minotec.BenchmarkUtility
         }
 
         /// <summary>
-        /// One pass with no waits.
+        /// One pass with no waits, in the background.
         /// </summary>
         public void DeveloperSpeedRun()
         {
-            Execute(true);
+            Start(true);
         }
 
         public XElement GetBenchmarkXml()
@@ -90,9 +115,12 @@ namespace Minotec.BenchmarkUtility
             return resultXml ?? benchmarkXml;
         }
 
+        /// <summary>
+        /// Starts the run in the background; Running is true until its last event (BenchmarkRunCleanup) is raised.
+        /// </summary>
         public void Run()
         {
-            Execute(false);
+            Start(false);
         }
 
         public void SetBenchmarkXml(XElement resultXml)
@@ -101,7 +129,7 @@ namespace Minotec.BenchmarkUtility
             this.resultXml = null;
         }
 
-        private void Execute(bool speed)
+        private void Start(bool speed)
         {
             if (benchmarkXml == null)
             {
@@ -114,17 +142,43 @@ namespace Minotec.BenchmarkUtility
             resultXml = new XElement(benchmarkXml);
             monitoringDataXml = new Dictionary<string, string>();
             MonitoringData = new MonitoringData();
+            phase = BenchmarkRunEventArgs.Phase.Preparation;
             passCount = 0;
             setCount = 0;
+            totalPhaseCount = 0;
+            totalSetCount = 0;
             totalSetIndex = 0;
 
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    Execute();
+                }
+                finally
+                {
+                    running = false;
+                }
+            });
+            thread.IsBackground = true;
+            thread.Name = "BenchmarkRun";
+            thread.Start();
+        }
+
+        private void Execute()
+        {
             BenchmarkRunMonitoring monitoring = null;
             try
             {
                 ISettingsParser benchmarkSettings = ParseSettings(resultXml);
                 List<XElement> sets = resultXml.Elements("sets").Elements("set").Where(set => ParseSettings(set).GetBoolValue(SettingName.Enabled, true)).ToList();
-                passCount = speedRun ? 1 : (int)Math.Max(1, benchmarkSettings.GetLongValue(SettingName.RepeatCount, 1));
-                setCount = sets.Count;
+                List<XElement> openCLSets = sets.Where(set => { IWorkloadSetType type = GetSetType(set); return type != null && type.IsOpenClDetect; }).ToList();
+                List<XElement> mainSets = sets.Except(openCLSets).ToList();
+                int mainPassCount = speedRun ? 1 : (int)Math.Max(1, benchmarkSettings.GetLongValue(SettingName.RepeatCount, 1));
+                passCount = mainPassCount;
+                setCount = mainSets.Count;
+                totalPhaseCount = (openCLSets.Count > 0 ? 1 : 0) + mainPassCount;
+                totalSetCount = openCLSets.Count + mainSets.Count * mainPassCount;
 
                 bool monitor = SystemInfo != null && benchmarkSettings.GetBoolValue(SettingName.EnableSystemInfoMonitor, true);
                 monitoring = new BenchmarkRunMonitoring(MonitoringData, monitor ? SystemInfo : null,
@@ -136,19 +190,36 @@ namespace Minotec.BenchmarkUtility
                     CollectSystemInfo();
                 }
 
-                Raise(BenchmarkRunEventArgs.Type.BeginMainTest, null, null, 0, 0);
                 bool failed = false;
+                if (openCLSets.Count > 0)
+                {
+                    phase = BenchmarkRunEventArgs.Phase.OpenCLTest;
+                    passCount = 1;
+                    setCount = openCLSets.Count;
+                    Raise(BenchmarkRunEventArgs.Type.BeginOpenCLTest, null, null, 0, 0);
+                    BenchmarkRunEventArgs endOpenCLTest = null;
+                    try
+                    {
+                        failed = !RunPass(openCLSets, 1, benchmarkSettings);
+                    }
+                    finally
+                    {
+                        endOpenCLTest = Raise(BenchmarkRunEventArgs.Type.EndOpenCLTest, null, null, 1, 0);
+                    }
+                    UseBestOpenCLDevices(mainSets, endOpenCLTest.BestOpenCLDevices);
+                }
+
+                phase = BenchmarkRunEventArgs.Phase.MainTest;
+                passCount = mainPassCount;
+                setCount = mainSets.Count;
+                Raise(BenchmarkRunEventArgs.Type.BeginMainTest, null, null, 0, 0);
                 try
                 {
                     Wait(benchmarkSettings.GetLongValue(SettingName.PreBenchmarkSleep, 0));
                     for (int pass = 1; pass <= passCount && !cancelRequested && !failed; pass++)
                     {
                         Wait(benchmarkSettings.GetLongValue(SettingName.PrePassSleep, 0));
-                        for (int index = 0; index < sets.Count && !cancelRequested && !failed; index++)
-                        {
-                            totalSetIndex++;
-                            failed = !RunSet(sets[index], index + 1, pass, benchmarkSettings);
-                        }
+                        failed = !RunPass(mainSets, pass, benchmarkSettings);
                     }
                 }
                 finally
@@ -176,9 +247,68 @@ namespace Minotec.BenchmarkUtility
                     monitoring.Clear();
                     OnBenchmarkRunEvent -= monitoring.BenchmarkRunEvent;
                 }
-                running = false;
                 Raise(BenchmarkRunEventArgs.Type.BenchmarkRunCleanup, null, null, 0, 0);
             }
+        }
+
+        /// <summary>
+        /// The set's type, or null for a set of no known type.
+        /// </summary>
+        private static IWorkloadSetType GetSetType(XElement set)
+        {
+            try
+            {
+                return WorkloadSetTypeUtil.GetByName((string)set.Element("name") ?? string.Empty);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Gives each main set that the OpenCL test chose a device for ("off" for none) that device, in the
+        /// setting of its OpenCL test's version.
+        /// </summary>
+        private static void UseBestOpenCLDevices(List<XElement> mainSets, Dictionary<IWorkloadSetType, string> bestDevices)
+        {
+            foreach (XElement set in mainSets)
+            {
+                IWorkloadSetType type = GetSetType(set);
+                WorkloadSetTypeOpenClOff openCLTest;
+                string device;
+                if (type != null && OpenCLTestBySet.TryGetValue(type, out openCLTest) && bestDevices.TryGetValue(type, out device))
+                {
+                    if (set.Element("settings") == null)
+                    {
+                        set.Add(new XElement("settings"));
+                    }
+                    string name = openCLTest.OpenClRequiredVersion == "1.2" ? SettingName.OpenCL12Device : SettingName.OpenCL11Device;
+                    XElement setting = set.Element("settings").Elements("setting").FirstOrDefault(s => (string)s.Element("name") == name);
+                    if (setting == null)
+                    {
+                        setting = new XElement("setting", new XElement("name", name));
+                        set.Element("settings").Add(setting);
+                    }
+                    setting.SetElementValue("value", device);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs the sets one after another; returns false when one failed and its settings do not allow that.
+        /// </summary>
+        private bool RunPass(List<XElement> sets, int pass, ISettingsParser benchmarkSettings)
+        {
+            for (int index = 0; index < sets.Count && !cancelRequested; index++)
+            {
+                totalSetIndex++;
+                if (!RunSet(sets[index], index + 1, pass, benchmarkSettings))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         private void CollectSystemInfo()
@@ -254,7 +384,7 @@ namespace Minotec.BenchmarkUtility
         {
             var args = new BenchmarkRunEventArgs();
             args.EventType = type;
-            args.CurrentPhase = BenchmarkRunEventArgs.Phase.MainTest;
+            args.CurrentPhase = phase;
             args.SetName = setName;
             args.SetIndex = (string)set.Element("index") ?? string.Empty;
             args.SetType = setName;
@@ -263,24 +393,25 @@ namespace Minotec.BenchmarkUtility
             args.PhasePassIndex = pass;
             args.PhasePassCount = passCount;
             args.TotalSetIndex = totalSetIndex;
-            args.TotalSetCount = setCount * passCount;
-            args.TotalPhaseCount = passCount;
-            args.OpenCLDevice = ParseSettings(set).GetValue(SettingName.OpenCL11Device, string.Empty);
+            args.TotalSetCount = totalSetCount;
+            args.TotalPhaseCount = totalPhaseCount;
+            ISettingsParser setSettings = ParseSettings(set);
+            args.OpenCLDevice = setSettings.GetValue(SettingName.OpenCL11Device, setSettings.GetValue(SettingName.OpenCL12Device, string.Empty));
             return args;
         }
 
-        private void Raise(BenchmarkRunEventArgs.Type type, WorkloadRun workload, string message, int passIndex, int setIndex)
+        private BenchmarkRunEventArgs Raise(BenchmarkRunEventArgs.Type type, WorkloadRun workload, string message, int passIndex, int setIndex)
         {
             var args = new BenchmarkRunEventArgs();
             args.EventType = type;
-            args.CurrentPhase = BenchmarkRunEventArgs.Phase.MainTest;
+            args.CurrentPhase = phase;
             args.Message = message ?? string.Empty;
             args.OpenCLDevice = string.Empty;
             args.PhasePassIndex = passIndex;
             args.PhasePassCount = passCount;
             args.PhaseSetCount = setCount;
-            args.TotalPhaseCount = passCount;
-            args.TotalSetCount = setCount * passCount;
+            args.TotalPhaseCount = totalPhaseCount;
+            args.TotalSetCount = totalSetCount;
             args.TotalSetIndex = totalSetIndex;
             args.BenchmarkXml = resultXml;
             if (workload != null)
@@ -290,6 +421,7 @@ namespace Minotec.BenchmarkUtility
                 args.PhasePassIndex = workload.Pass;
             }
             RaiseArgs(args);
+            return args;
         }
 
         private void RaiseArgs(BenchmarkRunEventArgs args)
@@ -388,7 +520,7 @@ namespace Minotec.BenchmarkUtility
             public bool Initialized { get; private set; }
 
             /// <summary>
-            /// Set once the workload's process has been asked to start.
+            /// Set once the workload's process has been asked to start; cleared when it could not be driven.
             /// </summary>
             private bool Started { get; set; }
 
@@ -446,19 +578,16 @@ namespace Minotec.BenchmarkUtility
             }
 
             /// <summary>
-            /// Deinitializes a workload that was started, ends its process and stores its result.
+            /// Deinitializes a workload that was started, ends its process (if one was started) and stores its result.
             /// </summary>
             public void Deinitialize()
             {
-                if (Started)
+                if (Started && workload.State != WorkloadState.Exit)
                 {
-                    if (workload.State != WorkloadState.Exit)
-                    {
-                        Step(BenchmarkRunEventArgs.Type.BeginWorkloadDeinit, BenchmarkRunEventArgs.Type.EndWorkloadDeinit, "deinit",
-                            workload.Deinit, WorkloadResponseCode.DeinitOK, StatusCode.Error);
-                    }
-                    workload.CleanUp();
+                    Step(BenchmarkRunEventArgs.Type.BeginWorkloadDeinit, BenchmarkRunEventArgs.Type.EndWorkloadDeinit, "deinit",
+                        workload.Deinit, WorkloadResponseCode.DeinitOK, StatusCode.Error);
                 }
+                workload.CleanUp();
                 lock (run.activeWorkloads)
                 {
                     run.activeWorkloads.Remove(workload);
@@ -494,9 +623,10 @@ namespace Minotec.BenchmarkUtility
                     }
                     code = workload.GetLastError(out message);
                 }
-                catch (InvalidOperationException e)
+                catch (Exception e)
                 {
-                    // The workload process could not be started.
+                    // The workload could not be driven (e.g. its process could not be started): it gets no more
+                    // commands, and Deinitialize only ends its process.
                     Started = false;
                     code = WorkloadResponseCode.ProcessExited;
                     message = e.Message;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Xml.Linq;
@@ -37,7 +38,21 @@ namespace BenchmarkUtility.Tests
             run.OnBenchmarkRunEvent += (sender, e) => { lock (events) events.Add(e); };
             run.SetBenchmarkXml(definition);
             run.Run();
+            WaitForEnd(run);
             return events.Where(e => !LogTypes.Contains(e.EventType)).ToList();
+        }
+
+        /// <summary>
+        /// The run goes on in the background until Running turns false.
+        /// </summary>
+        private static void WaitForEnd(IBenchmarkRun run)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (run.Running)
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromMinutes(1), "The run did not end.");
+                Thread.Sleep(20);
+            }
         }
 
         private static XElement WorkloadResult(XElement runXml, string workload)
@@ -139,6 +154,21 @@ namespace BenchmarkUtility.Tests
         }
 
         [Fact]
+        public void WorkloadWhoseSingleInitThrowsFailsWithoutHangingTheRun()
+        {
+            // A debug_sleep that is no number makes the workload broker throw a FormatException in SingleInit, after
+            // it started the workload process.
+            IBenchmarkRun run = TestSupport.Factory.CreateBenchmarkRun();
+            List<BenchmarkRunEventArgs> events = Run(run, Definition(null, Set("Pcm8Writing", "debug_sleep", "soon"), Set("Pcm8CasualGaming")));
+
+            BenchmarkRunEventArgs error = Assert.Single(events, e => e.EventType == BenchmarkRunEventArgs.Type.Error);
+            Assert.StartsWith("Workload Pcm8Writing failed in single_init (ProcessExited)", error.Message);
+            Assert.Equal(((int)StatusCode.SingleInitFail).ToString(), (string)WorkloadResult(run.GetBenchmarkXml(), "Pcm8Writing").Element("status").Attribute("code"));
+            Assert.DoesNotContain(events, e => e.EventType == BenchmarkRunEventArgs.Type.BeginWorkloadDeinit);
+            Assert.Null(WorkloadResult(run.GetBenchmarkXml(), "Pcm8CasualGaming"));
+        }
+
+        [Fact]
         public void WorkloadWithoutAPrimaryResultIsAnError()
         {
             IBenchmarkRun run = TestSupport.Factory.CreateBenchmarkRun();
@@ -161,6 +191,7 @@ namespace BenchmarkUtility.Tests
 
             run.SetBenchmarkXml(definition);
             run.DeveloperSpeedRun();
+            WaitForEnd(run);
             Assert.Single(run.GetBenchmarkXml().Descendants("results").Single().Elements("result"));
         }
     }

@@ -207,6 +207,7 @@ namespace PCMarkEssence.Tests
             // Nothing planned: the run only hands the planner to the controller.
             m_Controller.BeginBenchmark();
             m_Controller.Run(planner);
+            Assert.True(SpinWait.SpinUntil(() => !m_Controller.BenchmarkRun.Running, 60000), "The run did not end.");
             string device = OpenCLDeviceScanner.Instance.OpenCL11Devices.First().Key;
             Assert.NotEqual("off", device);
             // The device plays back at 60 fps and encodes in 5 s; without OpenCL it is 30 fps and 10 s.
