@@ -32,6 +32,7 @@ namespace IKVM.Attributes
     {
         public ModifiersAttribute(Modifiers modifiers) { this.Modifiers = modifiers; }
         public ModifiersAttribute(Modifiers modifiers, bool isInternal) { this.Modifiers = modifiers; }
+        public ModifiersAttribute(int modifiers) { this.Modifiers = (Modifiers)modifiers; }
         public Modifiers Modifiers { get; }
     }
 
@@ -64,7 +65,7 @@ namespace IKVM.Attributes
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface, AllowMultiple = true)]
     public sealed class ImplementsAttribute : Attribute
     {
-        public ImplementsAttribute(string[] interfaces) { this.Interfaces = interfaces; }
+        public ImplementsAttribute(params string[] interfaces) { this.Interfaces = interfaces; }
         public string[] Interfaces { get; }
     }
 
@@ -87,5 +88,22 @@ namespace IKVM.Attributes
     public sealed class EnclosingMethodAttribute : Attribute
     {
         public EnclosingMethodAttribute(string className, string methodName, string methodSignature) { }
+    }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
+    public sealed class HideFromReflectionAttribute : Attribute
+    {
+    }
+
+    /// <summary>
+    /// On an annotation interface, names its .NET attribute class; on a member, a Java annotation kept by its
+    /// type descriptor only.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
+    public sealed class AnnotationAttribute : Attribute
+    {
+        public AnnotationAttribute(string type) { this.Type = type; }
+        public string Type { get; }
+        public bool Visible { get; set; }
     }
 }

@@ -17,5 +17,15 @@ namespace ikvm.@internal
         protected CallerID()
         {
         }
+
+        /// <summary>The caller identity of a type.</summary>
+        public static CallerID create(System.RuntimeTypeHandle typeHandle)
+        {
+            return new TypeCaller();
+        }
+
+        private sealed class TypeCaller : CallerID
+        {
+        }
     }
 }

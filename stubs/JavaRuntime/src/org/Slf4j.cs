@@ -7,10 +7,33 @@ namespace org.slf4j
     public interface Logger
     {
         void trace(string msg);
-
+        void trace(string format, object arg);
+        void trace(string format, object arg1, object arg2);
+        void trace(string format, params object[] arguments);
+        void trace(string msg, System.Exception t);
+        void debug(string msg);
+        void debug(string format, object arg);
+        void debug(string format, object arg1, object arg2);
+        void debug(string format, params object[] arguments);
+        void debug(string msg, System.Exception t);
+        void info(string msg);
+        void info(string format, object arg);
         void info(string format, object arg1, object arg2);
-
+        void info(string format, params object[] arguments);
+        void info(string msg, System.Exception t);
+        void warn(string msg);
+        void warn(string format, object arg);
+        void warn(string format, object arg1, object arg2);
+        void warn(string format, params object[] arguments);
+        void warn(string msg, System.Exception t);
         void error(string msg);
+        void error(string format, object arg);
+        void error(string format, object arg1, object arg2);
+        void error(string format, params object[] arguments);
+        void error(string msg, System.Exception t);
+        bool isTraceEnabled();
+
+        bool isDebugEnabled();
     }
 
     public static class LoggerFactory
@@ -44,6 +67,12 @@ namespace org.slf4j
             {
                 if (format == null || args == null || args.Length == 0)
                     return format;
+                // A throwable after the last placeholder's argument is printed after the message, as slf4j does.
+                int placeholders = 0;
+                for (int p = format.IndexOf("{}", System.StringComparison.Ordinal); p >= 0; p = format.IndexOf("{}", p + 2, System.StringComparison.Ordinal))
+                    placeholders++;
+                if (args[args.Length - 1] is System.Exception thrown && placeholders < args.Length)
+                    return format_(format, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(args, args.Length - 1))) + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(thrown);
                 var sb = new StringBuilder();
                 int arg = 0;
                 for (int i = 0; i < format.Length; i++)
@@ -67,10 +96,38 @@ namespace org.slf4j
             }
 
             public void trace(string msg) { log("TRACE", msg, null); }
+            public void trace(string format, object arg) { log("TRACE", format, new[] { arg }); }
+            public void trace(string format, object arg1, object arg2) { log("TRACE", format, new[] { arg1, arg2 }); }
+            public void trace(string format, params object[] arguments) { log("TRACE", format, arguments); }
+            public void trace(string msg, System.Exception t) { log("TRACE", msg + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(t), null); }
 
+            public void debug(string msg) { log("DEBUG", msg, null); }
+            public void debug(string format, object arg) { log("DEBUG", format, new[] { arg }); }
+            public void debug(string format, object arg1, object arg2) { log("DEBUG", format, new[] { arg1, arg2 }); }
+            public void debug(string format, params object[] arguments) { log("DEBUG", format, arguments); }
+            public void debug(string msg, System.Exception t) { log("DEBUG", msg + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(t), null); }
+
+            public void info(string msg) { log("INFO", msg, null); }
+            public void info(string format, object arg) { log("INFO", format, new[] { arg }); }
             public void info(string format, object arg1, object arg2) { log("INFO", format, new[] { arg1, arg2 }); }
+            public void info(string format, params object[] arguments) { log("INFO", format, arguments); }
+            public void info(string msg, System.Exception t) { log("INFO", msg + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(t), null); }
+
+            public void warn(string msg) { log("WARN", msg, null); }
+            public void warn(string format, object arg) { log("WARN", format, new[] { arg }); }
+            public void warn(string format, object arg1, object arg2) { log("WARN", format, new[] { arg1, arg2 }); }
+            public void warn(string format, params object[] arguments) { log("WARN", format, arguments); }
+            public void warn(string msg, System.Exception t) { log("WARN", msg + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(t), null); }
 
             public void error(string msg) { log("ERROR", msg, null); }
+            public void error(string format, object arg) { log("ERROR", format, new[] { arg }); }
+            public void error(string format, object arg1, object arg2) { log("ERROR", format, new[] { arg1, arg2 }); }
+            public void error(string format, params object[] arguments) { log("ERROR", format, arguments); }
+            public void error(string msg, System.Exception t) { log("ERROR", msg + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(t), null); }
+
+            public bool isTraceEnabled() { return true; }
+
+            public bool isDebugEnabled() { return true; }
         }
     }
 }

@@ -8,6 +8,7 @@ using com.google.common.io;
 using IKVM.Attributes;
 using java.io;
 using java.nio.file;
+using Files = java.nio.file.Files;
 
 namespace com.minotec.fileformats
 {

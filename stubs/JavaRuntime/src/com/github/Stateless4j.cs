@@ -15,6 +15,21 @@ namespace com.github.oxo42.stateless4j.delegates
     {
         void doIt(object arg1);
     }
+
+    public interface Action2
+    {
+        void doIt(object arg1, object arg2);
+    }
+
+    public interface Func
+    {
+        object call();
+    }
+
+    public interface FuncBoolean
+    {
+        bool call();
+    }
 }
 
 namespace com.github.oxo42.stateless4j.transitions
@@ -98,6 +113,32 @@ namespace com.github.oxo42.stateless4j
             return add(c => c.Permit(trigger, destinationState));
         }
 
+        /// <summary>The trigger moves the machine to the destination only while the guard returns true.</summary>
+        public virtual StateConfiguration permitIf(object trigger, object destinationState, FuncBoolean guard)
+        {
+            if (java.lang.Object.instancehelper_equals(state, destinationState))
+                throw new java.lang.IllegalStateException("Permit() (and PermitIf()) require that the destination state is not equal to the source state. To accept a trigger without changing state, use either Ignore() or PermitReentry().");
+            return add(c => c.PermitIf(trigger, destinationState, () => guard.call()));
+        }
+
+        /// <summary>The destination is chosen by the function when the trigger fires.</summary>
+        public virtual StateConfiguration permitDynamic(object trigger, Func destinationStateSelector)
+        {
+            return add(c => c.PermitDynamic(trigger, () => destinationStateSelector.call()));
+        }
+
+        /// <summary>The trigger is accepted in this state and changes nothing.</summary>
+        public virtual StateConfiguration ignore(object trigger)
+        {
+            return add(c => c.Ignore(trigger));
+        }
+
+        /// <summary>This state inherits the transitions of the superstate.</summary>
+        public virtual StateConfiguration substateOf(object superstate)
+        {
+            return add(c => c.SubstateOf(superstate));
+        }
+
         public virtual StateConfiguration onEntry(Action entryAction)
         {
             return add(c => c.OnEntry(() => entryAction.doIt()));
@@ -128,6 +169,30 @@ namespace com.github.oxo42.stateless4j
         public virtual object getState()
         {
             return machine.State;
+        }
+
+        /// <summary>The action gets the state and the trigger of a trigger the current state does not accept.</summary>
+        public virtual void onUnhandledTrigger(Action2 unhandledTriggerAction)
+        {
+            machine.OnUnhandledTrigger((state, trigger) => unhandledTriggerAction.doIt(state, trigger));
+        }
+
+        public virtual bool canFire(object trigger)
+        {
+            return machine.CanFire(trigger);
+        }
+
+        public virtual bool isInState(object state)
+        {
+            return machine.IsInState(state);
+        }
+
+        public virtual java.util.List getPermittedTriggers()
+        {
+            var list = new java.util.ArrayList();
+            foreach (object t in machine.PermittedTriggers)
+                list.add(t);
+            return list;
         }
 
         /// <summary>Moves the machine by the trigger, running exit and entry actions on the way.</summary>

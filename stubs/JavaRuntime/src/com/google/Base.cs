@@ -13,10 +13,79 @@ namespace com.google.common.@base
             return reference;
         }
 
+        public static object checkNotNull(object reference, object errorMessage)
+        {
+            if (reference == null)
+                throw new NullPointerException(String.valueOf(errorMessage));
+            return reference;
+        }
+
+        public static object checkNotNull(object reference, string errorMessageTemplate, params object[] errorMessageArgs)
+        {
+            if (reference == null)
+                throw new NullPointerException(format(errorMessageTemplate, errorMessageArgs));
+            return reference;
+        }
+
+        public static void checkState(bool expression)
+        {
+            if (!expression)
+                throw new IllegalStateException();
+        }
+
         public static void checkState(bool expression, object errorMessage)
         {
             if (!expression)
                 throw new IllegalStateException(String.valueOf(errorMessage));
+        }
+
+        public static void checkState(bool expression, string errorMessageTemplate, params object[] errorMessageArgs)
+        {
+            if (!expression)
+                throw new IllegalStateException(format(errorMessageTemplate, errorMessageArgs));
+        }
+
+        public static void checkArgument(bool expression)
+        {
+            if (!expression)
+                throw new IllegalArgumentException();
+        }
+
+        public static void checkArgument(bool expression, object errorMessage)
+        {
+            if (!expression)
+                throw new IllegalArgumentException(String.valueOf(errorMessage));
+        }
+
+        public static void checkArgument(bool expression, string errorMessageTemplate, params object[] errorMessageArgs)
+        {
+            if (!expression)
+                throw new IllegalArgumentException(format(errorMessageTemplate, errorMessageArgs));
+        }
+
+        /// <summary>Guava's message template: each %s takes the next argument; extra arguments go in brackets.</summary>
+        private static string format(string template, object[] args)
+        {
+            template = String.valueOf(template);
+            var sb = new System.Text.StringBuilder();
+            int start = 0, i = 0;
+            while (args != null && i < args.Length)
+            {
+                int p = template.IndexOf("%s", start, System.StringComparison.Ordinal);
+                if (p < 0)
+                    break;
+                sb.Append(template, start, p - start).Append(String.valueOf(args[i++]));
+                start = p + 2;
+            }
+            sb.Append(template, start, template.Length - start);
+            if (args != null && i < args.Length)
+            {
+                sb.Append(" [").Append(String.valueOf(args[i++]));
+                while (i < args.Length)
+                    sb.Append(", ").Append(String.valueOf(args[i++]));
+                sb.Append(']');
+            }
+            return sb.ToString();
         }
     }
 
@@ -49,6 +118,14 @@ namespace com.google.common.@base
             internal ToStringHelper(string className)
             {
                 this.className = className;
+            }
+
+            public ToStringHelper addValue(object value)
+            {
+                if (values.Length > 0)
+                    values.Append(", ");
+                values.Append(String.valueOf(value));
+                return this;
             }
 
             public ToStringHelper add(string name, object value)

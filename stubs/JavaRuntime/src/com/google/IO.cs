@@ -247,6 +247,17 @@ namespace com.google.common.io
 
         public abstract string encode(byte[] bytes);
 
+        /// <summary>Upper-case hex of at most the given number of bytes, "..." marking a cut.</summary>
+        internal static string base16Truncated(byte[] bytes, int max)
+        {
+            var sb = new System.Text.StringBuilder();
+            for (int i = 0; i < bytes.Length && i < max; i++)
+                sb.Append(bytes[i].ToString("X2"));
+            if (bytes.Length > max)
+                sb.Append("...");
+            return sb.ToString();
+        }
+
         private sealed class Base64Encoding : BaseEncoding
         {
             public override string encode(byte[] bytes)

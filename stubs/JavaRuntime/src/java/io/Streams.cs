@@ -417,6 +417,12 @@ namespace java.io
         {
         }
 
+        /// <summary>A channel on the same open file; closing either closes the file.</summary>
+        public virtual java.nio.channels.FileChannel getChannel()
+        {
+            return new java.nio.channels.FileChannel((System.IO.FileStream)stream.Native, this);
+        }
+
         public override int read()
         {
             return stream.read();
@@ -454,6 +460,8 @@ namespace java.io
         {
             this.stream = stream;
         }
+
+        internal System.IO.Stream Native => stream;
 
         private void ensureOpen()
         {
@@ -531,6 +539,8 @@ namespace java.io
         {
             this.stream = stream;
         }
+
+        internal System.IO.Stream Native => stream;
 
         public override void write(int b)
         {

@@ -15,9 +15,34 @@ namespace java.lang
             return cs;
         }
 
-        public static explicit operator CharSequence(string s)
+        public static implicit operator CharSequence(string s)
         {
             return Cast(s);
+        }
+
+        public static bool operator ==(CharSequence a, object b)
+        {
+            return b is CharSequence cs ? Equals(a.__ref, cs.__ref) : Equals(a.__ref, b);
+        }
+
+        public static bool operator !=(CharSequence a, object b)
+        {
+            return !(a == b);
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is CharSequence cs && Equals(__ref, cs.__ref);
+        }
+
+        public override int GetHashCode()
+        {
+            return __ref == null ? 0 : __ref.GetHashCode();
+        }
+
+        public int length()
+        {
+            return ((string)__ref).Length;
         }
 
         public string toString()

@@ -2,6 +2,7 @@
 // lookup with Java's exact-parameter-type rule.
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Reflection;
 
 namespace java.lang
@@ -20,6 +21,12 @@ namespace java.lang
         public static Class forType(Type type)
         {
             return classes.GetOrAdd(type, t => new Class(t));
+        }
+
+        /// <summary>A .NET type used where Java code passes a class literal.</summary>
+        public static implicit operator Class(Type type)
+        {
+            return type == null ? null : forType(type);
         }
 
         /// <summary>The .NET type this class stands for.</summary>
@@ -78,6 +85,141 @@ namespace java.lang
                 throw new NoSuchMethodException(getName() + "." + name + "(" + sig + ")");
             }
             return new reflect.Method(this, method);
+        }
+
+        public string getSimpleName()
+        {
+            string name = type.Name;
+            int tick = name.IndexOf('`');
+            return tick < 0 ? name : name.Substring(0, tick);
+        }
+
+        public string getCanonicalName()
+        {
+            return type.FullName.Replace('+', '.');
+        }
+
+        public bool isInstance(object obj)
+        {
+            return obj != null && type.IsInstanceOfType(obj);
+        }
+
+        public object newInstance(ikvm.@internal.CallerID callerId)
+        {
+            return newInstance();
+        }
+
+        /// <summary>A new instance through the no-argument constructor.</summary>
+        public object newInstance()
+        {
+            try
+            {
+                return Activator.CreateInstance(type, true);
+            }
+            catch (MissingMethodException e)
+            {
+                throw new InstantiationException(getName() + ": " + e.Message);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>The attribute IKVM makes of a Java annotation: the annotation interface's companion XxxAttribute class.</summary>
+        public object getAnnotation(Type annotationInterface)
+        {
+            var companion = (IKVM.Attributes.AnnotationAttribute)annotationInterface.GetCustomAttributes(typeof(IKVM.Attributes.AnnotationAttribute), false).FirstOrDefault();
+            Type attributeType = companion == null ? annotationInterface : annotationInterface.Assembly.GetType(companion.Type, false) ?? annotationInterface;
+            if (!typeof(Attribute).IsAssignableFrom(attributeType))
+                return null;
+            return type.GetCustomAttributes(attributeType, true).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// A resource by Java's rules: "/a/b" is absolute, else relative to this class's package. It is looked for
+        /// as a manifest resource of the class's assembly named by the path, then as a file of that path beside
+        /// the assembly.
+        /// </summary>
+        public java.io.InputStream getResourceAsStream(string name)
+        {
+            return resourceStream(type.Assembly, resourcePath(name));
+        }
+
+        internal static java.io.InputStream resourceStream(Assembly assembly, string path)
+        {
+            global::System.IO.Stream stream = assembly.GetManifestResourceStream(path);
+            if (stream == null)
+            {
+                string file = global::System.IO.Path.Combine(assemblyDirectory(assembly), path.Replace('/', global::System.IO.Path.DirectorySeparatorChar));
+                if (!global::System.IO.File.Exists(file))
+                    return null;
+                stream = new global::System.IO.FileStream(file, global::System.IO.FileMode.Open, global::System.IO.FileAccess.Read, global::System.IO.FileShare.Read);
+            }
+            return new java.io.NativeInputStream(stream);
+        }
+
+        /// <summary>The folder the assembly was loaded from (its original place when the runtime shadow-copies it).</summary>
+        internal static string assemblyDirectory(Assembly assembly)
+        {
+            try
+            {
+                return global::System.IO.Path.GetDirectoryName(new Uri(assembly.CodeBase).LocalPath);
+            }
+            catch (global::System.Exception)
+            {
+                return global::System.IO.Path.GetDirectoryName(assembly.Location) ?? ".";
+            }
+        }
+
+        /// <summary>A field the class itself declares, of any access.</summary>
+        public reflect.Field getDeclaredField(string name, ikvm.@internal.CallerID callerId)
+        {
+            FieldInfo f = type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            if (f == null)
+                throw new NoSuchFieldException(name);
+            return new reflect.Field(f);
+        }
+
+        public ClassLoader getClassLoader(ikvm.@internal.CallerID callerId)
+        {
+            return new ClassLoader(type.Assembly);
+        }
+
+        public ClassLoader getClassLoader()
+        {
+            return new ClassLoader(type.Assembly);
+        }
+
+        public bool isArray()
+        {
+            return type.IsArray;
+        }
+
+        public Class getComponentType()
+        {
+            return type.IsArray ? forType(type.GetElementType()) : null;
+        }
+
+        /// <summary>The methods the class itself declares (any access), without inherited ones.</summary>
+        public reflect.Method[] getDeclaredMethods(ikvm.@internal.CallerID callerId)
+        {
+            MethodInfo[] methods = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
+            var result = new global::System.Collections.Generic.List<reflect.Method>();
+            foreach (MethodInfo m in methods)
+            {
+                if (!m.IsSpecialName)
+                    result.Add(new reflect.Method(this, m));
+            }
+            return result.ToArray();
+        }
+
+        private string resourcePath(string name)
+        {
+            if (name.StartsWith("/", StringComparison.Ordinal))
+                return name.Substring(1);
+            string ns = type.Namespace;
+            return string.IsNullOrEmpty(ns) ? name : ns.Replace('.', '/') + "/" + name;
         }
 
         public override string toString()

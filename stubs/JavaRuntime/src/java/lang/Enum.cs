@@ -2,7 +2,7 @@
 // of the subclass, created with their name and ordinal).
 namespace java.lang
 {
-    public abstract class Enum : Object, Comparable
+    public abstract class Enum : Object, Comparable, global::System.IComparable
     {
         private readonly string enumName;
 
@@ -37,6 +37,11 @@ namespace java.lang
         public sealed override int hashCode()
         {
             return base.hashCode();
+        }
+
+        int global::System.IComparable.CompareTo(object other)
+        {
+            return compareTo(other);
         }
 
         public int compareTo(object other)

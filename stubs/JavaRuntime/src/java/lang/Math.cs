@@ -25,6 +25,20 @@ namespace java.lang
 
         public static double abs(double a) { return global::System.Math.Abs(a); }
 
+        public static double pow(double a, double b) { return global::System.Math.Pow(a, b); }
+
+        public static double sqrt(double a) { return global::System.Math.Sqrt(a); }
+
+        public static double signum(double d) { return double.IsNaN(d) || d == 0 ? d : global::System.Math.Sign(d); }
+
+        public static double ceil(double a) { return global::System.Math.Ceiling(a); }
+
+        public static double floor(double a) { return global::System.Math.Floor(a); }
+
+        public static double log(double a) { return global::System.Math.Log(a); }
+
+        public static double exp(double a) { return global::System.Math.Exp(a); }
+
         /// <summary>Java's Math.round(float): floor(x + 0.5) as int; NaN gives 0.</summary>
         public static int round(float a)
         {

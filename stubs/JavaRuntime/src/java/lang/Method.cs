@@ -45,9 +45,98 @@ namespace java.lang.reflect
             }
         }
 
+        public object invoke(object obj, object[] args)
+        {
+            return invoke(obj, args, null);
+        }
+
+        public string getName()
+        {
+            return method.Name;
+        }
+
+        public Class[] getParameterTypes()
+        {
+            ParameterInfo[] parameters = method.GetParameters();
+            var result = new Class[parameters.Length];
+            for (int i = 0; i < result.Length; i++)
+                result[i] = Class.forType(parameters[i].ParameterType);
+            return result;
+        }
+
+        public Class getReturnType()
+        {
+            return Class.forType(method.ReturnType);
+        }
+
+        /// <summary>A Java varargs method: IKVM marks it with Modifiers.VarArgs; C# params arrays count too.</summary>
+        public bool isVarArgs()
+        {
+            ParameterInfo[] parameters = method.GetParameters();
+            if (parameters.Length > 0 && parameters[parameters.Length - 1].IsDefined(typeof(global::System.ParamArrayAttribute), false))
+                return true;
+            foreach (IKVM.Attributes.ModifiersAttribute m in method.GetCustomAttributes(typeof(IKVM.Attributes.ModifiersAttribute), false))
+            {
+                if ((m.Modifiers & IKVM.Attributes.Modifiers.VarArgs) != 0)
+                    return true;
+            }
+            return false;
+        }
+
         public override string toString()
         {
             return declaringClass.getName() + "." + method.Name;
         }
+    }
+}
+
+namespace java.lang.reflect
+{
+    /// <summary>A field of a class: read and written by reflection (any access, as after setAccessible).</summary>
+    public sealed class Field : Object
+    {
+        private readonly FieldInfo field;
+
+        private bool accessible;
+
+        internal Field(FieldInfo field)
+        {
+            this.field = field;
+        }
+
+        public string getName()
+        {
+            return field.Name;
+        }
+
+        public bool isAccessible()
+        {
+            return accessible || field.IsPublic;
+        }
+
+        public void setAccessible(bool flag)
+        {
+            accessible = flag;
+        }
+
+        /// <summary>Sets the field; a value the field's type cannot hold fails with IllegalArgumentException.</summary>
+        public void set(object obj, object value, ikvm.@internal.CallerID callerId)
+        {
+            if (value != null && !field.FieldType.IsInstanceOfType(value))
+                throw new IllegalArgumentException("Can not set " + field.FieldType.FullName + " field " + field.Name + " to " + value.GetType().FullName);
+            if (value == null && field.FieldType.IsValueType)
+                throw new IllegalArgumentException("Can not set " + field.FieldType.FullName + " field " + field.Name + " to null value");
+            field.SetValue(obj, value);
+        }
+
+        public object get(object obj, ikvm.@internal.CallerID callerId)
+        {
+            return field.GetValue(obj);
+        }
+    }
+
+    /// <summary>Java's reflective Type (a class or a generic type).</summary>
+    public interface Type
+    {
     }
 }

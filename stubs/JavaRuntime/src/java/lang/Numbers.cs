@@ -18,8 +18,13 @@ namespace java.lang
         }
     }
 
-    public sealed class Integer : Number
+    public sealed class Integer : Number, global::System.IComparable
     {
+        int global::System.IComparable.CompareTo(object other)
+        {
+            return value.CompareTo(((Integer)other).value);
+        }
+
         private readonly int value;
 
         public Integer(int value)
@@ -27,9 +32,25 @@ namespace java.lang
             this.value = value;
         }
 
+        public static readonly Class TYPE = Class.forType(typeof(int));
+
+        public const int MAX_VALUE = int.MaxValue;
+
+        public const int MIN_VALUE = int.MinValue;
+
+        public Integer(string s)
+            : this(parseInt(s))
+        {
+        }
+
         public static Integer valueOf(int i)
         {
             return new Integer(i);
+        }
+
+        public static Integer valueOf(string s)
+        {
+            return new Integer(parseInt(s));
         }
 
         /// <summary>Java's Integer.parseInt: an optional sign and decimal digits only, within int range.</summary>
@@ -68,13 +89,24 @@ namespace java.lang
         }
     }
 
-    public sealed class Long : Number, Comparable
+    public sealed class Long : Number, Comparable, global::System.IComparable
     {
+        int global::System.IComparable.CompareTo(object other)
+        {
+            return compareTo(other);
+        }
+
         private readonly long value;
 
         public Long(long value)
         {
             this.value = value;
+        }
+
+        /// <summary>Java's Long.parseLong: an optional sign and decimal digits only, within long range.</summary>
+        public static long parseLong(string s)
+        {
+            return JavaNumberText.parseDecimal(s, long.MinValue, long.MaxValue);
         }
 
         public static Long valueOf(long l)
@@ -115,8 +147,13 @@ namespace java.lang
         }
     }
 
-    public sealed class Double : Number
+    public sealed class Double : Number, global::System.IComparable
     {
+        int global::System.IComparable.CompareTo(object other)
+        {
+            return compare(value, ((Double)other).value);
+        }
+
         private readonly double value;
 
         public Double(double value)
@@ -124,9 +161,45 @@ namespace java.lang
             this.value = value;
         }
 
+        public static readonly Class TYPE = Class.forType(typeof(double));
+
+        public const double NaN = double.NaN;
+
+        public Double(string s)
+            : this(parseDouble(s))
+        {
+        }
+
         public static Double valueOf(double d)
         {
             return new Double(d);
+        }
+
+        public static Double valueOf(string s)
+        {
+            return new Double(parseDouble(s));
+        }
+
+        /// <summary>Java's Double.parseDouble: decimal or exponent text, NaN and Infinity, surrounding whitespace allowed.</summary>
+        public static double parseDouble(string s)
+        {
+            return JavaNumberText.parseFloating(s);
+        }
+
+        public static bool isInfinite(double v)
+        {
+            return double.IsInfinity(v);
+        }
+
+        /// <summary>Java's Double.compare: -0.0 below 0.0, NaN above everything and equal to itself.</summary>
+        public static int compare(double d1, double d2)
+        {
+            if (d1 < d2)
+                return -1;
+            if (d1 > d2)
+                return 1;
+            long a = doubleToLongBits(d1), b = doubleToLongBits(d2);
+            return a == b ? 0 : (a < b ? -1 : 1);
         }
 
         public static bool isNaN(double v)
@@ -170,13 +243,25 @@ namespace java.lang
         }
     }
 
-    public sealed class Float : Number
+    public sealed class Float : Number, global::System.IComparable
     {
+        int global::System.IComparable.CompareTo(object other)
+        {
+            return Double.compare(value, ((Float)other).value);
+        }
+
         private readonly float value;
 
         public Float(float value)
         {
             this.value = value;
+        }
+
+        public static readonly Class TYPE = Class.forType(typeof(float));
+
+        public static float parseFloat(string s)
+        {
+            return (float)JavaNumberText.parseFloating(s);
         }
 
         public static Float valueOf(float f)
@@ -224,6 +309,17 @@ namespace java.lang
         public Boolean(bool value)
         {
             this.value = value;
+        }
+
+        public static string toString(bool b)
+        {
+            return b ? "true" : "false";
+        }
+
+        /// <summary>True only for "true" in any case.</summary>
+        public static bool parseBoolean(string s)
+        {
+            return s != null && s.Equals("true", global::System.StringComparison.OrdinalIgnoreCase);
         }
 
         public static Boolean valueOf(bool b)
@@ -282,6 +378,24 @@ namespace java.lang
             if (v < min || v > max)
                 throw NumberFormatException.forInputString(s);
             return (long)v;
+        }
+
+        internal static double parseFloating(string s)
+        {
+            if (s == null)
+                throw new NullPointerException();
+            string t = s.Trim(' ', '\t', '\n', '\r', '\f', '\0');
+            switch (t.TrimStart('+'))
+            {
+                case "NaN": return double.NaN;
+                case "Infinity": return t.StartsWith("-") ? double.NegativeInfinity : double.PositiveInfinity;
+                case "-Infinity": return double.NegativeInfinity;
+            }
+            if (t.EndsWith("d") || t.EndsWith("D") || t.EndsWith("f") || t.EndsWith("F"))
+                t = t.Substring(0, t.Length - 1);
+            if (t.Length == 0 || !global::System.Text.RegularExpressions.Regex.IsMatch(t, "^[+-]?(\\d+\\.?\\d*|\\.\\d+)([eE][+-]?\\d+)?$"))
+                throw new NumberFormatException(t.Length == 0 ? "empty String" : "For input string: \"" + s + "\"");
+            return double.Parse(t, NumberStyles.Float, CultureInfo.InvariantCulture);
         }
 
         /// <summary>Turns .NET's shortest round-trip text into Java's Double/Float.toString form.</summary>

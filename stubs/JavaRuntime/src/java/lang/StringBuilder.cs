@@ -10,6 +10,11 @@ namespace java.lang
             sb = new global::System.Text.StringBuilder();
         }
 
+        public StringBuilder(int capacity)
+        {
+            sb = new global::System.Text.StringBuilder(capacity);
+        }
+
         public StringBuilder(string str)
         {
             sb = new global::System.Text.StringBuilder(str);
@@ -61,6 +66,25 @@ namespace java.lang
         {
             sb.Append(Float.toString(f));
             return this;
+        }
+
+        public int length()
+        {
+            return sb.Length;
+        }
+
+        public char charAt(int index)
+        {
+            if (index < 0 || index >= sb.Length)
+                throw new StringIndexOutOfBoundsException(index);
+            return sb[index];
+        }
+
+        public void setCharAt(int index, char ch)
+        {
+            if (index < 0 || index >= sb.Length)
+                throw new StringIndexOutOfBoundsException(index);
+            sb[index] = ch;
         }
 
         public override string toString()

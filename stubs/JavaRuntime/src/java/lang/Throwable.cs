@@ -15,6 +15,11 @@ namespace java.lang
         {
         }
 
+        protected Throwable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
+
         public Throwable(string message)
             : base(message)
         {
@@ -74,6 +79,21 @@ namespace java.lang
             suppressed.Add(exception);
         }
 
+        public void printStackTrace()
+        {
+            instancehelper_printStackTrace(this);
+        }
+
+        public static void instancehelper_printStackTrace(global::System.Exception e)
+        {
+            global::System.Console.Error.WriteLine(e.ToString());
+        }
+
+        public static void instancehelper_printStackTrace(global::System.Exception e, java.io.PrintWriter s)
+        {
+            s.println(e.ToString());
+        }
+
         public static string instancehelper_getMessage(global::System.Exception e)
         {
             return e is Throwable t ? t.getMessage() : e.Message;
@@ -120,6 +140,8 @@ namespace java.lang
 
     public class Exception : Throwable
     {
+        protected Exception(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+
         public Exception() { }
         public Exception(string message) : base(message) { }
         public Exception(string message, global::System.Exception cause) : base(message, cause) { }
@@ -142,6 +164,8 @@ namespace java.lang
 
     public class RuntimeException : Exception
     {
+        protected RuntimeException(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+
         public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
         public RuntimeException(string message, global::System.Exception cause) : base(message, cause) { }
@@ -229,6 +253,36 @@ namespace java.lang
         public ReflectiveOperationException(string message) : base(message) { }
         public ReflectiveOperationException(string message, global::System.Exception cause) : base(message, cause) { }
         public ReflectiveOperationException(global::System.Exception cause) : base(cause) { }
+    }
+
+    public class InstantiationException : ReflectiveOperationException
+    {
+        public InstantiationException() { }
+        public InstantiationException(string message) : base(message) { }
+    }
+
+    public class ClassNotFoundException : ReflectiveOperationException
+    {
+        public ClassNotFoundException() { }
+        public ClassNotFoundException(string message) : base(message) { }
+    }
+
+    public class InterruptedException : Exception
+    {
+        public InterruptedException() { }
+        public InterruptedException(string message) : base(message) { }
+    }
+
+    public class NoSuchFieldError : Error
+    {
+        public NoSuchFieldError() { }
+        public NoSuchFieldError(string message) : base(message) { }
+    }
+
+    public class NoSuchFieldException : ReflectiveOperationException
+    {
+        public NoSuchFieldException() { }
+        public NoSuchFieldException(string message) : base(message) { }
     }
 
     public class NoSuchMethodException : ReflectiveOperationException

@@ -16,7 +16,15 @@ namespace java.nio.file
 
         bool startsWith(string other);
 
+        bool startsWith(Path other);
+
         java.io.File toFile();
+
+        Path toAbsolutePath();
+
+        Path getFileName();
+
+        java.net.URI toUri();
 
         bool equals(object other);
 
@@ -137,6 +145,26 @@ namespace java.nio.file
             return true;
         }
 
+        public Path toAbsolutePath()
+        {
+            return isAbsolute() ? this : parse(System.IO.Path.GetFullPath(toString().Length == 0 ? "." : toString()));
+        }
+
+        /// <summary>The last name element, or null for a root or empty path.</summary>
+        public Path getFileName()
+        {
+            string text = toString().TrimEnd('/', Separator);
+            int cut = Math.Max(text.LastIndexOf('/'), text.LastIndexOf(Separator));
+            string name = cut < 0 ? text : text.Substring(cut + 1);
+            return name.Length == 0 ? null : parse(name);
+        }
+
+        /// <summary>A file: URI of the absolute path.</summary>
+        public java.net.URI toUri()
+        {
+            return new java.net.URI(new Uri(toAbsolutePath().toString()).AbsoluteUri);
+        }
+
         public java.io.File toFile()
         {
             return new java.io.File(toString());
@@ -196,8 +224,182 @@ namespace java.nio.file
         }
     }
 
+    public interface CopyOption
+    {
+    }
+
+    public sealed class LinkOption : java.lang.Enum, OpenOption, CopyOption
+    {
+        public static readonly LinkOption NOFOLLOW_LINKS = new LinkOption("NOFOLLOW_LINKS", 0);
+
+        private LinkOption(string name, int ordinal) : base(name, ordinal) { }
+    }
+
+    public sealed class StandardCopyOption : java.lang.Enum, CopyOption
+    {
+        public static readonly StandardCopyOption REPLACE_EXISTING = new StandardCopyOption("REPLACE_EXISTING", 0);
+        public static readonly StandardCopyOption COPY_ATTRIBUTES = new StandardCopyOption("COPY_ATTRIBUTES", 1);
+
+        private StandardCopyOption(string name, int ordinal) : base(name, ordinal) { }
+    }
+
+    /// <summary>A file system: the zip file system of FileSystems.newFileSystem over a "jar:" URI.</summary>
+    public abstract class FileSystem : java.lang.Object, java.io.Closeable
+    {
+        public abstract Path getPath(string first, params string[] more);
+
+        public abstract void close();
+    }
+
+    public static class FileSystems
+    {
+        /// <summary>The zip file system of a "jar:file:..." URI; env "create" = "true" makes a missing archive.</summary>
+        public static FileSystem newFileSystem(java.net.URI uri, java.util.Map env)
+        {
+            string text = uri.toString();
+            if (!text.StartsWith("jar:", StringComparison.Ordinal))
+                throw new ProviderNotFoundException("Provider \"" + uri.getScheme() + "\" not found");
+            string file = new Uri(text.Substring(4)).LocalPath;
+            bool create = env != null && "true".Equals(java.lang.String.valueOf(env.get("create")));
+            if (!System.IO.File.Exists(file) && !create)
+                throw new FileSystemNotFoundException(file);
+            return new ZipFileSystem(file);
+        }
+    }
+
+    public class ProviderNotFoundException : java.lang.RuntimeException
+    {
+        public ProviderNotFoundException(string message) : base(message) { }
+    }
+
+    public class FileSystemNotFoundException : java.lang.RuntimeException
+    {
+        public FileSystemNotFoundException(string message) : base(message) { }
+    }
+
+    /// <summary>A zip archive seen as a file system; entries are written when it is closed.</summary>
+    internal sealed class ZipFileSystem : FileSystem
+    {
+        internal readonly System.IO.Compression.ZipArchive archive;
+
+        internal ZipFileSystem(string file)
+        {
+            archive = new System.IO.Compression.ZipArchive(new System.IO.FileStream(file, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite), System.IO.Compression.ZipArchiveMode.Update);
+        }
+
+        public override Path getPath(string first, params string[] more)
+        {
+            return new ZipPath(this, string.Join("/", new[] { first }.Concat(more).Where(p => p.Length > 0)));
+        }
+
+        public override void close()
+        {
+            archive.Dispose();
+        }
+    }
+
+    internal sealed class ZipPath : java.lang.Object, Path
+    {
+        internal readonly ZipFileSystem fs;
+
+        internal readonly string entry;
+
+        internal ZipPath(ZipFileSystem fs, string entry)
+        {
+            this.fs = fs;
+            this.entry = entry.TrimStart('/');
+        }
+
+        public bool isAbsolute() { return true; }
+
+        public Path getRoot() { return new ZipPath(fs, ""); }
+
+        public Path normalize() { return this; }
+
+        public bool startsWith(string other) { return entry.StartsWith(other.TrimStart('/'), StringComparison.Ordinal); }
+
+        public bool startsWith(Path other) { return other is ZipPath z && startsWith(z.entry); }
+
+        public java.io.File toFile() { throw new java.lang.UnsupportedOperationException(); }
+
+        public Path toAbsolutePath() { return this; }
+
+        public Path getFileName() { return new ZipPath(fs, entry.Substring(entry.LastIndexOf('/') + 1)); }
+
+        public java.net.URI toUri() { throw new java.lang.UnsupportedOperationException(); }
+
+        public java.util.Iterator iterator() { return java.util.Arrays.asList(entry.Split('/')).iterator(); }
+
+        public int compareTo(object other) { return string.CompareOrdinal(entry, ((ZipPath)other).entry); }
+
+        public override string toString() { return "/" + entry; }
+    }
+
     public static class Files
     {
+        public static bool exists(Path path, params LinkOption[] options)
+        {
+            if (path is ZipPath z)
+                return z.fs.archive.GetEntry(z.entry) != null;
+            string p = path.toString();
+            return System.IO.File.Exists(p) || System.IO.Directory.Exists(p);
+        }
+
+        public static bool isDirectory(Path path, params LinkOption[] options)
+        {
+            return !(path is ZipPath) && System.IO.Directory.Exists(path.toString());
+        }
+
+        public static void delete(Path path)
+        {
+            string p = path.toString();
+            if (System.IO.File.Exists(p))
+                System.IO.File.Delete(p);
+            else if (System.IO.Directory.Exists(p))
+            {
+                if (System.IO.Directory.EnumerateFileSystemEntries(p).Any())
+                    throw new DirectoryNotEmptyException(p);
+                System.IO.Directory.Delete(p);
+            }
+            else
+                throw new NoSuchFileException(p);
+        }
+
+        public static Path createDirectories(Path dir, params attribute.FileAttribute[] attrs)
+        {
+            if (System.IO.File.Exists(dir.toString()))
+                throw new FileAlreadyExistsException(dir.toString());
+            System.IO.Directory.CreateDirectory(dir.toString());
+            return dir;
+        }
+
+        /// <summary>Copies a file; an existing target fails unless REPLACE_EXISTING is given. Targets may be zip file system paths.</summary>
+        public static Path copy(Path source, Path target, params CopyOption[] options)
+        {
+            bool replace = Array.IndexOf(options, StandardCopyOption.REPLACE_EXISTING) >= 0;
+            if (!System.IO.File.Exists(source.toString()))
+                throw new NoSuchFileException(source.toString());
+            if (target is ZipPath z)
+            {
+                System.IO.Compression.ZipArchiveEntry existing = z.fs.archive.GetEntry(z.entry);
+                if (existing != null)
+                {
+                    if (!replace)
+                        throw new FileAlreadyExistsException(target.toString());
+                    existing.Delete();
+                }
+                System.IO.Compression.ZipArchiveEntry entry = z.fs.archive.CreateEntry(z.entry);
+                using (System.IO.Stream s = entry.Open())
+                using (System.IO.FileStream f = System.IO.File.OpenRead(source.toString()))
+                    f.CopyTo(s);
+                return target;
+            }
+            if (System.IO.File.Exists(target.toString()) && !replace)
+                throw new FileAlreadyExistsException(target.toString());
+            System.IO.File.Copy(source.toString(), target.toString(), replace);
+            return target;
+        }
+
         public static java.io.InputStream newInputStream(Path path, params OpenOption[] options)
         {
             foreach (OpenOption option in options)
@@ -253,6 +455,11 @@ namespace java.nio.file
         public FileSystemException(string file) : base(file) { }
     }
 
+    public class DirectoryNotEmptyException : FileSystemException
+    {
+        public DirectoryNotEmptyException(string dir) : base(dir) { }
+    }
+
     public class NoSuchFileException : FileSystemException
     {
         public NoSuchFileException(string file) : base(file) { }
@@ -271,6 +478,14 @@ namespace java.nio.file
     public class InvalidPathException : java.lang.IllegalArgumentException
     {
         public InvalidPathException(string input, string reason) : base(reason + ": " + input) { }
+    }
+}
+
+namespace java.nio.file.attribute
+{
+    /// <summary>A file attribute given when creating files (none are set by this runtime).</summary>
+    public interface FileAttribute
+    {
     }
 }
 
@@ -298,6 +513,31 @@ namespace java.nio.charset
             return canonicalName;
         }
 
+        /// <summary>The charset of a name: UTF-8, US-ASCII and ISO-8859-1 as Java names them, else a .NET encoding name.</summary>
+        public static Charset forName(string charsetName)
+        {
+            switch (charsetName.ToUpperInvariant())
+            {
+                case "UTF-8":
+                case "UTF8":
+                    return StandardCharsets.UTF_8;
+                case "US-ASCII":
+                case "ASCII":
+                    return StandardCharsets.US_ASCII;
+                case "ISO-8859-1":
+                case "ISO8859_1":
+                    return StandardCharsets.ISO_8859_1;
+            }
+            try
+            {
+                return of(charsetName, System.Text.Encoding.GetEncoding(charsetName));
+            }
+            catch (System.ArgumentException)
+            {
+                throw new UnsupportedCharsetException(charsetName);
+            }
+        }
+
         internal static Charset of(string name, System.Text.Encoding encoding)
         {
             return new EncodingCharset(name, encoding);
@@ -318,6 +558,11 @@ namespace java.nio.charset
                 return enc;
             }
         }
+    }
+
+    public class UnsupportedCharsetException : java.lang.IllegalArgumentException
+    {
+        public UnsupportedCharsetException(string charsetName) : base(charsetName) { }
     }
 
     public static class StandardCharsets

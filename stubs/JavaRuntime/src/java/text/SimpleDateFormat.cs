@@ -5,8 +5,45 @@ using System.Collections.Generic;
 
 namespace java.text
 {
-    public class SimpleDateFormat : java.lang.Object
+    public class SimpleDateFormat : DateFormat
     {
+        private System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.InvariantCulture;
+
+        public SimpleDateFormat(string pattern, java.util.Locale locale)
+            : this(pattern)
+        {
+            culture = locale.toCultureInfo();
+        }
+
+        /// <summary>Formats the date in the local time zone: numbers padded to the field width, MMM and longer as month names.</summary>
+        public override string format(java.util.Date date)
+        {
+            DateTime local = java.util.Date.Epoch.AddMilliseconds(date.getTime()).ToLocalTime();
+            var sb = new System.Text.StringBuilder();
+            foreach (KeyValuePair<char, int> f in fields)
+            {
+                switch (f.Value == 0 ? '\0' : f.Key)
+                {
+                    case 'y': sb.Append(f.Value == 2 ? (local.Year % 100).ToString("00") : local.Year.ToString(new string('0', f.Value))); break;
+                    case 'M':
+                        if (f.Value >= 4)
+                            sb.Append(culture.DateTimeFormat.GetMonthName(local.Month));
+                        else if (f.Value == 3)
+                            sb.Append(culture.DateTimeFormat.GetAbbreviatedMonthName(local.Month));
+                        else
+                            sb.Append(local.Month.ToString(new string('0', f.Value)));
+                        break;
+                    case 'd': sb.Append(local.Day.ToString(new string('0', f.Value))); break;
+                    case 'H': sb.Append(local.Hour.ToString(new string('0', f.Value))); break;
+                    case 'm': sb.Append(local.Minute.ToString(new string('0', f.Value))); break;
+                    case 's': sb.Append(local.Second.ToString(new string('0', f.Value))); break;
+                    case 'S': sb.Append(local.Millisecond.ToString(new string('0', f.Value))); break;
+                    default: sb.Append(f.Key); break;
+                }
+            }
+            return sb.ToString();
+        }
+
         private readonly List<KeyValuePair<char, int>> fields = new List<KeyValuePair<char, int>>();
 
         private readonly string pattern;

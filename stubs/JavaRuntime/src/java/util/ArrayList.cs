@@ -57,6 +57,14 @@ namespace java.util
             return old;
         }
 
+        public virtual bool addAll(int index, Collection c)
+        {
+            check(index, items.Count + 1);
+            object[] added = c.toArray();
+            items.InsertRange(index, added);
+            return added.Length > 0;
+        }
+
         public override void clear()
         {
             items.Clear();

@@ -31,6 +31,12 @@ namespace java.util
 
         void clear();
 
+        bool containsAll(Collection c);
+
+        bool removeAll(Collection c);
+
+        object[] toArray(object[] a);
+
         bool equals(object o);
 
         int hashCode();
@@ -47,6 +53,8 @@ namespace java.util
         object remove(int index);
 
         int indexOf(object o);
+
+        List subList(int fromIndex, int toIndex);
     }
 
     public interface Set : Collection
@@ -128,6 +136,42 @@ namespace java.util
             }
         }
 
+        public virtual bool containsAll(Collection c)
+        {
+            Iterator it = c.iterator();
+            while (it.hasNext())
+            {
+                if (!contains(it.next()))
+                    return false;
+            }
+            return true;
+        }
+
+        public virtual bool removeAll(Collection c)
+        {
+            bool modified = false;
+            Iterator it = iterator();
+            while (it.hasNext())
+            {
+                if (c.contains(it.next()))
+                {
+                    it.remove();
+                    modified = true;
+                }
+            }
+            return modified;
+        }
+
+        public virtual object[] toArray(object[] a)
+        {
+            object[] all = toArray();
+            object[] result = a.Length >= all.Length ? a : (object[])System.Array.CreateInstance(a.GetType().GetElementType(), all.Length);
+            System.Array.Copy(all, result, all.Length);
+            if (result.Length > all.Length)
+                result[all.Length] = null;
+            return result;
+        }
+
         public override string toString()
         {
             var sb = new System.Text.StringBuilder("[");
@@ -190,6 +234,17 @@ namespace java.util
         public override Iterator iterator()
         {
             return new IndexIterator(this);
+        }
+
+        /// <summary>The elements from fromIndex (inclusive) to toIndex (exclusive), as a new list.</summary>
+        public virtual List subList(int fromIndex, int toIndex)
+        {
+            if (fromIndex < 0 || toIndex > size() || fromIndex > toIndex)
+                throw new IndexOutOfBoundsException("fromIndex: " + fromIndex + ", toIndex: " + toIndex);
+            var result = new ArrayList();
+            for (int i = fromIndex; i < toIndex; i++)
+                result.add(get(i));
+            return result;
         }
 
         public override bool equals(object o)
@@ -293,6 +348,22 @@ namespace java.util
         internal static bool equal(object a, object b)
         {
             return a == null ? b == null : java.lang.Object.instancehelper_equals(a, b);
+        }
+
+        /// <summary>Java's natural ordering: Comparable, strings by UTF-16 code unit, .NET comparables.</summary>
+        internal static int compare(object a, object b)
+        {
+            if (a is string sa)
+            {
+                if (!(b is string sb))
+                    throw new ClassCastException(b.GetType().FullName + " cannot be cast to java.lang.String");
+                return string.CompareOrdinal(sa, sb);
+            }
+            if (a is Comparable c)
+                return c.compareTo(b);
+            if (a is System.IComparable ic)
+                return ic.CompareTo(b);
+            throw new ClassCastException(a.GetType().FullName + " cannot be cast to java.lang.Comparable");
         }
 
         /// <summary>Java equality as a .NET comparer, for the hash-based collections.</summary>

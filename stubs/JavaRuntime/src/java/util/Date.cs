@@ -19,6 +19,16 @@ namespace java.util
             fastTime = date;
         }
 
+        public bool before(Date when)
+        {
+            return getTime() < when.getTime();
+        }
+
+        public bool after(Date when)
+        {
+            return getTime() > when.getTime();
+        }
+
         public long getTime()
         {
             return fastTime;

@@ -7,6 +7,8 @@ namespace java.util
     {
         public static readonly Locale ROOT = new Locale(CultureInfo.InvariantCulture);
 
+        public static readonly Locale ENGLISH = new Locale(CultureInfo.GetCultureInfo("en"));
+
         private readonly CultureInfo culture;
 
         private Locale(CultureInfo culture)

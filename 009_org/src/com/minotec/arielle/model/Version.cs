@@ -9,6 +9,12 @@ namespace com.minotec.arielle.model
 {
 	public class Version : global::java.lang.Object, global::java.lang.Comparable
 	{
+		// Written for the build: ktd is missing from the sources; callers invoke it before using a Version,
+		// which in the converted class only makes sure the class is initialised.
+		internal static void ktd()
+		{
+		}
+
 		public const global::System.Int32 VERSION_NUMBER_NUMERIC_PARTS = 4;
 		public const global::System.Int32 VERSION_NUMBER_PARTS = 5;
 		public const global::System.Int32 MAX_NUMERIC_PART = 999999;

@@ -13,6 +13,11 @@ namespace com.minotec.arielle.model
 {
     public interface WorkloadResultItem
     {
+        // Written for the build: the Object members Java lets callers use on the interface.
+        bool equals(object o);
+
+        int hashCode();
+
         ResultType getResultType();
 
         Score getAsScore();

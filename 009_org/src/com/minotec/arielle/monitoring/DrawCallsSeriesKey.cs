@@ -36,7 +36,7 @@ namespace com.minotec.arielle.monitoring
 			159, 158, 124
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public DrawCallsSeriesKey() : this(new SamplingInfo(SamplingInfoTypeEnum.EventInstance), DataSourceType.BENCHMARK, VariableType.DrawcallsPerFrameValue)
+		public DrawCallsSeriesKey() : this(new SamplingInfo(SamplingInfoTypeEnum.EVENT), DataSourceType.BENCHMARK, VariableType.DrawcallsPerFrameValue)
 		{
 		}
 

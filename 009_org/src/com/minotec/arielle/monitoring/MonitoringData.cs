@@ -24,12 +24,12 @@ namespace com.minotec.arielle.monitoring {
         
         private bool seriesKeysLocked;
         
-        public MonitoringData(java.util.Collection seriesKeys) : this(seriesKeys, true) {
+        public MonitoringData(java.util.Collection seriesKeys) : this(getEmptySeriesMap(seriesKeys), true) {
         }
         
         public virtual void addSample(int sampleIndex, com.minotec.arielle.monitoring.SeriesKey seriesKey, string sample) {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 // For a new key, this throws IllegalStateException once keys are locked.
                 this.addSeries(seriesKey);
@@ -60,7 +60,7 @@ namespace com.minotec.arielle.monitoring {
                 }
                 samples.@add(sample);
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
@@ -90,26 +90,26 @@ namespace com.minotec.arielle.monitoring {
         private MonitoringData(com.google.common.collect.ImmutableMap seriesMap, bool seriesKeysLocked) {
             this.seriesKeysLocked = seriesKeysLocked;
             this.seriesMap = seriesMap;
-            System.Threading.Thread.MemoryBarrier();
+            global::System.Threading.Thread.MemoryBarrier();
         }
         
         public virtual void addSeries(com.minotec.arielle.monitoring.SeriesKey seriesKey) {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 if (!this.seriesMap.containsKey(seriesKey)) {
                     com.google.common.@base.Preconditions.checkState(!this.seriesKeysLocked, (object)new java.lang.StringBuilder().append("Series keys are locked and trying to add ").append((object)seriesKey).toString());
                     // This is copy-on-write, so readers holding the old map keep a fixed key set.
                     // Series objects are carried over, not copied.
                     this.seriesMap = com.google.common.collect.ImmutableMap.builder().putAll(this.seriesMap).put(seriesKey, new com.minotec.arielle.monitoring.Series(seriesKey)).build();
-                    System.Threading.Thread.MemoryBarrier();
+                    global::System.Threading.Thread.MemoryBarrier();
                 }
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
-        public MonitoringData() : this((java.util.Collection)((com.google.common.collect.ImmutableCollection)com.google.common.collect.ImmutableList.of()), false) {
+        public MonitoringData() : this(getEmptySeriesMap((java.util.Collection)((com.google.common.collect.ImmutableCollection)com.google.common.collect.ImmutableList.of())), false) {
         }
         
         /// <summary>
@@ -123,7 +123,7 @@ namespace com.minotec.arielle.monitoring {
         
         public virtual int getSampleCount() {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 int value = 0;
                 com.google.common.collect.UnmodifiableIterator it = this.seriesMap.values().iterator();
@@ -137,13 +137,13 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return value;
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual int findLastMatchingSampleId(com.minotec.arielle.monitoring.keys.EventSeriesKey key, com.google.common.@base.Predicate pred) {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 if (!this.seriesMap.containsKey(key)) {
                     return -1;
@@ -159,13 +159,13 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return -1;
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual int findFirstMatchingSampleId(com.minotec.arielle.monitoring.keys.EventSeriesKey key, com.google.common.@base.Predicate pred) {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 if (!this.seriesMap.containsKey(key)) {
                     return -1;
@@ -179,13 +179,13 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return -1;
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual string getValue(com.minotec.arielle.monitoring.keys.RunTimeSeriesKey key, int sampleId, string defaultValue) {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 if (!this.seriesMap.containsKey(key)) {
                     return defaultValue;
@@ -202,19 +202,19 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return s;
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual com.google.common.collect.ImmutableCollection getSeriesKeys() {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 // Returns the key set of the current immutable map; series added later do not show
                 // in it.
                 return this.seriesMap.keySet();
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
@@ -234,7 +234,7 @@ namespace com.minotec.arielle.monitoring {
             // unlocked original.
             if (this.seriesKeysLocked != that.seriesKeysLocked) return false;
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 if (this.seriesMap != null) {
                     if (!this.seriesMap.equals(that.seriesMap)) {
@@ -245,20 +245,20 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return true;
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public override int hashCode() {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 int value = this.seriesMap == null ? 0 : this.seriesMap.hashCode();
                 // Example: map hash 7 with keys locked gives 31 * 7 + 1 = 218.
                 value = 31 * value + (!this.seriesKeysLocked ? 0 : 1);
                 return value;
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
@@ -296,7 +296,7 @@ namespace com.minotec.arielle.monitoring {
         
         public virtual void fixEventTime(string @event, string workloadName, double timeDelta) {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 com.minotec.arielle.monitoring.SeriesKey timeKey = null;
                 com.minotec.arielle.monitoring.SeriesKey seriesKey = null;
@@ -345,7 +345,7 @@ namespace com.minotec.arielle.monitoring {
                 // timeDelta itself.
                 try {
                     eventTime = java.lang.Double.parseDouble(strTime);
-                } catch (System.Exception ex) {
+                } catch (global::System.Exception ex) {
                     if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null) {
                         throw;
                     }
@@ -360,7 +360,7 @@ namespace com.minotec.arielle.monitoring {
                     double time = -1d;
                     try {
                         time = java.lang.Double.parseDouble(sample);
-                    } catch (System.Exception ex) {
+                    } catch (global::System.Exception ex) {
                         if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null) {
                             throw;
                         }
@@ -419,15 +419,15 @@ namespace com.minotec.arielle.monitoring {
                 // New Series objects replace the old ones, so a copy from lockSeriesKeys keeps the
                 // old samples from here on.
                 this.seriesMap = builder.build();
-                System.Threading.Thread.MemoryBarrier();
+                global::System.Threading.Thread.MemoryBarrier();
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual void updateSeries(com.minotec.arielle.monitoring.SeriesKey newSeriesKey, java.util.List times, java.util.List samples) {
             object l_lock = @lock;
-            System.Threading.Monitor.Enter(l_lock);
+            global::System.Threading.Monitor.Enter(l_lock);
             try {
                 // The map must hold a RunTimeSecondsValue series, because timeEntry and
                 // newTimeSeries are dereferenced without a null check. With several, the last in
@@ -456,7 +456,7 @@ namespace com.minotec.arielle.monitoring {
                     int index = 0;
                     try {
                         dataTime = java.lang.Double.parseDouble(dataTimeStr);
-                    } catch (System.Exception ex) {
+                    } catch (global::System.Exception ex) {
                         if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null) {
                             throw;
                         }
@@ -470,7 +470,7 @@ namespace com.minotec.arielle.monitoring {
                             string tsSampleTimeStr = (string)timeSeriesIt.next();
                             try {
                                 foundSampleTime = java.lang.Double.parseDouble(tsSampleTimeStr);
-                            } catch (System.Exception ex) {
+                            } catch (global::System.Exception ex) {
                                 if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null) {
                                     throw;
                                 }
@@ -589,9 +589,9 @@ namespace com.minotec.arielle.monitoring {
                 }
                 builder.put(newSeriesKey, newValueSeries);
                 this.seriesMap = builder.build();
-                System.Threading.Thread.MemoryBarrier();
+                global::System.Threading.Thread.MemoryBarrier();
             } finally {
-                System.Threading.Monitor.Exit(l_lock);
+                global::System.Threading.Monitor.Exit(l_lock);
             }
         }
         

@@ -10,6 +10,7 @@ namespace com.minotec.arielle.monitoring
 	using RunTimeSeriesKey = com.minotec.arielle.monitoring.keys.RunTimeSeriesKey;
 	using EventSeriesKey = com.minotec.arielle.monitoring.keys.EventSeriesKey;
 	using String = java.lang.String;
+	using Object = java.lang.Object;
 	using StringBuilder = java.lang.StringBuilder;
 	using IllegalArgumentException = java.lang.IllegalArgumentException;
 	using TimeUnit = java.util.concurrent.TimeUnit;

@@ -1,9 +1,9 @@
 namespace com.minotec.arielle.monitoring
 {
 	using String = java.lang.String;
+	using Object = java.lang.Object;
 	using IllegalArgumentException = java.lang.IllegalArgumentException;
 	using IllegalStateException = java.lang.IllegalStateException;
-	using SamplingInfoTypeEnum = com.minotec.arielle.monitoring.SamplingInfoTypeEnum;
 
 	/// <summary>
 	/// Value class to define type and parameters of different sampling methods.

@@ -8,7 +8,7 @@ using ikvm = global::IKVM;
 
 namespace com.minotec.arielle.util
 {
-	public class JsonUtil : global::java.lang.Object
+	public partial class JsonUtil : global::java.lang.Object
 	{
 		/// <summary>
 		/// Reads a date-time with offset from a JSON token using the shared formatter in

@@ -34,7 +34,7 @@ namespace com.minotec.arielle.util
         public static ObjectMapper getCommonIgnoreErrorsMapper()
         {
             var objectMapper = getCommonCommonMapper();
-            objectMapper.registerModule(ArielleModelModule.kow);
+            objectMapper.registerModule(ArielleModelModule.IgnoreErrorsModule);
             return objectMapper;
         }
 
@@ -272,7 +272,7 @@ namespace com.minotec.arielle.util
         private static ObjectMapper getCommonMapper(bool retainOrder)
         {
             var objectMapper = getCommonCommonMapper(retainOrder);
-            objectMapper.registerModule(ArielleModelModule.kov);
+            objectMapper.registerModule(ArielleModelModule.DefaultModule);
             objectMapper.registerModule(SettingTemplate.getDeserializationModule());
             objectMapper.registerModule(SettingTemplate.getSerializationModule());
             return objectMapper;

@@ -9,7 +9,7 @@ using java.lang;
 using java.util;
 using com.google.common.collect;
 using com.google.common.@base;
-using com.minotec.chops.common.model;
+
 using com.minotec.chops.util;
 
 namespace com.minotec.chops.enginemodel

@@ -46,7 +46,7 @@ namespace com.minotec.chops.enginemodel
         [LineNumberTable(new byte[] { 159, 175, 113, 112, 101 })]
         public override string toString()
         {
-            return Objects.toStringHelper((Object)this).add("outerZipFileLocation", (Object)this.outerZipFileLocation).add("innerZipEntryName", (Object)this.innerZipEntryName).toString();
+            return Objects.toStringHelper((Object)this).add("outerZipFileLocation", (Object)this.outerZipFileLocation).add("innerZipEntryName", (object)this.innerZipEntryName).toString();
         }
     }
 }

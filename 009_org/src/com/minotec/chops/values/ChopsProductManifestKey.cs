@@ -280,7 +280,7 @@ namespace com.minotec.chops.values
         })]
         private ChopsProductManifestKey()
         {
-            product = Product.Unknown;
+            product = Product.UnknownProduct;
             version = new Version();
             specialMode = ChopsManifestKey.SpecialMode.DefaultMode;
         }

@@ -171,7 +171,7 @@ namespace com.minotec.chops.values
         {
             // Default key for the Unknown product, keeping the field non-null for callers that use
             // the no-argument constructor.
-            product = Product.Unknown;
+            product = Product.UnknownProduct;
         }
 
         // A constant folder: all products' version lists sit side by side and are told apart only

@@ -24,7 +24,7 @@ namespace com.minotec.chops.values
 {
 	[Implements(new string[] { "com.minotec.chops.values.ChopsManifestKey", "java.lang.Comparable" })]
 	[Signature("Ljava/lang/Object;Lcom/minotec/chops/values/ChopsManifestKey<Lcom/minotec/chops/values/ChopsDlcKey;>;Ljava/lang/Comparable<Lcom/minotec/chops/values/ChopsDlcKey;>;")]
-	public sealed class ChopsDlcKey : java.lang.Object, ChopsManifestKey, java.lang.Comparable
+	public sealed class ChopsDlcKey : java.lang.Object, ChopsManifestKey, java.lang.Comparable, System.IComparable
 	{
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -306,6 +306,11 @@ namespace com.minotec.chops.values
 		}
 
 		[LineNumberTable(new byte[] { 159, 162, 106 })]
+		// Called before constructing keys so the class's statics are set up (IKVM's static-init trigger).
+		public static void InitializeTypes()
+		{
+		}
+
 		static ChopsDlcKey()
 		{
 			// This uses the private constructor, which skips validation, so the placeholder name

@@ -18,7 +18,7 @@ namespace com.minotec.chops.values
 {
 	[Implements(new string[] { "com.minotec.chops.values.ChopsManifestKey", "java.lang.Comparable" })]
 	[Signature("Ljava/lang/Object;Lcom/minotec/chops/values/ChopsManifestKey<Lcom/minotec/chops/values/ChopsDlcToProductBindingKey;>;Ljava/lang/Comparable<Lcom/minotec/chops/values/ChopsDlcToProductBindingKey;>;")]
-	public sealed class ChopsDlcToProductBindingKey : java.lang.Object, ChopsManifestKey, java.lang.Comparable
+	public sealed class ChopsDlcToProductBindingKey : java.lang.Object, ChopsManifestKey, java.lang.Comparable, System.IComparable
 	{
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

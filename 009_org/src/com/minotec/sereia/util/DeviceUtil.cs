@@ -5,6 +5,22 @@ namespace com.minotec.sereia.util
 	public class DeviceUtil : global::java.lang.Object
 	{
 		private static global::org.slf4j.Logger log;
+
+		// Written for the build: kmc and kmd (obfuscated names) are missing from the sources. kmc gives the
+		// class's logger; kmd reads a display size text (e.g. "5.5" or "5.5 inch") as its leading number, 0 when
+		// it has none.
+		internal static global::org.slf4j.Logger kmc()
+		{
+			return log;
+		}
+
+		internal static float kmd(string displaySize)
+		{
+			if (displaySize == null)
+				return 0f;
+			global::System.Text.RegularExpressions.Match m = global::System.Text.RegularExpressions.Regex.Match(displaySize, "^\\s*([0-9]+(\\.[0-9]+)?)");
+			return m.Success ? float.Parse(m.Groups[1].Value, global::System.Globalization.CultureInfo.InvariantCulture) : 0f;
+		}
 		private const string EMPTY_VALUE = " --- ";
 		private static global::ikvm.@internal.CallerID callerId;
 

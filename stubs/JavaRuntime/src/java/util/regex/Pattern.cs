@@ -13,13 +13,72 @@ namespace java.util.regex
 
         internal readonly Regex anchored;
 
+        private static readonly System.Collections.Generic.Dictionary<string, string> posixClasses = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "Lower", "a-z" }, { "Upper", "A-Z" }, { "ASCII", "\\x00-\\x7F" }, { "Alpha", "a-zA-Z" }, { "Digit", "0-9" },
+            { "Alnum", "a-zA-Z0-9" }, { "Punct", "!-/:-@\\[-`{-~" }, { "Graph", "!-~" }, { "Print", " -~" }, { "Blank", " \\t" },
+            { "Cntrl", "\\x00-\\x1F\\x7F" }, { "XDigit", "0-9a-fA-F" }, { "Space", " \\t\\n\\x0B\\f\\r" },
+            { "javaUpperCase", "\\p{Lu}" }, { "javaLowerCase", "\\p{Ll}" }, { "javaLetter", "\\p{L}" }, { "javaDigit", "\\p{Nd}" },
+            { "javaLetterOrDigit", "\\p{L}\\p{Nd}" }, { "javaWhitespace", "\\s" }, { "javaAlphabetic", "\\p{L}" },
+        };
+
+        /// <summary>Java's regex syntax in .NET's: \Q...\E quoting and the POSIX classes \p{Alnum} etc.</summary>
+        internal static string toDotNet(string javaRegex)
+        {
+            var sb = new StringBuilder();
+            int depth = 0;
+            for (int i = 0; i < javaRegex.Length; i++)
+            {
+                char c = javaRegex[i];
+                if (c == '\\' && i + 1 < javaRegex.Length)
+                {
+                    char n = javaRegex[i + 1];
+                    if (n == 'Q')
+                    {
+                        int end = javaRegex.IndexOf("\\E", i + 2, System.StringComparison.Ordinal);
+                        string literal = end < 0 ? javaRegex.Substring(i + 2) : javaRegex.Substring(i + 2, end - i - 2);
+                        sb.Append(Regex.Escape(literal));
+                        i = end < 0 ? javaRegex.Length : end + 1;
+                        continue;
+                    }
+                    if ((n == 'p' || n == 'P') && i + 2 < javaRegex.Length && javaRegex[i + 2] == '{')
+                    {
+                        int close = javaRegex.IndexOf('}', i + 3);
+                        string name = close < 0 ? null : javaRegex.Substring(i + 3, close - i - 3);
+                        if (name != null && name.StartsWith("Is"))
+                            name = name.Substring(2);
+                        if (name != null && posixClasses.TryGetValue(name, out string set))
+                        {
+                            bool negate = n == 'P';
+                            if (depth > 0 && !negate)
+                                sb.Append(set);
+                            else
+                                sb.Append(negate ? "[^" : "[").Append(set).Append(']');
+                            i = close;
+                            continue;
+                        }
+                    }
+                    sb.Append(c).Append(n);
+                    i++;
+                    continue;
+                }
+                if (c == '[')
+                    depth++;
+                else if (c == ']' && depth > 0)
+                    depth--;
+                sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
         private Pattern(string source)
         {
             this.source = source;
             try
             {
-                regex = new Regex(source, RegexOptions.CultureInvariant);
-                anchored = new Regex(@"\A(?:" + source + @")\z", RegexOptions.CultureInvariant);
+                string dotnet = toDotNet(source);
+                regex = new Regex(dotnet, RegexOptions.CultureInvariant);
+                anchored = new Regex(@"\A(?:" + dotnet + @")\z", RegexOptions.CultureInvariant);
             }
             catch (System.ArgumentException e)
             {
@@ -30,6 +89,22 @@ namespace java.util.regex
         public static Pattern compile(string regex)
         {
             return new Pattern(regex);
+        }
+
+        /// <summary>A pattern matching the text literally, as \Q...\E.</summary>
+        public static string quote(string s)
+        {
+            int slashE = s.IndexOf("\\E", System.StringComparison.Ordinal);
+            if (slashE < 0)
+                return "\\Q" + s + "\\E";
+            var sb = new StringBuilder("\\Q");
+            int current = 0;
+            while ((slashE = s.IndexOf("\\E", current, System.StringComparison.Ordinal)) >= 0)
+            {
+                sb.Append(s, current, slashE - current).Append("\\E\\\\E\\Q");
+                current = slashE + 2;
+            }
+            return sb.Append(s, current, s.Length - current).Append("\\E").ToString();
         }
 
         public Matcher matcher(java.lang.CharSequence input)
@@ -63,6 +138,60 @@ namespace java.util.regex
             Match m = pattern.anchored.Match(input);
             match = m.Success ? m : null;
             return m.Success;
+        }
+
+        private int searchFrom;
+
+        /// <summary>The next match after the previous one.</summary>
+        public bool find()
+        {
+            if (searchFrom > input.Length)
+            {
+                match = null;
+                return false;
+            }
+            Match m = pattern.regex.Match(input, searchFrom);
+            match = m.Success ? m : null;
+            if (m.Success)
+                searchFrom = m.Length == 0 ? m.Index + 1 : m.Index + m.Length;
+            return m.Success;
+        }
+
+        public int start()
+        {
+            if (match == null)
+                throw new java.lang.IllegalStateException("No match available");
+            return match.Index;
+        }
+
+        public int end()
+        {
+            if (match == null)
+                throw new java.lang.IllegalStateException("No match available");
+            return match.Index + match.Length;
+        }
+
+        public MatchResult toMatchResult()
+        {
+            if (match == null)
+                throw new java.lang.IllegalStateException("No match available");
+            return new Result(match);
+        }
+
+        private sealed class Result : java.lang.Object, MatchResult
+        {
+            private readonly Match m;
+
+            internal Result(Match m)
+            {
+                this.m = m;
+            }
+
+            public int start() { return m.Index; }
+
+            public int end() { return m.Index + m.Length; }
+
+            public string group() { return m.Value; }
         }
 
         public int groupCount()
@@ -113,6 +242,15 @@ namespace java.util.regex
             }
             return sb.ToString();
         }
+    }
+
+    public interface MatchResult
+    {
+        int start();
+
+        int end();
+
+        string group();
     }
 
     public class PatternSyntaxException : java.lang.IllegalArgumentException

@@ -1,6 +1,7 @@
 namespace com.minotec.arielle.benchmarkresult.impl
 {
     using com.minotec.arielle.benchmarkresult;
+    using BenchmarkResult = com.minotec.arielle.benchmarkresult.BenchmarkResult;
     using com.minotec.arielle.model;
     using com.minotec.arielle.model.device;
     using com.minotec.arielle.model.scores;

@@ -63,7 +63,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
 					global::com.google.common.collect.ImmutableSet benchmarkTestFamilies = resultPackageAsModels.getBenchmarkRunState().getBenchmarkTestFamilies();
 					// The test database is loaded with this package's test families before
 					// extraction, once for every package in turn.
-					global::com.minotec.arielle.model.testdb.TestDb.load((global::java.util.Collection)(object)benchmarkTestFamilies);
+					global::com.minotec.arielle.model.testdb.TestDb.LoadFamilies((global::java.util.Collection)(object)benchmarkTestFamilies);
 					benchmarkResult = BENCHMARK_RESULT_SERVICE.extractBenchmarkResult(resultPackageAsModels, config);
 					// Caches are evicted only after a successful extraction; on the failure path
 					// this step is skipped.

@@ -1,7 +1,7 @@
 #nullable enable
 namespace com.minotec.arielle.benchmarkresult.impl
 {
-    using System.Runtime.CompilerServices;
+    using global::System.Runtime.CompilerServices;
     using global::com.minotec.arielle.model;
     using global::com.minotec.arielle.model.testdbloaders;
     using global::com.minotec.arielle.model.types;
@@ -20,7 +20,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
         [LineNumberTable(new byte[] {
             159, 160, 104, 103, 103
         })]
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public UntypedPassResultTypeKeyImpl(int pass, string name)
         {
             this.pass = pass;
@@ -49,7 +49,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
 
         // Always reports UnknownResultType.CachedResult, whatever the pass or name.
         [LineNumberTable(41)]
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual ResultType getResultType()
         {
             return UnknownResultType.CachedResult;

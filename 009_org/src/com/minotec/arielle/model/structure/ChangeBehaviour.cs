@@ -11,7 +11,7 @@ namespace com.minotec.arielle.model.structure
 	/// <summary>
 	/// Default-valued properties are left out of JSON and the rest are written in alphabetic order.
 	/// </summary>
-	[JsonInclude(Include.NON_DEFAULT), JsonPropertyOrder(alphabetic = true)]
+	[JsonInclude(JsonInclude.Include.NON_DEFAULT), JsonPropertyOrder(alphabetic = true)]
 	public class ChangeBehaviour : Object
 	{
 		/// <summary>

@@ -10,8 +10,6 @@ using java.util;
 
 namespace com.minotec.arielle.model.structure
 {
-	using JsonCreator = com.fasterxml.jackson.annotation.JsonCreatorAttribute;
-	using JsonProperty = com.fasterxml.jackson.annotation.JsonPropertyAttribute;
 	using Preconditions = com.google.common.@base.Preconditions;
 	using ImmutableList = com.google.common.collect.ImmutableList;
 
@@ -37,7 +35,7 @@ namespace com.minotec.arielle.model.structure
 		public virtual ImmutableList getAllForPlatform(Version.Platform platform) {
 			ImmutableList.Builder builder = (ImmutableList.Builder) ImmutableList.builder();
 			builder.addAll(all);
-			if (platform == Version.Platform.WINDOWS) {
+			if (platform == Version.Platform.WINDOWS_DESKTOP) {
 				builder.addAll(win);
 			} else if (platform == Version.Platform.OSX) {
 				builder.addAll(osx);

@@ -11,6 +11,7 @@ using com.google.common.collect;
 using Exception = java.lang.Exception;
 using com.fasterxml.jackson.annotation;
 using Object = java.lang.Object;
+using String = System.String;
 
 
 namespace com.minotec.arielle.model.structure

@@ -15,7 +15,7 @@ using Map = java.util.Map;
 
 namespace com.minotec.arielle.model.structure
 {
-	[JsonSubTypes(new JsonSubTypes.Type[] {new JsonSubTypes.Type(typeof(IfValueSource), "if"), new JsonSubTypes.Type(typeof(GreaterThanValueSource), "gt"), new JsonSubTypes.Type(typeof(ConstantValueSource), "v"), new JsonSubTypes.Type(typeof(EnvironmentValueSource), "env")})]
+	[JsonSubTypes(new[] {typeof(IfValueSource), typeof(GreaterThanValueSource), typeof(ConstantValueSource), typeof(EnvironmentValueSource)}, new[] {"if", "gt", "v", "env"})]
 	[JsonTypeInfo(use=JsonTypeInfo.Id.NAME, include=JsonTypeInfo.As.PROPERTY, property="type")]
 	public abstract class ValueSource : Object
 	{
@@ -25,7 +25,7 @@ namespace com.minotec.arielle.model.structure
 		}
 		
 		[LineNumberTable(new byte[] {159, 168, 112, 115, 112, 147})]
-		protected internal virtual Object convertType(Object typeToMatch, Object value)
+		protected internal virtual object convertType(object typeToMatch, object value)
 		{
 			if (typeToMatch is Integer && !(value is Integer))
 			{
@@ -56,7 +56,7 @@ namespace com.minotec.arielle.model.structure
         }
 
         [JsonIgnore(true), Signature("(Ljava/lang/Object;Ljava/util/Map<Lcom/minotec/arielle/model/types/SettingType;Ljava/lang/String;>;)Ljava/lang/Object;")]
-        public abstract Object valueFor(Object obj, Map m);
+        public abstract object valueFor(object obj, Map m);
 
         public abstract SettingType getComparisonValueFromEnv();
     }

@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using com.minotec.arielle.productdb;
 using com.google.common.collect;
 using java.lang;
+using String = System.String;
 using IKVM.Attributes;
 using com.fasterxml.jackson.annotation;
 using Object = java.lang.Object;

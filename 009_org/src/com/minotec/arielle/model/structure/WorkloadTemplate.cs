@@ -4,6 +4,7 @@ using com.minotec.arielle.productdb;
 using com.minotec.arielle.util;
 using com.google.common.collect;
 using java.lang;
+using String = System.String;
 using java.util;
 using IKVM.Attributes;
 using WorkloadType = com.minotec.arielle.model.types.WorkloadType;

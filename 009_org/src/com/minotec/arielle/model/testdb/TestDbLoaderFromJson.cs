@@ -11,6 +11,9 @@ namespace com.minotec.arielle.model.testdb
 {
     public sealed class TestDbLoaderFromJson : AbstractTestDbLoader
     {
+        // Written for the build: the field the constructors set is missing from the sources.
+        private com.fasterxml.jackson.databind.ObjectMapper resultTypeMapper;
+
         internal static TestDbImpl EmptyTestDb;
 
         [Signature("Lcom/fasterxml/jackson/core/type/TypeReference<Lcom/google/common/collect/ImmutableList<Lcom/minotec/arielle/model/testdb/json/TestDbResultTypeGroup;>;>;")]

@@ -28,7 +28,7 @@ namespace com.minotec.arielle.model.testdbloaders
         {
             // The unknown family must be loaded before the lookup below, or the lookup has no
             // entry to find.
-            TestDb.load(BenchmarkTestFamily.UnknownFamily);
+            TestDb.LoadFamily(BenchmarkTestFamily.UnknownFamily);
             com.minotec.arielle.model.testdbloaders.UnknownResultType.CachedResult = TestDb.getResultTypeByJavaConstantName("UNKNOWN");
         }
 

@@ -28,7 +28,7 @@ namespace com.minotec.arielle.model.testdbloaders
         {
             // Loading the unknown family first is what lets getTest find the unknown pair;
             // reversing these steps breaks the lookup.
-            TestDb.load(BenchmarkTestFamily.UnknownFamily);
+            TestDb.LoadFamily(BenchmarkTestFamily.UnknownFamily);
             com.minotec.arielle.model.testdbloaders.UnknownTestAndPresetType.CachedTestAndPreset =
             TestDb.getTest(BenchmarkTestFamily.UnknownFamily, Preset.UnknownPreset);
         }

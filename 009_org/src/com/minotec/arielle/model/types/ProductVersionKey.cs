@@ -9,7 +9,7 @@ using javax.annotation;
 
 namespace com.minotec.arielle.model.types
 {
-	public class ProductVersionKey : Object
+	public class ProductVersionKey : java.lang.Object
 	{
 		
 		internal static ProductVersionKey UnknownInstance;

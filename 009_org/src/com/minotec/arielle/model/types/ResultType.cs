@@ -32,6 +32,17 @@ namespace com.minotec.arielle.model.types
 			return getResultBaseType().getResultLevelType();
 		}
 
+		// Written for the build: the Java-named equality members that the converted callers call.
+		public virtual int hashCode()
+		{
+			return GetHashCode();
+		}
+
+		public virtual bool equals(object o)
+		{
+			return Equals(o);
+		}
+
 		public override int GetHashCode()
 		{
 			return java.util.Objects.hash(new object[] { javaConstantName, preset, xmlExportName, uiName, camelCaseName, resultBaseType, shortName, urlName, orderingPriority, formatterKey });

@@ -1,4 +1,4 @@
-using System.Threading;
+using global::System.Threading;
 using com.minotec.arielle.model.testdb;
 using com.google.common.collect;
 using ikvm.@internal;

@@ -17,7 +17,7 @@ namespace com.minotec.arielle.model.types
 	/// </summary>
 	[Implements(new string[] { "java.lang.Comparable" })]
 	[Signature("Ljava/lang/Object;Ljava/lang/Comparable<Lcom/minotec/arielle/model/types/TestAndPresetType;>;")]
-	public sealed class TestAndPresetType : java.lang.Object, java.lang.Comparable
+	public sealed class TestAndPresetType : java.lang.Object, java.lang.Comparable, System.IComparable
 	{
 		
 		[ModifiersAttribute(18), NonnullAttribute(new object[] {(byte)64, "Ljavax/annotation/Nonnull;"})]

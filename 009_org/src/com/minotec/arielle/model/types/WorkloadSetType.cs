@@ -12,6 +12,11 @@ namespace com.minotec.arielle.model.types
 		[global::java.lang.Deprecated()]
 		string getUiName();
 		string getName();
+
+		// Written for the build: the Object members Java lets callers use on the interface.
+		bool equals(object o);
+
+		int hashCode();
 		global::com.minotec.arielle.model.types.WorkloadSetType getRootType();
 		[global::System.Obsolete]
 		[global::java.lang.Deprecated()]

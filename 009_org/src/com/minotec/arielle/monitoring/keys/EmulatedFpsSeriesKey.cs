@@ -24,7 +24,7 @@ namespace com.minotec.arielle.monitoring.keys
         /// holds by value.
         /// </summary>
         public EmulatedFpsSeriesKey()
-          : this(new SamplingInfo(SamplingInfoTypeEnum.EventInstance), DataSourceType.BenchmarkInstance, VariableType.EmulatedFramesPerSecondValue)
+          : this(new SamplingInfo(SamplingInfoTypeEnum.EVENT), DataSourceType.BenchmarkInstance, VariableType.EmulatedFramesPerSecondValue)
         {
         }
 

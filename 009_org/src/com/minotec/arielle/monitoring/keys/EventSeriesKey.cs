@@ -27,7 +27,7 @@ namespace com.minotec.arielle.monitoring.keys
         }
 
         private EventSeriesKey()
-          : this(DataSourceType.BenchmarkInstance, VariableType.EventsValue, new SamplingInfo(SamplingInfoTypeEnum.EventInstance), UnitType.UnknownUnit)
+          : this(DataSourceType.BenchmarkInstance, VariableType.EventsValue, new SamplingInfo(SamplingInfoTypeEnum.EVENT), UnitType.UnknownUnit)
         {
         }
 

@@ -21,7 +21,7 @@ namespace com.minotec.arielle.monitoring.keys
         /// Default key: event sampling, benchmark source and FramesPerSecondValue.
         /// </summary>
         public FpsSeriesKey()
-          : this(new SamplingInfo(SamplingInfoTypeEnum.EventInstance), DataSourceType.BenchmarkInstance, VariableType.FramesPerSecondValue)
+          : this(new SamplingInfo(SamplingInfoTypeEnum.EVENT), DataSourceType.BenchmarkInstance, VariableType.FramesPerSecondValue)
         {
         }
 

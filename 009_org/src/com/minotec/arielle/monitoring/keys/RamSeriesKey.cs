@@ -20,7 +20,7 @@ namespace com.minotec.arielle.monitoring.keys
         static RamSeriesKey()
         {
             // Listed only for callers; the constructor accepts any variable type.
-            RamSeriesKey.RamVariableTypes = ImmutableList.of((object)VariableType.RamUsageValue);
+            RamSeriesKey.RamVariableTypes = ImmutableList.of((object)VariableType.RamLoadValue);
         }
 
         public static ImmutableList VARIABLE_TYPES => RamSeriesKey.RamVariableTypes;

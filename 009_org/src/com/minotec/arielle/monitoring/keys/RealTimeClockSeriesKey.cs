@@ -29,7 +29,7 @@ namespace com.minotec.arielle.monitoring.keys
         /// Unlike EventSeriesKey, this key fixes its unit to SecondsUnit instead of UnknownUnit.
         /// </summary>
         private RealTimeClockSeriesKey()
-          : this(DataSourceType.CpuIdInstance, VariableType.RealTimeClockValue, new SamplingInfo(SamplingInfoTypeEnum.EventInstance), UnitType.SecondsUnit)
+          : this(DataSourceType.CpuIdInstance, VariableType.RealTimeClockValue, new SamplingInfo(SamplingInfoTypeEnum.EVENT), UnitType.SecondsUnit)
         {
         }
 

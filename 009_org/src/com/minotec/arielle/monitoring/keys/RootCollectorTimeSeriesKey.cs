@@ -34,7 +34,7 @@ namespace com.minotec.arielle.monitoring.keys
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 151, 127, 2 })]
-		private RootCollectorTimeSeriesKey() : this(global::com.minotec.arielle.monitoring.DataSourceType.RootCollectorInstance, global::com.minotec.arielle.monitoring.VariableType.TimeValue, new global::com.minotec.arielle.monitoring.SamplingInfo(global::com.minotec.arielle.monitoring.SamplingInfoTypeEnum.EventInstance), global::com.minotec.arielle.monitoring.UnitType.SecondsUnit)
+		private RootCollectorTimeSeriesKey() : this(global::com.minotec.arielle.monitoring.DataSourceType.RootCollectorInstance, global::com.minotec.arielle.monitoring.VariableType.TimeValue, new global::com.minotec.arielle.monitoring.SamplingInfo(global::com.minotec.arielle.monitoring.SamplingInfoTypeEnum.EVENT), global::com.minotec.arielle.monitoring.UnitType.SecondsUnit)
         {
         }
 		

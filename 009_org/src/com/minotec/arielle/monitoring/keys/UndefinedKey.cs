@@ -28,7 +28,7 @@ namespace com.minotec.arielle.monitoring.keys
 			    this.key = key;
 			    // The sampling info is set to unknown here, yet getSamplingInfo returns null, so
 			    // callers cannot count on either value.
-			    samplingInfo = new SamplingInfo(SamplingInfoTypeEnum.UnknownInstance);
+			    samplingInfo = new SamplingInfo(SamplingInfoTypeEnum.UNKNOWN);
 		}
 
 		public virtual string getName()

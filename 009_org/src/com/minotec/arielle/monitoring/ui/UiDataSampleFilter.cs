@@ -8,7 +8,7 @@ namespace com.minotec.arielle.monitoring.ui
     using Series = com.minotec.arielle.monitoring.Series;
     using EventSeriesKey = com.minotec.arielle.monitoring.keys.EventSeriesKey;
     using RunTimeSeriesKey = com.minotec.arielle.monitoring.keys.RunTimeSeriesKey;
-    using SeriesKey = com.minotec.arielle.monitoring.keys.SeriesKey;
+    using SeriesKey = com.minotec.arielle.monitoring.SeriesKey;
     using Precondition = com.minotec.arielle.util.Precondition;
 
     using ImmutableSet = com.google.common.collect.ImmutableSet;
@@ -32,6 +32,12 @@ namespace com.minotec.arielle.monitoring.ui
     /// </summary>
     public class UiDataSampleFilter : java.lang.Object
     {
+		// Written for the build: callers invoke this to make sure the class is initialised before use;
+		// the method itself is missing from the sources.
+		public static void InitializeStatics()
+		{
+		}
+
 
 		/// <summary>
 		/// retrives event specified sample data

@@ -143,7 +143,7 @@ namespace com.minotec.arielle.monitoring.ui
 		[global::IKVM.Attributes.LineNumberTable((ushort) 95)]
 		public virtual global::com.minotec.arielle.monitoring.SamplingInfo getSamplingInfo()
 		{
-			return new global::com.minotec.arielle.monitoring.SamplingInfo(global::com.minotec.arielle.monitoring.SamplingInfoTypeEnum.UnknownInstance);
+			return new global::com.minotec.arielle.monitoring.SamplingInfo(global::com.minotec.arielle.monitoring.SamplingInfoTypeEnum.UNKNOWN);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -173,7 +173,7 @@ namespace com.minotec.arielle.monitoring.ui
 			UiDataType[] types = new UiDataType[]
 			{
 				new UiDataTypeSimple(UnitType.PercentageUnit, VariableType.CpuLoadValue),
-				new UiDataTypeSimple(UnitType.RamPercentageUnit, VariableType.RamUsageValue),
+				new UiDataTypeSimple(UnitType.RamPercentageUnit, VariableType.RamLoadValue),
 				new UiDataTypeSimple(UnitType.DataRateUnit, VariableType.DiskUsageValue)
 			};
 			builder.add((object[])types);

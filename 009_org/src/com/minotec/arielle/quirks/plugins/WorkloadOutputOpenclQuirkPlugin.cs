@@ -10,7 +10,7 @@ using org.slf4j;
 using org.w3c.dom;
 namespace com.minotec.arielle.quirks.plugins
 {
-	[QuirkConfig(value = new Product[]{ Product.PCMARK_8 })]
+	[QuirkConfig(new Product.__Enum[]{ Product.__Enum.PCMARK_8 })]
 	public class WorkloadOutputOpenclQuirkPlugin : AbstractQuirkPlugin
 	{
 		static WorkloadOutputOpenclQuirkPlugin()

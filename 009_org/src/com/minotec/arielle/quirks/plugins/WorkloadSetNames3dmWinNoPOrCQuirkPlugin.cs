@@ -11,7 +11,7 @@ using org.slf4j;
 using org.w3c.dom;
 namespace com.minotec.arielle.quirks.plugins
 {
-	[QuirkConfig(value = new Product[]{ Product.DM })]
+	[QuirkConfig(new Product.__Enum[]{ Product.__Enum.DM })]
 	public class WorkloadSetNames3dmWinNoPOrCQuirkPlugin : AbstractQuirkPlugin
 	{
 		static WorkloadSetNames3dmWinNoPOrCQuirkPlugin()

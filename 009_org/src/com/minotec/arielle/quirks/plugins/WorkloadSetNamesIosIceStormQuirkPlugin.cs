@@ -23,7 +23,7 @@ using NodeList = org.w3c.dom.NodeList;
 /// <summary>
 /// Used for correcting old demo workload set names in Ice Storm results.
 /// </summary>
-[QuirkConfig(value = new[] { Product.DM_ANDROID })]
+[QuirkConfigAttribute(new[] { Product.__Enum.DM_ANDROID })]
 	public class WorkloadSetNamesIosIceStormQuirkPlugin : AbstractQuirkPlugin {
 	
 		private static readonly Logger log = LoggerFactory.getLogger(typeof(WorkloadSetNamesIosIceStormQuirkPlugin));

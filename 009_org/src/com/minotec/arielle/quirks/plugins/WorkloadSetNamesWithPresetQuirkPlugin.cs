@@ -23,7 +23,7 @@ using Map = java.util.Map;
 /// <summary>
 /// Fixes the deprecated workload set names in PCMark 8 result documents.
 /// </summary>
-[QuirkConfig(value = new[] { Product.PCMARK_8 })]
+[com.minotec.arielle.quirks.annotations.QuirkConfigAttribute(new[] { Product.__Enum.PCMARK_8 })]
 	public class WorkloadSetNamesWithPresetQuirkPlugin : AbstractQuirkPlugin {
 	 
 		private static readonly Logger log = LoggerFactory.getLogger(typeof(WorkloadSetNamesWithPresetQuirkPlugin));

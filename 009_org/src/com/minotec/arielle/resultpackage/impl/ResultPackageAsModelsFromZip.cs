@@ -30,6 +30,12 @@ namespace com.minotec.arielle.resultpackage.impl
 	})]
 	public class ResultPackageAsModelsFromZip : Object, ResultPackageAsModels, BaseResultPackage, ResultPackageAsRawXml, ResultPackageAsRawFiles
 	{
+		// Written for the build: callers invoke this to make sure the class is initialised before use;
+		// the method itself is missing from the sources.
+		public static void PlaceholderPackage()
+		{
+		}
+
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
 		private static Logger log;
 

@@ -8,6 +8,12 @@ namespace com.minotec.arielle.resultpackage.impl
 {
     public class ResultPackageAsRawFilesFromZip : java.lang.Object, ResultPackageAsRawFiles, BaseResultPackage
     {
+		// Written for the build: callers invoke this to make sure the class is initialised before use;
+		// the method itself is missing from the sources.
+		public static void ClassInitializer()
+		{
+		}
+
         private static org.slf4j.Logger log;
 
         internal const string LEGACY_DESKTOP_SYSTEM_INFO_XML = "SI.xml";

@@ -57,7 +57,7 @@ namespace com.minotec.chops.engine.impl
             while (chunks.hasNext())
             {
                 DisembodiedChunk remoteChunk = (DisembodiedChunk)chunks.next();
-                ChunkFetcher fetcher = Phase.chopsConfig.createChunkFetcher(new ChunkHashServiceImpl(), new ChunkFetchObserver(this), 0, remoteChunk, 10, TimeUnit.SECONDS);
+                ChunkFetcher fetcher = Phase.chopsConfig.createChunkFetcher(new ChunkHashServiceImpl(), new RemoteDownloadChunkStream(this), 0, remoteChunk, 10, TimeUnit.SECONDS);
                 futures.add(executor.submit((Callable)fetcher));
             }
 

@@ -39,7 +39,7 @@ namespace com.minotec.chops.engine.impl
 		public void registerFetchFailure(global::java.io.IOException _param1)
 		{
 			// The IOException is passed as the cause so its stack trace reaches the log.
-			global::com.minotec.chops.engine.impl.InstallOperation.log.info("chunk fetch failed", (global::System.Exception) _param1);
+			global::com.minotec.chops.engine.impl.InstallOperation.__Fields.log.info("chunk fetch failed", (global::System.Exception) _param1);
 		}
 		
 		public void registerLengthFailure()

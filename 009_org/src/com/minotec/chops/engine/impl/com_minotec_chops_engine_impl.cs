@@ -5,7 +5,6 @@ namespace com.minotec.chops.engine.impl
 {
 	public interface InstallOperation
 	{
-		public static readonly org.slf4j.Logger log;
 		void setDlcDirectory(java.io.File f);
 		void setOriginalDlcDirectory(java.io.File f);
 		[Throws(new string[] { "java.lang.Exception" })]
@@ -160,7 +159,7 @@ namespace com.minotec.chops.engine.impl
 				// counter at zero or below never fires, because it only goes further negative.
 				if (UpdatePhase.injectTestErrorAtOp.decrementAndGet() == 0)
 				{
-					InstallOperation.log.error("injecting an error");
+					InstallOperation.__Fields.log.error("injecting an error");
 					string msg = "injected error";
 					throw new java.lang.RuntimeException(msg);
 				}
@@ -203,7 +202,7 @@ namespace com.minotec.chops.engine.impl
 				{
 					// An exception from the runnable is logged here and does not propagate to the
 					// caller of run.
-					InstallOperation.log.error("failed to run update", t);
+					InstallOperation.__Fields.log.error("failed to run update", t);
 				}
 				finally
 				{
@@ -213,7 +212,7 @@ namespace com.minotec.chops.engine.impl
 					}
 					catch (java.io.IOException e2)
 					{
-						InstallOperation.log.error("failed to free resources", e2);
+						InstallOperation.__Fields.log.error("failed to free resources", e2);
 					}
 				}
 			}
@@ -392,9 +391,10 @@ namespace com.minotec.chops.engine.impl
 			public static readonly org.slf4j.Logger log;
 			
 			
+			// The interface's static field lives here only (an interface cannot hold one on this runtime).
 			static __Fields()
 			{
-				log = InstallOperation.log;
+				log = org.slf4j.LoggerFactory.getLogger(ikvm.@internal.ClassLiteral<InstallOperation>.Value);
 			}
 			
 		}
@@ -480,7 +480,7 @@ namespace com.minotec.chops.engine.impl
 				}
 				catch (java.io.IOException e)
 				{
-					InstallOperation.log.warn("failed to close file handle", e);
+					InstallOperation.__Fields.log.warn("failed to close file handle", e);
 				}
 			}
 		}

@@ -18,6 +18,11 @@ namespace com.minotec.chops.service.impl
 {
     public class ScanFilesFromFolder : Object
     {
+        // Called before first use so the class's statics are set up (IKVM's static-init trigger).
+        public static void InitializeScanFilesStatics()
+        {
+        }
+
         static ScanFilesFromFolder()
         {
             log = LoggerFactory.getLogger(ikvm.runtime.Util.getClassFromTypeHandle(typeof(ScanFilesFromFolder).TypeHandle));

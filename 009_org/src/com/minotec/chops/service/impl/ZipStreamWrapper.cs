@@ -24,7 +24,7 @@ namespace com.minotec.chops.service.impl
 		{
 			// Each read forwards directly to the zip stream, so the data and end-of-entry result
 			// are the zip stream's own.
-			return ((java.io.FilterInputStream) zipStream).read(buffer);
+			return zipStream.read(buffer);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -50,7 +50,7 @@ namespace com.minotec.chops.service.impl
 		[IKVM.Attributes.Throws("java.io.IOException")]
 		public override int  read()
 		{
-			return ((java.util.zip.InflaterInputStream) zipStream).read();
+			return zipStream.read();
 		}
 	}
 }

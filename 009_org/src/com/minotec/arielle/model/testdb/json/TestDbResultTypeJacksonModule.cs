@@ -19,7 +19,7 @@ namespace com.minotec.arielle.model.testdb.json
 		[NonSerialized]
 		private TestNameResolver testNameResolver;
 		
-		public TestDbResultTypeJacksonModule(TestNameResolver testNameResolver) : base("TestDbResultTypeJacksonModule", new Version(1, 0, 0, "", "", ""))
+		public TestDbResultTypeJacksonModule(TestNameResolver testNameResolver) : base("TestDbResultTypeJacksonModule", new com.fasterxml.jackson.core.Version(1, 0, 0, "", "", ""))
 		{
 			deserializers = new SimpleDeserializers();
 			this.testNameResolver = testNameResolver;

@@ -1,0 +1,128 @@
+using System.IO;
+using System.Text;
+using com.minotec.arielle.benchmarkresult.impl;
+using com.minotec.arielle.model;
+using com.minotec.arielle.model.testdb;
+using com.minotec.arielle.model.types;
+using com.minotec.arielle.resultpackage.impl;
+using com.minotec.arielle.serialization.xml.impl;
+using com.minotec.arielle.util;
+using com.google.common.collect;
+using Xunit;
+
+namespace Java.Tests
+{
+    public class ResultXmlTests
+    {
+        public ResultXmlTests()
+        {
+            TestDbData.Load();
+        }
+
+        private static ResultType Score => TestDb.getResultTypeByJavaConstantName("TEST_SCORE_P");
+
+        /// <summary>A run of the test product with one explicit test and one score, as a result XML holds it.</summary>
+        private static BenchmarkRunState Run(bool withTestInfo = true)
+        {
+            var state = new BenchmarkRunState(Product.TestProduct, new Version("1.2.3"));
+            state.addResult(new BenchmarkResult(0, Score, 1234.5, Status.OK));
+            if (withTestInfo)
+            {
+                TestAndPresetType test = TestDb.getTestByJavaConstantName("TESTING_P");
+                state.addBenchmarkTestInfoitem(new BenchmarkTestInfoItem(new BenchmarkTestVersion(test, new Version("1.0")), TestRunType.valueOf("EXPLICIT")));
+            }
+            return state;
+        }
+
+        private static string Xml(BenchmarkRunState state)
+        {
+            return XmlUtil.documentToString(new JavaxDomResultXmlSerializerImpl().serializeDocument(state));
+        }
+
+        [Fact]
+        public void WritesAndReadsAResultXml()
+        {
+            string xml = Xml(Run());
+            Assert.Contains("<name>TestScoreP</name>", xml);
+            BenchmarkRunState read = new JavaxDomResultXmlSerializerImpl().deserializeDocument(XmlUtil.stringToDocument(xml));
+            Assert.Same(Product.TestProduct, read.getProduct());
+            Assert.Equal(1234.5, ((com.minotec.arielle.model.scores.Score)read.getScoresForPassIndex(0).get(Score)).getValue());
+        }
+
+        [Fact]
+        public void WritesAndOpensAResultPackage()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "arielle-" + System.Guid.NewGuid().ToString("N") + ".zip");
+            try
+            {
+                var writer = new ResultPackageWriter();
+                writer.setRunState(Run());
+                writer.setSystemInfoBytes(Encoding.UTF8.GetBytes("<System_Info/>"));
+                writer.writeTo(new java.io.File(file));
+                var package = new ResultPackageOpenServiceImpl().openZip(com.google.common.io.ByteSource.wrap(File.ReadAllBytes(file)), Product.TestProduct, "test");
+                Assert.Equal(1234.5, ((com.minotec.arielle.model.scores.Score)package.getBenchmarkRunState().getScoresForPassIndex(0).get(Score)).getValue());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ExportsAResultPackageToXml()
+        {
+            var package = new ResultPackageFactoryImpl().getPackage("<System_Info/>", Xml(Run()), Product.TestProduct);
+            byte[] exported = new ExportServiceImpl(Product.TestProduct).exportAsXml(ImmutableList.of(package), null);
+            string text = Encoding.UTF8.GetString(exported);
+            // One row per result: the score under its XML export name, formatted for the UI.
+            Assert.Contains("<testScore>1235</testScore>", text);
+            Assert.DoesNotContain("error_message", text);
+        }
+
+        [Fact]
+        public void APackageThatCannotBeExportedBecomesAnErrorRow()
+        {
+            var package = new ResultPackageFactoryImpl().getPackage("<System_Info/>", Xml(Run(withTestInfo: false)), Product.TestProduct);
+            var export = new ExportServiceImpl(Product.TestProduct);
+            string text = Encoding.UTF8.GetString(export.exportAsXml(ImmutableList.of(package), null));
+            Assert.Contains("<error_message>", text);
+            Assert.Equal(1, export.getErrors().size());
+        }
+
+        [Fact]
+        public void ExportsAResultPackageToAnHtmlReport()
+        {
+            HtmlReportResources.Provide();
+            var package = new ResultPackageFactoryImpl().getPackage("<System_Info/>", Xml(Run()), Product.TestProduct);
+            byte[] zip = new ExportServiceImpl(Product.TestProduct).exportAsHtml(ImmutableList.of(package), BenchmarkResultConfig.HTML_DEFAULTS);
+            using (var archive = new System.IO.Compression.ZipArchive(new MemoryStream(zip)))
+            {
+                string index = new StreamReader(archive.GetEntry("index.html").Open()).ReadToEnd();
+                Assert.DoesNotContain("${jsonData}", index);
+                Assert.Contains("\"TEST_SCORE_P\"", index);
+                Assert.NotNull(archive.GetEntry("css/orb.css"));
+            }
+        }
+    }
+
+    /// <summary>
+    /// The HTML report's template and support files are class resources of the export service that are not in
+    /// the sources; the test gives it a one-line template and empty support files beside the assembly.
+    /// </summary>
+    internal static class HtmlReportResources
+    {
+        internal static void Provide()
+        {
+            string root = Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(ExportServiceImpl).Assembly.CodeBase).LocalPath), "com", "minotec", "arielle", "benchmarkresult", "impl");
+            Directory.CreateDirectory(root);
+            File.WriteAllText(Path.Combine(root, "index.html"), "<html><script>var result = ${jsonData};</script></html>");
+            foreach (string support in new[] { "css/orb.css", "fonts/droid_sans.ttf", "fonts/lato_black.ttf", "images/favicon.ico", "images/fm_logo.png", "images/fm_logo.svg", "images/PCMark8-logo-leaf.png", "images/result_icons.png", "js/main.js", "js/plugins.js" })
+            {
+                string path = Path.Combine(root, support.Replace('/', Path.DirectorySeparatorChar));
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                if (!File.Exists(path))
+                    File.WriteAllText(path, "");
+            }
+        }
+    }
+}
