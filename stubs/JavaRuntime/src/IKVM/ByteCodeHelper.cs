@@ -32,6 +32,16 @@ namespace IKVM.Runtime
         }
 
         /// <summary>Java's double-to-int conversion: NaN gives 0, out-of-range values saturate.</summary>
+        public static long VolatileRead(ref long location)
+        {
+            return System.Threading.Volatile.Read(ref location);
+        }
+
+        public static void VolatileWrite(ref long location, long value)
+        {
+            System.Threading.Volatile.Write(ref location, value);
+        }
+
         public static int d2i(double d)
         {
             if (double.IsNaN(d))

@@ -206,6 +206,18 @@ namespace com.google.common.@base
             return sb.ToString();
         }
 
+        /// <summary>Matching characters at both ends removed and each inner run replaced by one replacement character.</summary>
+        public virtual string trimAndCollapseFrom(CharSequence sequence, char replacement)
+        {
+            string s = sequence.toString();
+            int start = 0, end = s.Length;
+            while (start < end && matches(s[start]))
+                start++;
+            while (end > start && matches(s[end - 1]))
+                end--;
+            return collapseFrom(s.Substring(start, end - start), replacement);
+        }
+
         /// <summary>Each run of matching characters replaced by one replacement character.</summary>
         public virtual string collapseFrom(CharSequence sequence, char replacement)
         {

@@ -45,6 +45,19 @@ namespace com.google.common.io
             return @out.toByteArray();
         }
 
+        /// <summary>Fills b from the stream; an EOFException when the stream ends first.</summary>
+        public static void readFully(InputStream @in, byte[] b)
+        {
+            readFully(@in, b, 0, b.Length);
+        }
+
+        public static void readFully(InputStream @in, byte[] b, int off, int len)
+        {
+            int n = read(@in, b, off, len);
+            if (n != len)
+                throw new java.io.EOFException("reached end of stream after reading " + n + " bytes; " + len + " bytes expected");
+        }
+
         public static void skipFully(InputStream @in, long n)
         {
             long toSkip = n;
@@ -246,6 +259,76 @@ namespace com.google.common.io
         }
 
         public abstract string encode(byte[] bytes);
+
+        public virtual byte[] decode(CharSequence chars)
+        {
+            throw new java.lang.UnsupportedOperationException();
+        }
+
+        public virtual BaseEncoding lowerCase()
+        {
+            return this;
+        }
+
+        private static readonly BaseEncoding Base16Upper = new Base16Encoding(true);
+
+        private static readonly BaseEncoding Base16Lower = new Base16Encoding(false);
+
+        /// <summary>Hex, upper case (lowerCase() gives the lower-case form); decoding accepts only the encoding's own case.</summary>
+        public static BaseEncoding base16()
+        {
+            return Base16Upper;
+        }
+
+        private sealed class Base16Encoding : BaseEncoding
+        {
+            private readonly bool upper;
+
+            internal Base16Encoding(bool upper)
+            {
+                this.upper = upper;
+            }
+
+            public override string encode(byte[] bytes)
+            {
+                var sb = new System.Text.StringBuilder(bytes.Length * 2);
+                foreach (byte b in bytes)
+                    sb.Append(b.ToString(upper ? "X2" : "x2"));
+                return sb.ToString();
+            }
+
+            public override BaseEncoding lowerCase()
+            {
+                return Base16Lower;
+            }
+
+            public override byte[] decode(CharSequence chars)
+            {
+                string s = chars.toString();
+                if (s.Length % 2 != 0)
+                    throw new java.lang.IllegalArgumentException(new DecodingException("Invalid input length " + s.Length));
+                var result = new byte[s.Length / 2];
+                for (int i = 0; i < result.Length; i++)
+                    result[i] = (byte)(digit(s[2 * i]) << 4 | digit(s[2 * i + 1]));
+                return result;
+            }
+
+            private int digit(char c)
+            {
+                if (c >= '0' && c <= '9')
+                    return c - '0';
+                if (upper && c >= 'A' && c <= 'F')
+                    return c - 'A' + 10;
+                if (!upper && c >= 'a' && c <= 'f')
+                    return c - 'a' + 10;
+                throw new java.lang.IllegalArgumentException(new DecodingException("Unrecognized character: " + c));
+            }
+        }
+
+        public class DecodingException : java.io.IOException
+        {
+            public DecodingException(string message) : base(message) { }
+        }
 
         /// <summary>Upper-case hex of at most the given number of bytes, "..." marking a cut.</summary>
         internal static string base16Truncated(byte[] bytes, int max)

@@ -201,6 +201,11 @@ namespace com.google.common.io
 
     public static class Files
     {
+        public static byte[] toByteArray(java.io.File file)
+        {
+            return asByteSource(file).read();
+        }
+
         public static ByteSource asByteSource(java.io.File file)
         {
             return new ByteSource.FileSource(file);

@@ -49,6 +49,68 @@ namespace java.io
             return new File(getAbsolutePath());
         }
 
+        /// <summary>The absolute path with "." and ".." resolved (links are not followed by this stand-in).</summary>
+        public string getCanonicalPath()
+        {
+            return getAbsolutePath();
+        }
+
+        /// <summary>Creates the file if it does not exist; false when it already existed.</summary>
+        public bool createNewFile()
+        {
+            try
+            {
+                using (new System.IO.FileStream(path, System.IO.FileMode.CreateNew, System.IO.FileAccess.Write))
+                    return true;
+            }
+            catch (System.IO.IOException) when (System.IO.File.Exists(path) || System.IO.Directory.Exists(path))
+            {
+                return false;
+            }
+            catch (System.IO.IOException e)
+            {
+                throw new IOException(e.Message, e);
+            }
+            catch (System.UnauthorizedAccessException e)
+            {
+                throw new IOException(e.Message, e);
+            }
+        }
+
+        /// <summary>Creates a new empty file in the temp folder named prefix + random + suffix (".tmp" when suffix is null).</summary>
+        public static File createTempFile(string prefix, string suffix)
+        {
+            return createTempFile(prefix, suffix, null);
+        }
+
+        public static File createTempFile(string prefix, string suffix, File directory)
+        {
+            if (prefix == null || prefix.Length < 3)
+                throw new java.lang.IllegalArgumentException("Prefix string too short");
+            string folder = directory?.getPath() ?? System.IO.Path.GetTempPath();
+            while (true)
+            {
+                var f = new File(System.IO.Path.Combine(folder, prefix + ((ulong)System.DateTime.UtcNow.Ticks ^ (ulong)System.Threading.Interlocked.Increment(ref tempCounter) * 2654435761UL).ToString() + (suffix ?? ".tmp")));
+                if (f.createNewFile())
+                    return f;
+            }
+        }
+
+        private static long tempCounter;
+
+        /// <summary>Bytes free for this process on the drive holding the file (0 when it cannot be told).</summary>
+        public long getUsableSpace()
+        {
+            try
+            {
+                return new System.IO.DriveInfo(System.IO.Path.GetPathRoot(getAbsolutePath())).AvailableFreeSpace;
+            }
+            catch (System.Exception)
+            {
+                return 0L;
+            }
+        }
+
         public string getParent()
         {
             return System.IO.Path.GetDirectoryName(path);

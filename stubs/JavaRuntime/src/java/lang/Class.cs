@@ -18,6 +18,20 @@ namespace java.lang
             this.type = type;
         }
 
+        /// <summary>The class of a Java name, looked up among the loaded assemblies' types of that full name.</summary>
+        public static Class forName(string className)
+        {
+            if (className == null)
+                throw new NullPointerException();
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = assembly.GetType(className, false);
+                if (t != null)
+                    return forType(t);
+            }
+            throw new ClassNotFoundException(className);
+        }
+
         public static Class forType(Type type)
         {
             return classes.GetOrAdd(type, t => new Class(t));

@@ -30,6 +30,11 @@ namespace java.lang
             return getProperty(key) ?? def;
         }
 
+        public static int identityHashCode(object x)
+        {
+            return x == null ? 0 : global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(x);
+        }
+
         public static long currentTimeMillis()
         {
             return (long)(global::System.DateTime.UtcNow - new global::System.DateTime(1970, 1, 1, 0, 0, 0, global::System.DateTimeKind.Utc)).TotalMilliseconds;

@@ -269,6 +269,11 @@ namespace java.net
         }
     }
 
+    public class UnknownHostException : java.io.IOException
+    {
+        public UnknownHostException(string message) : base(message) { }
+    }
+
     public class ConnectException : java.io.IOException
     {
         public ConnectException(string message) : base(message) { }

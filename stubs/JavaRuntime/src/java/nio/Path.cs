@@ -24,6 +24,9 @@ namespace java.nio.file
 
         Path getFileName();
 
+        /// <summary>The number of name elements (the root not counted).</summary>
+        int getNameCount();
+
         java.net.URI toUri();
 
         bool equals(object other);
@@ -128,6 +131,11 @@ namespace java.nio.file
         public bool startsWith(string other)
         {
             return startsWith(parse(other));
+        }
+
+        public int getNameCount()
+        {
+            return root == null && names.Length == 0 ? 1 : names.Length;
         }
 
         public bool startsWith(Path other)
@@ -319,6 +327,8 @@ namespace java.nio.file
         public bool startsWith(string other) { return entry.StartsWith(other.TrimStart('/'), StringComparison.Ordinal); }
 
         public bool startsWith(Path other) { return other is ZipPath z && startsWith(z.entry); }
+
+        public int getNameCount() { return entry.Trim('/').Length == 0 ? 0 : entry.Trim('/').Split('/').Length; }
 
         public java.io.File toFile() { throw new java.lang.UnsupportedOperationException(); }
 

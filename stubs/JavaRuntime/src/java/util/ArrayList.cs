@@ -19,6 +19,11 @@ namespace java.util
             items = new System.Collections.Generic.List<object>(initialCapacity);
         }
 
+        /// <summary>Capacity is managed by the list itself; this only keeps Java's call.</summary>
+        public virtual void ensureCapacity(int minCapacity)
+        {
+        }
+
         public ArrayList(Collection c)
         {
             items = new System.Collections.Generic.List<object>(c.toArray());

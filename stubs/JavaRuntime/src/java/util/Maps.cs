@@ -684,6 +684,21 @@ namespace java.util
         {
             return comparatorOrNull();
         }
+
+        /// <summary>The entries with keys from fromKey (inclusive) to toKey (exclusive), as a new map (Java gives a view).</summary>
+        public virtual SortedMap subMap(object fromKey, object toKey)
+        {
+            if (compareKeys(fromKey, toKey) > 0)
+                throw new java.lang.IllegalArgumentException("fromKey > toKey");
+            var result = new TreeMap(comparatorOrNull());
+            for (int i = 0; i < size(); i++)
+            {
+                object k = keyAt(i);
+                if (compareKeys(k, fromKey) >= 0 && compareKeys(k, toKey) < 0)
+                    result.put(k, get(k));
+            }
+            return result;
+        }
     }
 
     /// <summary>A set over a map's keys, as Java builds HashSet, LinkedHashSet and TreeSet.</summary>

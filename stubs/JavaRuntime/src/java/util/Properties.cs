@@ -13,6 +13,56 @@ namespace java.util
             return get(key) as string;
         }
 
+        public virtual string getProperty(string key, string defaultValue)
+        {
+            return getProperty(key) ?? defaultValue;
+        }
+
+        /// <summary>Writes the properties in the .properties format (ISO-8859-1, escapes as Java writes them), comments first.</summary>
+        public virtual void store(java.io.OutputStream @out, string comments)
+        {
+            var sb = new System.Text.StringBuilder();
+            if (comments != null)
+                sb.Append('#').Append(comments).Append('\n');
+            sb.Append('#').Append(System.DateTime.Now.ToString("ddd MMM dd HH:mm:ss 'UTC' yyyy", System.Globalization.CultureInfo.InvariantCulture)).Append('\n');
+            Iterator it = keySet().iterator();
+            while (it.hasNext())
+            {
+                object k = it.next();
+                sb.Append(storeEscape(k as string ?? "", true)).Append('=').Append(storeEscape(get(k) as string ?? "", false)).Append('\n');
+            }
+            byte[] bytes = System.Text.Encoding.GetEncoding(28591).GetBytes(sb.ToString());
+            @out.write(bytes, 0, bytes.Length);
+            @out.flush();
+        }
+
+        private static string storeEscape(string s, bool isKey)
+        {
+            var sb = new System.Text.StringBuilder();
+            for (int i = 0; i < s.Length; i++)
+            {
+                char c = s[i];
+                switch (c)
+                {
+                    case '\\': sb.Append("\\\\"); break;
+                    case '\t': sb.Append("\\t"); break;
+                    case '\n': sb.Append("\\n"); break;
+                    case '\r': sb.Append("\\r"); break;
+                    case '\f': sb.Append("\\f"); break;
+                    case '=': case ':': case '#': case '!': sb.Append('\\').Append(c); break;
+                    case ' ':
+                        if (isKey || i == 0) sb.Append('\\');
+                        sb.Append(' ');
+                        break;
+                    default:
+                        if (c < 0x20 || c > 0x7e) sb.Append("\\u").Append(((int)c).ToString("X4"));
+                        else sb.Append(c);
+                        break;
+                }
+            }
+            return sb.ToString();
+        }
+
         public virtual object setProperty(string key, string value)
         {
             return put(key, value);

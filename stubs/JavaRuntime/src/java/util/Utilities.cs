@@ -3,6 +3,13 @@ using java.lang;
 
 namespace java.util
 {
+    public interface Enumeration
+    {
+        bool hasMoreElements();
+
+        object nextElement();
+    }
+
     public static class Collections
     {
         /// <summary>A stable sort of the list in natural order (Java's merge sort keeps equal elements in order).</summary>

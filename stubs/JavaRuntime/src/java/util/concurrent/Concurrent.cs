@@ -226,6 +226,11 @@ namespace java.util.concurrent
         java.util.List invokeAll(java.util.Collection tasks);
     }
 
+    /// <summary>What an executor does with a task it cannot take; this stand-in's executors always refuse by throwing.</summary>
+    public interface RejectedExecutionHandler
+    {
+    }
+
     public interface ThreadFactory
     {
         java.lang.Thread newThread(Runnable r);
@@ -370,7 +375,7 @@ namespace java.util.concurrent
         {
         }
 
-        public ThreadPoolExecutor(int corePoolSize, int maximumPoolSize, long keepAliveTime, TimeUnit unit, BlockingQueue workQueue, ThreadFactory threadFactory, AbortPolicy handler)
+        public ThreadPoolExecutor(int corePoolSize, int maximumPoolSize, long keepAliveTime, TimeUnit unit, BlockingQueue workQueue, ThreadFactory threadFactory, RejectedExecutionHandler handler)
         {
             if (corePoolSize < 0 || maximumPoolSize <= 0 || maximumPoolSize < corePoolSize)
                 throw new IllegalArgumentException();
@@ -379,7 +384,7 @@ namespace java.util.concurrent
             poolSize = System.Math.Max(1, System.Math.Max(corePoolSize, maximumPoolSize));
         }
 
-        public class AbortPolicy : java.lang.Object
+        public class AbortPolicy : java.lang.Object, RejectedExecutionHandler
         {
             public AbortPolicy()
             {

@@ -332,6 +332,39 @@ namespace java.util.zip
             return entry == null ? null : new ZipEntry(entry.FullName) { size = entry.Length, compressedSize = entry.CompressedLength };
         }
 
+        /// <summary>The entries in archive order.</summary>
+        public virtual java.util.Enumeration entries()
+        {
+            var list = new System.Collections.Generic.List<ZipEntry>();
+            foreach (ZipArchiveEntry e in archive.Entries)
+                list.Add(new ZipEntry(e.FullName) { size = e.Length, compressedSize = e.CompressedLength });
+            return new EntryEnumeration(list);
+        }
+
+        private sealed class EntryEnumeration : java.lang.Object, java.util.Enumeration
+        {
+            private readonly System.Collections.Generic.List<ZipEntry> list;
+
+            private int next;
+
+            internal EntryEnumeration(System.Collections.Generic.List<ZipEntry> list)
+            {
+                this.list = list;
+            }
+
+            public bool hasMoreElements()
+            {
+                return next < list.Count;
+            }
+
+            public object nextElement()
+            {
+                if (next >= list.Count)
+                    throw new java.util.NoSuchElementException();
+                return list[next++];
+            }
+        }
+
         public virtual java.io.InputStream getInputStream(ZipEntry entry)
         {
             ZipArchiveEntry e = archive.GetEntry(entry.getName());
