@@ -99,6 +99,14 @@ namespace IKVM.Attributes
     /// On an annotation interface, names its .NET attribute class; on a member, a Java annotation kept by its
     /// type descriptor only.
     /// </summary>
+    /// <summary>The default value of an annotation element.</summary>
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
+    public sealed class AnnotationDefaultAttribute : Attribute
+    {
+        public AnnotationDefaultAttribute(object defaultValue) { this.Value = defaultValue; }
+        public object Value { get; }
+    }
+
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class AnnotationAttribute : Attribute
     {

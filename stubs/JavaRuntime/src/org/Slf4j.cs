@@ -1,4 +1,5 @@
-// Stand-in for the slf4j API (org.slf4j.Logger, LoggerFactory): with no slf4j binding here, loggers write
+// Stand-in for the slf4j API (org.slf4j.Logger, LoggerFactory, and the helpers MessageFormatter, FormattingTuple
+// and MarkerIgnoringBase that 009's LoggerBridge builds on): with no slf4j binding here, loggers write
 // "LEVEL name - message" lines, with slf4j's {} placeholders filled in, to System.Diagnostics.Trace.
 using System.Text;
 
@@ -62,37 +63,15 @@ namespace org.slf4j
                 System.Diagnostics.Trace.WriteLine(level + " " + name + " - " + format_(format, args));
             }
 
-            /// <summary>slf4j's formatting: each "{}" takes the next argument; "\{}" stays literal.</summary>
+            /// <summary>slf4j's formatting, with a trailing throwable printed after the message.</summary>
             private static string format_(string format, object[] args)
             {
                 if (format == null || args == null || args.Length == 0)
                     return format;
-                // A throwable after the last placeholder's argument is printed after the message, as slf4j does.
-                int placeholders = 0;
-                for (int p = format.IndexOf("{}", System.StringComparison.Ordinal); p >= 0; p = format.IndexOf("{}", p + 2, System.StringComparison.Ordinal))
-                    placeholders++;
-                if (args[args.Length - 1] is System.Exception thrown && placeholders < args.Length)
-                    return format_(format, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(args, args.Length - 1))) + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(thrown);
-                var sb = new StringBuilder();
-                int arg = 0;
-                for (int i = 0; i < format.Length; i++)
-                {
-                    if (format[i] == '\\' && i + 2 < format.Length && format[i + 1] == '{' && format[i + 2] == '}')
-                    {
-                        sb.Append("{}");
-                        i += 2;
-                    }
-                    else if (format[i] == '{' && i + 1 < format.Length && format[i + 1] == '}' && arg < args.Length)
-                    {
-                        sb.Append(java.lang.String.valueOf(args[arg++]));
-                        i++;
-                    }
-                    else
-                    {
-                        sb.Append(format[i]);
-                    }
-                }
-                return sb.ToString();
+                helpers.FormattingTuple tuple = helpers.MessageFormatter.arrayFormat(format, args);
+                return tuple.getThrowable() == null
+                    ? tuple.getMessage()
+                    : tuple.getMessage() + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(tuple.getThrowable());
             }
 
             public void trace(string msg) { log("TRACE", msg, null); }
@@ -129,5 +108,122 @@ namespace org.slf4j
 
             public bool isDebugEnabled() { return true; }
         }
+    }
+}
+
+namespace org.slf4j.helpers
+{
+    /// <summary>A formatted message and the throwable that came as the last argument, if no placeholder took it.</summary>
+    public class FormattingTuple : java.lang.Object
+    {
+        private readonly string message;
+
+        private readonly System.Exception throwable;
+
+        public FormattingTuple(string message, System.Exception throwable)
+        {
+            this.message = message;
+            this.throwable = throwable;
+        }
+
+        public virtual string getMessage()
+        {
+            return message;
+        }
+
+        public virtual System.Exception getThrowable()
+        {
+            return throwable;
+        }
+    }
+
+    public sealed class MessageFormatter : java.lang.Object
+    {
+        /// <summary>slf4j's formatting: each "{}" takes the next argument; "\{}" stays literal.</summary>
+        public static FormattingTuple arrayFormat(string format, object[] args)
+        {
+            if (format == null || args == null || args.Length == 0)
+                return new FormattingTuple(format, null);
+            int placeholders = 0;
+            for (int p = format.IndexOf("{}", System.StringComparison.Ordinal); p >= 0; p = format.IndexOf("{}", p + 2, System.StringComparison.Ordinal))
+                placeholders++;
+            System.Exception thrown = null;
+            if (args[args.Length - 1] is System.Exception t && placeholders < args.Length)
+            {
+                thrown = t;
+                args = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(args, args.Length - 1));
+            }
+            var sb = new StringBuilder();
+            int arg = 0;
+            for (int i = 0; i < format.Length; i++)
+            {
+                if (format[i] == '\\' && i + 2 < format.Length && format[i + 1] == '{' && format[i + 2] == '}')
+                {
+                    sb.Append("{}");
+                    i += 2;
+                }
+                else if (format[i] == '{' && i + 1 < format.Length && format[i + 1] == '}' && arg < args.Length)
+                {
+                    sb.Append(java.lang.String.valueOf(args[arg++]));
+                    i++;
+                }
+                else
+                {
+                    sb.Append(format[i]);
+                }
+            }
+            return new FormattingTuple(sb.ToString(), thrown);
+        }
+    }
+
+    /// <summary>Base of a logger that ignores markers: it keeps the logger's name.</summary>
+    [System.Serializable]
+    public abstract class MarkerIgnoringBase : java.lang.Object, Logger
+    {
+        protected string name;
+
+        protected MarkerIgnoringBase()
+        {
+        }
+
+        protected MarkerIgnoringBase(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+        }
+
+        public virtual string getName()
+        {
+            return name;
+        }
+
+        public abstract bool isTraceEnabled();
+        public abstract void trace(string msg);
+        public abstract void trace(string format, object arg);
+        public abstract void trace(string format, object arg1, object arg2);
+        public abstract void trace(string format, params object[] arguments);
+        public abstract void trace(string msg, System.Exception t);
+        public abstract bool isDebugEnabled();
+        public abstract void debug(string msg);
+        public abstract void debug(string format, object arg);
+        public abstract void debug(string format, object arg1, object arg2);
+        public abstract void debug(string format, params object[] arguments);
+        public abstract void debug(string msg, System.Exception t);
+        public abstract bool isInfoEnabled();
+        public abstract void info(string msg);
+        public abstract void info(string format, object arg);
+        public abstract void info(string format, object arg1, object arg2);
+        public abstract void info(string format, params object[] arguments);
+        public abstract void info(string msg, System.Exception t);
+        public abstract bool isWarnEnabled();
+        public abstract void warn(string msg);
+        public abstract void warn(string format, object arg);
+        public abstract void warn(string format, object arg1, object arg2);
+        public abstract void warn(string format, params object[] arguments);
+        public abstract void warn(string msg, System.Exception t);
+        public abstract bool isErrorEnabled();
+        public abstract void error(string msg);
+        public abstract void error(string format, object arg);
+        public abstract void error(string format, object arg1, object arg2);
+        public abstract void error(string format, params object[] arguments);
+        public abstract void error(string msg, System.Exception t);
     }
 }

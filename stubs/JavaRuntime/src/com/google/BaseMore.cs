@@ -35,6 +35,12 @@ namespace com.google.common.@base
                 chain.add(t);
             return chain;
         }
+
+        /// <summary>The throwable's text and stack trace, with its causes (the .NET form of the trace).</summary>
+        public static string getStackTraceAsString(System.Exception throwable)
+        {
+            return throwable.ToString();
+        }
     }
 
     /// <summary>Joins parts with a separator; a null part fails unless skipNulls/useForNull was asked for.</summary>

@@ -122,6 +122,22 @@ namespace java.io
             return string.IsNullOrEmpty(parent) ? null : new File(parent);
         }
 
+        /// <summary>Whether the file exists and can be opened for reading.</summary>
+        public bool canRead()
+        {
+            try
+            {
+                if (System.IO.Directory.Exists(path))
+                    return true;
+                using (System.IO.File.OpenRead(path))
+                    return true;
+            }
+            catch (System.Exception)
+            {
+                return false;
+            }
+        }
+
         public bool exists()
         {
             return System.IO.File.Exists(path) || System.IO.Directory.Exists(path);

@@ -15,6 +15,12 @@ namespace java.lang
             return cs;
         }
 
+        /// <summary>The wrapped object (IKVM's ghost-interface unwrapping).</summary>
+        public object ToObject()
+        {
+            return __ref;
+        }
+
         public static implicit operator CharSequence(string s)
         {
             return Cast(s);

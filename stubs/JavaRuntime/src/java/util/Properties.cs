@@ -87,7 +87,21 @@ namespace java.util
         public virtual void load(java.io.InputStream inStream)
         {
             byte[] bytes = com.google.common.io.ByteStreams.toByteArray(inStream);
-            string text = System.Text.Encoding.GetEncoding(28591).GetString(bytes);
+            loadText(System.Text.Encoding.GetEncoding(28591).GetString(bytes));
+        }
+
+        /// <summary>The same lines read as characters.</summary>
+        public virtual void load(java.io.Reader reader)
+        {
+            var text = new System.Text.StringBuilder();
+            char[] buffer = new char[4096];
+            for (int n; (n = reader.read(buffer, 0, buffer.Length)) > 0;)
+                text.Append(buffer, 0, n);
+            loadText(text.ToString());
+        }
+
+        private void loadText(string text)
+        {
             string[] lines = text.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n');
             for (int i = 0; i < lines.Length; i++)
             {

@@ -6,9 +6,7 @@ using org;
 using org.ralnodor.groovy;
 using org.ralnodor.groovy.reflection;
 using org.ralnodor.groovy.runtime;
-using org.ralnodor.groovy.runtime.callsite;
 using org.ralnodor.groovy.runtime.typehandling;
-using org.ralnodor.groovy.runtime.wrappers;
 using System.Runtime.CompilerServices;
 
 

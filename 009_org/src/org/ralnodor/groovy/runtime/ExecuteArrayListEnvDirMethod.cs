@@ -26,7 +26,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Fast path: index 0 must already be a List and index 1 a File, in that order.
-			Object object2 = ProcessGroovyMethods.execute((string[])@object, (List)objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((string[])@object, (List)objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 
@@ -35,7 +35,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Coercion first so the List and File casts see converted values.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.execute((string[])@object, (List)objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((string[])@object, (List)objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 	}

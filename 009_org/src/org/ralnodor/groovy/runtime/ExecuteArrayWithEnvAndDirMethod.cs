@@ -28,7 +28,7 @@ namespace org.ralnodor.groovy.runtime
 			// Reassigned so both casts read coerced values; index order is environment then
 			// folder.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.execute((string[])@object, (string[])objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((string[])@object, (string[])objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 
@@ -36,7 +36,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Uncoerced path: index 0 must be a string array and index 1 a File.
-			Object object2 = ProcessGroovyMethods.execute((string[])@object, (string[])objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((string[])@object, (string[])objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 	}

@@ -26,7 +26,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Reassigned so the List and File casts read coerced values.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.execute((string)@object, (List)objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((string)@object, (List)objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 
@@ -34,7 +34,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Fast path: index 0 must be a List and index 1 a File, with no conversion.
-			Object object2 = ProcessGroovyMethods.execute((string)@object, (List)objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((string)@object, (List)objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 	}

@@ -20,7 +20,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Only the receiver matters; the argument array may be empty.
-			Object object2 = ProcessGroovyMethods.execute((string)@object);
+			object object2 = ProcessGroovyMethods.execute((string)@object);
 			return object2;
 		}
 
@@ -29,7 +29,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Coerced result unused because no argument is read.
 			coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.execute((string)@object);
+			object object2 = ProcessGroovyMethods.execute((string)@object);
 			return object2;
 		}
 

@@ -22,7 +22,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Coercion must precede the casts so index 0 is a string array and index 1 a File.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.execute((string)@object, (string[])objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((string)@object, (string[])objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 
@@ -31,7 +31,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Uncoerced path: argument types and order must already match, environment before
 			// folder.
-			Object object2 = ProcessGroovyMethods.execute((string)@object, (string[])objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((string)@object, (string[])objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 

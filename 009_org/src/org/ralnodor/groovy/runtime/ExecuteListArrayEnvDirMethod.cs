@@ -26,7 +26,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Coercion first so index 0 is a string array and index 1 a File before casting.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.execute((List)@object, (string[])objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((List)@object, (string[])objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 
@@ -34,7 +34,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// No coercion; environment array must be at index 0 and folder at index 1.
-			Object object2 = ProcessGroovyMethods.execute((List)@object, (string[])objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((List)@object, (string[])objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 	}

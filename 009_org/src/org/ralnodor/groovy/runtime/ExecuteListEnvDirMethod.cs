@@ -22,7 +22,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Reassigned so the List and File casts read converted arguments.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.execute((List)@object, (List)objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((List)@object, (List)objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 
@@ -30,7 +30,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Fast path: index 0 must be a List and index 1 a File already.
-			Object object2 = ProcessGroovyMethods.execute((List)@object, (List)objectArray[0], (File)objectArray[1]);
+			object object2 = ProcessGroovyMethods.execute((List)@object, (List)objectArray[0], (File)objectArray[1]);
 			return object2;
 		}
 

@@ -22,7 +22,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Coercion result discarded since only the receiver is used.
 			coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.execute((string[])@object);
+			object object2 = ProcessGroovyMethods.execute((string[])@object);
 			return object2;
 		}
 
@@ -30,7 +30,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Argument array ignored; may be empty.
-			Object object2 = ProcessGroovyMethods.execute((string[])@object);
+			object object2 = ProcessGroovyMethods.execute((string[])@object);
 			return object2;
 		}
 

@@ -4,7 +4,6 @@ using global::IKVM.Attributes;
 using global::IKVM.Runtime;
 using global::groovy.lang;
 using global::org.ralnodor.groovy.reflection;
-using global::org.ralnodor.groovy.runtime.callsite;
 
 namespace org.ralnodor.groovy.runtime
 {

@@ -21,7 +21,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Reassigned so the Closure cast reads the coerced argument.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = DefaultGroovyMethods.collectEntries((Iterator)@object, (Closure)objectArray[0]);
+			object object2 = DefaultGroovyMethods.collectEntries((Iterator)@object, (Closure)objectArray[0]);
 			return object2;
 		}
 
@@ -34,7 +34,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Fast path: index 0 must already be a Closure, since no coercion runs.
-			Object object2 = DefaultGroovyMethods.collectEntries((Iterator)@object, (Closure)objectArray[0]);
+			object object2 = DefaultGroovyMethods.collectEntries((Iterator)@object, (Closure)objectArray[0]);
 			return object2;
 		}
 	}

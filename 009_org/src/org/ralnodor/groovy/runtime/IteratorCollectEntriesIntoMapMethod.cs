@@ -21,7 +21,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Reassigned so the Map cast reads the coerced argument.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = DefaultGroovyMethods.collectEntries((Iterator)@object, (Map)objectArray[0]);
+			object object2 = DefaultGroovyMethods.collectEntries((Iterator)@object, (Map)objectArray[0]);
 			return object2;
 		}
 
@@ -29,7 +29,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// No coercion; index 0 must already be a Map or the cast fails.
-			Object object2 = DefaultGroovyMethods.collectEntries((Iterator)@object, (Map)objectArray[0]);
+			object object2 = DefaultGroovyMethods.collectEntries((Iterator)@object, (Map)objectArray[0]);
 			return object2;
 		}
 

@@ -5,7 +5,6 @@ using org.ralnodor.groovy.runtime;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using groovy.lang;
-using groovy.util;
 using java.lang;
 using java.util;
 

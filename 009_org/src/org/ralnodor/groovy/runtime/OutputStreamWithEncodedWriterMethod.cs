@@ -23,7 +23,7 @@ namespace org.ralnodor.groovy.runtime
 			// Coercion must come first so index 0 is a string and index 1 a Closure before the
 			// casts.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = IOGroovyMethods.withWriter((OutputStream)@object, (string)objectArray[0], (Closure)objectArray[1]);
+			object object2 = IOGroovyMethods.withWriter((OutputStream)@object, (string)objectArray[0], (Closure)objectArray[1]);
 			return object2;
 		}
 
@@ -37,7 +37,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Uncoerced path: argument order must match exactly, encoding at index 0 and closure
 			// at index 1.
-			Object object2 = IOGroovyMethods.withWriter((OutputStream)@object, (string)objectArray[0], (Closure)objectArray[1]);
+			object object2 = IOGroovyMethods.withWriter((OutputStream)@object, (string)objectArray[0], (Closure)objectArray[1]);
 			return object2;
 		}
 	}

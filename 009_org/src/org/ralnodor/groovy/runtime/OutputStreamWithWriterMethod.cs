@@ -23,7 +23,7 @@ namespace org.ralnodor.groovy.runtime
 			// The coerced array replaces the original so the closure cast below sees converted
 			// arguments.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = IOGroovyMethods.withWriter((OutputStream)@object, (Closure)objectArray[0]);
+			object object2 = IOGroovyMethods.withWriter((OutputStream)@object, (Closure)objectArray[0]);
 			return object2;
 		}
 
@@ -37,7 +37,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Fast path: callers must already pass a Closure at index 0, since no coercion runs
 			// here.
-			Object object2 = IOGroovyMethods.withWriter((OutputStream)@object, (Closure)objectArray[0]);
+			object object2 = IOGroovyMethods.withWriter((OutputStream)@object, (Closure)objectArray[0]);
 			return object2;
 		}
 	}

@@ -21,7 +21,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// The coerced array replaces the original before the Appendable cast at index 0.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.consumeProcessErrorStream((Process)@object, (Appendable)objectArray[0]);
+			object object2 = ProcessGroovyMethods.consumeProcessErrorStream((Process)@object, (Appendable)objectArray[0]);
 			return object2;
 		}
 
@@ -34,7 +34,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// No coercion here; callers must pass an Appendable so the cast at index 0 succeeds.
-			Object object2 = ProcessGroovyMethods.consumeProcessErrorStream((Process)@object, (Appendable)objectArray[0]);
+			object object2 = ProcessGroovyMethods.consumeProcessErrorStream((Process)@object, (Appendable)objectArray[0]);
 			return object2;
 		}
 	}

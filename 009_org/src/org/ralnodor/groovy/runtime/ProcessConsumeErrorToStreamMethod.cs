@@ -23,7 +23,7 @@ namespace org.ralnodor.groovy.runtime
 			// Reassigned so index 0 is cast after coercion; skipping it would cast the raw script
 			// value.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.consumeProcessErrorStream((Process)@object, (OutputStream)objectArray[0]);
+			object object2 = ProcessGroovyMethods.consumeProcessErrorStream((Process)@object, (OutputStream)objectArray[0]);
 			return object2;
 		}
 
@@ -36,7 +36,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Uncoerced path: index 0 must already be an OutputStream or the cast fails.
-			Object object2 = ProcessGroovyMethods.consumeProcessErrorStream((Process)@object, (OutputStream)objectArray[0]);
+			object object2 = ProcessGroovyMethods.consumeProcessErrorStream((Process)@object, (OutputStream)objectArray[0]);
 			return object2;
 		}
 	}

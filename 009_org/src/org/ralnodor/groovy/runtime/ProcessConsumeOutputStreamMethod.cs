@@ -27,7 +27,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Coerced array replaces the original before the cast at index 0.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.consumeProcessOutputStream((Process)@object, (OutputStream)objectArray[0]);
+			object object2 = ProcessGroovyMethods.consumeProcessOutputStream((Process)@object, (OutputStream)objectArray[0]);
 			return object2;
 		}
 
@@ -35,7 +35,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Fast path: index 0 must already be an OutputStream.
-			Object object2 = ProcessGroovyMethods.consumeProcessOutputStream((Process)@object, (OutputStream)objectArray[0]);
+			object object2 = ProcessGroovyMethods.consumeProcessOutputStream((Process)@object, (OutputStream)objectArray[0]);
 			return object2;
 		}
 	}

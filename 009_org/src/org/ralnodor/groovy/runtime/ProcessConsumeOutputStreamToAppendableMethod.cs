@@ -20,7 +20,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// No coercion here; index 0 must already be an Appendable.
-			Object object2 = ProcessGroovyMethods.consumeProcessOutputStream((Process)@object, (Appendable)objectArray[0]);
+			object object2 = ProcessGroovyMethods.consumeProcessOutputStream((Process)@object, (Appendable)objectArray[0]);
 			return object2;
 		}
 
@@ -29,7 +29,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Reassigned so the Appendable cast sees the converted argument.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.consumeProcessOutputStream((Process)@object, (Appendable)objectArray[0]);
+			object object2 = ProcessGroovyMethods.consumeProcessOutputStream((Process)@object, (Appendable)objectArray[0]);
 			return object2;
 		}
 

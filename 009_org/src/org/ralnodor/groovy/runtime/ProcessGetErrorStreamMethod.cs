@@ -20,7 +20,7 @@ namespace org.ralnodor.groovy.runtime
 		public override object invoke(object @object, object[] objectArray)
 		{
 			// Argument array is ignored and may be empty.
-			Object object2 = ProcessGroovyMethods.getErr((Process)@object);
+			object object2 = ProcessGroovyMethods.getErr((Process)@object);
 			return object2;
 		}
 
@@ -29,7 +29,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// Coerced result discarded because only the receiver is read.
 			coerceArgumentsToClasses(objectArray);
-			Object object2 = ProcessGroovyMethods.getErr((Process)@object);
+			object object2 = ProcessGroovyMethods.getErr((Process)@object);
 			return object2;
 		}
 

@@ -28,7 +28,7 @@ namespace org.ralnodor.groovy.runtime
 			// Reassigned so the cast at index 0 reads the coerced value, not the raw script
 			// argument.
 			objectArray = coerceArgumentsToClasses(objectArray);
-			Object object2 = IOGroovyMethods.withWriter((Writer)@object, (Closure)objectArray[0]);
+			object object2 = IOGroovyMethods.withWriter((Writer)@object, (Closure)objectArray[0]);
 			return object2;
 		}
 
@@ -37,7 +37,7 @@ namespace org.ralnodor.groovy.runtime
 		{
 			// No coercion on this path; a non-Closure argument fails the cast with an
 			// InvalidCastException.
-			Object object2 = IOGroovyMethods.withWriter((Writer)@object, (Closure)objectArray[0]);
+			object object2 = IOGroovyMethods.withWriter((Writer)@object, (Closure)objectArray[0]);
 			return object2;
 		}
 	}

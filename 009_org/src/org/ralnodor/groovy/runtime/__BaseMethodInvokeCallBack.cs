@@ -12,8 +12,6 @@ using global::org.ralnodor.groovy.runtime;
 using global::org.ralnodor.groovy.runtime.typehandling;
 using global::org.w3c.dom;
 using global::org.xml.sax;
-using global::org.xml.sax.ext;
-using global::org.xml.sax.helpers;
 
 namespace org.ralnodor.groovy.runtime
 {

@@ -11,9 +11,7 @@ namespace org.ralnodor.groovy.runtime
     using global::java.util;
     using global::java.util.concurrent;
     using global::org.ralnodor.groovy.reflection;
-    using global::org.ralnodor.groovy.runtime.io;
     using global::org.ralnodor.groovy.runtime.typehandling;
-    using global::org.ralnodor.groovy.transform;
 
     /// <summary>
     /// Adapter that exposes addShutdownHook to the dynamic runtime. invoke takes the arguments as

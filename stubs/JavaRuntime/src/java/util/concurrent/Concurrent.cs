@@ -231,6 +231,12 @@ namespace java.util.concurrent
     {
     }
 
+    /// <summary>An executor that can run a task after a delay.</summary>
+    public interface ScheduledExecutorService : ExecutorService
+    {
+        Future schedule(Callable callable, long delay, TimeUnit unit);
+    }
+
     public interface ThreadFactory
     {
         java.lang.Thread newThread(Runnable r);
@@ -560,6 +566,145 @@ namespace java.util.concurrent
         public static ExecutorService newSingleThreadExecutor(ThreadFactory threadFactory)
         {
             return newFixedThreadPool(1, threadFactory);
+        }
+
+        /// <summary>A pool that runs each task at once on a thread of its own (idle threads are not kept for reuse).</summary>
+        public static ExecutorService newCachedThreadPool(ThreadFactory threadFactory)
+        {
+            return new ThreadPerTaskExecutor(threadFactory);
+        }
+    }
+
+    internal sealed class ThreadPerTaskExecutor : java.lang.Object, ExecutorService
+    {
+        private readonly ThreadFactory threadFactory;
+
+        private readonly object gate = new object();
+
+        private bool shutdownRequested;
+
+        private int running;
+
+        internal ThreadPerTaskExecutor(ThreadFactory threadFactory)
+        {
+            this.threadFactory = threadFactory;
+        }
+
+        public void execute(Runnable command)
+        {
+            if (command == null)
+                throw new NullPointerException();
+            lock (gate)
+            {
+                if (shutdownRequested)
+                    throw new RejectedExecutionException("Task " + command + " rejected from " + this + " (shut down)");
+                running++;
+            }
+            threadFactory.newThread(new TaskRun(this, command)).start();
+        }
+
+        private sealed class TaskRun : java.lang.Object, Runnable
+        {
+            private readonly ThreadPerTaskExecutor pool;
+
+            private readonly Runnable command;
+
+            internal TaskRun(ThreadPerTaskExecutor pool, Runnable command)
+            {
+                this.pool = pool;
+                this.command = command;
+            }
+
+            public void run()
+            {
+                try
+                {
+                    command.run();
+                }
+                finally
+                {
+                    lock (pool.gate)
+                    {
+                        pool.running--;
+                        System.Threading.Monitor.PulseAll(pool.gate);
+                    }
+                }
+            }
+        }
+
+        public void shutdown()
+        {
+            lock (gate)
+                shutdownRequested = true;
+        }
+
+        public java.util.List shutdownNow()
+        {
+            shutdown();
+            return new java.util.ArrayList();
+        }
+
+        public bool isShutdown()
+        {
+            lock (gate)
+                return shutdownRequested;
+        }
+
+        public bool isTerminated()
+        {
+            lock (gate)
+                return shutdownRequested && running == 0;
+        }
+
+        public bool awaitTermination(long timeout, TimeUnit unit)
+        {
+            var deadline = System.DateTime.UtcNow.AddMilliseconds(unit.toMillis(timeout));
+            lock (gate)
+            {
+                while (!(shutdownRequested && running == 0))
+                {
+                    var left = deadline - System.DateTime.UtcNow;
+                    if (left <= System.TimeSpan.Zero)
+                        return false;
+                    System.Threading.Monitor.Wait(gate, left);
+                }
+                return true;
+            }
+        }
+
+        public Future submit(Callable task)
+        {
+            var f = new FutureTask(task);
+            execute(f);
+            return f;
+        }
+
+        public Future submit(Runnable task)
+        {
+            var f = new FutureTask(new RunnableAdapter(task));
+            execute(f);
+            return f;
+        }
+
+        public java.util.List invokeAll(java.util.Collection tasks)
+        {
+            var futures = new java.util.ArrayList();
+            for (java.util.Iterator i = tasks.iterator(); i.hasNext();)
+                futures.add(submit((Callable)i.next()));
+            for (java.util.Iterator i = futures.iterator(); i.hasNext();)
+            {
+                try
+                {
+                    ((Future)i.next()).get();
+                }
+                catch (ExecutionException)
+                {
+                }
+                catch (CancellationException)
+                {
+                }
+            }
+            return futures;
         }
     }
 
