@@ -1,11 +1,9 @@
-#if ARIELLE_EXPORT
 using com.minotec.arielle.benchmarkresult;
 using com.minotec.arielle.benchmarkresult.impl;
 using com.minotec.arielle.model.types;
 using com.minotec.arielle.resultpackage;
 using com.minotec.arielle.resultpackage.impl;
 using com.google.common.collect;
-#endif
 using Minotec.BenchmarkUtility;
 using Minotec.PCMark8.PCMarkEssence.Properties;
 using Newtonsoft.Json.Linq;
@@ -19,6 +17,8 @@ using System.Net;
 using System.Threading;
 using System.Xml;
 using System.Xml.Linq;
+using Product = com.minotec.arielle.model.types.Product;
+using WorkloadSetTypeEnum = Minotec.BenchmarkUtility.WorkloadSetTypeEnum;
 
 namespace Minotec.PCMark8.PCMarkEssence {
 	public class UIController {
@@ -316,9 +316,6 @@ namespace Minotec.PCMark8.PCMarkEssence {
 		}
 
 		private void ExportPdf(string outputFileName, XElement result, XElement systemInfo) {
-#if !ARIELLE_EXPORT
-			throw new NotSupportedException("PDF export needs 009's export classes (com.minotec.arielle), which are not built yet.");
-#else
 			ExportService service = new ExportServiceImpl(Product.PCMARK_8);
 			var rpFactory = new ResultPackageFactoryImpl();
 			ResultPackageAsModels pkg = rpFactory.getPackage(
@@ -334,8 +331,9 @@ namespace Minotec.PCMark8.PCMarkEssence {
 			using (var memoryStream = new MemoryStream(exported)) {
 				// Uses the machine-level TEMP variable, not the per-user one, so the scratch
 				// folder is shared across users; the random name keeps concurrent exports from
-				// colliding.
-				string tempDir = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.Machine), Path.GetRandomFileName());
+				// colliding. Where there is no machine-level variable (not Windows), the user's
+				// temporary folder is used.
+				string tempDir = Path.Combine(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.Machine) ?? Path.GetTempPath(), Path.GetRandomFileName());
 				Directory.CreateDirectory(tempDir);
 				try {
 					var archive = new ZipArchive(memoryStream);
@@ -343,7 +341,9 @@ namespace Minotec.PCMark8.PCMarkEssence {
 
 					Process p = new Process();
 					p.StartInfo = new ProcessStartInfo() {
-						FileName = "wkhtmltopdf.exe", Arguments = "\"" + tempDir + "\\index.html\" \"" + outputFileName + "\"",
+						// Named without ".exe", which Windows adds, so other systems find it on the PATH;
+						// newer converters load the page's linked assets only with local file access.
+						FileName = "wkhtmltopdf", Arguments = "--enable-local-file-access \"" + Path.Combine(tempDir, "index.html") + "\" \"" + outputFileName + "\"",
 						RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, CreateNoWindow = true
 					};
 					p.Start();
@@ -363,7 +363,6 @@ namespace Minotec.PCMark8.PCMarkEssence {
 					Directory.Delete(tempDir, true);
 				}
 			}
-#endif
 		}
 
 		public string ExportUnique(string outputFileName, ResultExporterDetailLevel details) {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace PCMarkEssence.Tests
 {
-    public class UIControllerTests : IDisposable
+    public partial class UIControllerTests : IDisposable
     {
         private readonly string m_SuitesPath = PathManager.GetDataPath("suites.dat");
         private readonly string m_OldDirectory = Environment.CurrentDirectory;
@@ -140,6 +140,31 @@ namespace PCMarkEssence.Tests
             m_Controller.LoadResult(saved);
             Assert.Equal(650L, m_Controller.ResultParser.QueryScore(BenchmarkScore.Pcm8WorkScore));
         }
+        [Fact]
+        public void SeveralResultsAreNotExportedIntoOnePdfFile()
+        {
+            WriteWorkSuites(2, 4, 8);
+            RunWorkOnAThread();
+            m_Controller.FinalizeResult();
+            string[] saved = { m_Controller.SaveUnique(""), m_Controller.SaveUnique("") };
+            string target = Path.Combine(m_SaveDir, "results.pdf");
+            File.WriteAllText(target, "");
+            var errors = new List<IError>();
+            Minotec.BenchmarkUtility.ErrorEventHandler onError = error => errors.Add(error);
+            SimpleErrorHandler.Instance.OnError += onError;
+            try
+            {
+                Assert.False(m_Controller.ExportPdfFiles(saved, target));
+            }
+            finally
+            {
+                SimpleErrorHandler.Instance.OnError -= onError;
+            }
+
+            Assert.Equal("Exporting multiple result files into single PDF is not supported.", Assert.Single(errors).LongDetailedError);
+            Assert.Equal(0, new FileInfo(target).Length);
+        }
+
         [Fact]
         public void FinalizingRecordsTheTestsTheRunCoveredAndItsSettings()
         {
