@@ -14,27 +14,22 @@ namespace WorkloadBodies.Tests
     public class FireflyWorkloadTests
     {
         [Fact]
-        public void RunsItsPhasesThroughTheSimulatorAndReportsTheFrameRate()
+        public void RunsItsPhasesThroughTheBrokerAndReportsTheFrameRate()
         {
             using (var files = new TestFiles())
             {
                 string scene = files.WriteFile("scene.bin", "firefly scene data");
-                var run = files.RunThroughSimulator("firefly",
+                var run = files.RunThroughBroker("firefly",
                     ("source_file", scene), ("run_time", 200), ("target_time", 0.05),
                     ("workload_file_log", 1), ("log_path", files.PathOf("firefly.log")));
 
-                TestFiles.AssertPhasesRan(run.Phases, true);
-                AssertFrameRateResult(run.Result);
+                Assert.True(run.WorkExtra);
+                var primary = run.Result.Element("primary_result");
+                Assert.Equal("fps", (string)primary.Attribute("unit"));
+                Assert.True(TestFiles.Value(primary) > 0);
+                Assert.True(TestFiles.Value(TestFiles.Secondary(run.Result, "loops")) >= 2);
                 Assert.Contains("Renderer loaded with scene", File.ReadAllText(files.PathOf("firefly.log")));
             }
-        }
-
-        private static void AssertFrameRateResult(System.Xml.Linq.XElement result)
-        {
-            var primary = result.Element("primary_result");
-            Assert.Equal("fps", (string)primary.Attribute("unit"));
-            Assert.True(TestFiles.Value(primary) > 0);
-            Assert.True(TestFiles.Value(TestFiles.Secondary(result, "loops")) >= 2);
         }
 
         [Fact]

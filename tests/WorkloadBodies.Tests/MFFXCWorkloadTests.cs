@@ -11,16 +11,16 @@ namespace WorkloadBodies.Tests
     public class MFFXCWorkloadTests
     {
         [Fact]
-        public void RunsItsPhasesThroughTheSimulatorAndTranscodesEachQueuedSource()
+        public void RunsItsPhasesThroughTheBrokerAndTranscodesEachQueuedSource()
         {
             using (var files = new TestFiles())
             {
                 string clip = files.WriteClip("clip.y4m", 32, 32, 10, 25);
-                var run = files.RunThroughSimulator("mffxc",
+                var run = files.RunThroughBroker("mffxc",
                     ("source_file", clip), ("source_count", 3), ("thread_count", 2), ("run_time", 0),
                     ("base_temp_path", files.Folder), ("leave_files", 1));
 
-                TestFiles.AssertPhasesRan(run.Phases, false);
+                Assert.False(run.WorkExtra);
                 Assert.Equal("s", (string)run.Result.Element("primary_result").Attribute("unit"));
                 Assert.True(TestFiles.Value(run.Result.Element("primary_result")) > 0);
                 Assert.Equal(3, TestFiles.Value(TestFiles.Secondary(run.Result, "transcoded_files")));

@@ -22,13 +22,13 @@ namespace WorkloadBodies.Tests
         }
 
         [Fact]
-        public void RunsItsPhasesThroughTheSimulatorOnTheChosenOpenCLDevice()
+        public void RunsItsPhasesThroughTheBrokerOnTheChosenOpenCLDevice()
         {
             using (var files = new TestFiles())
             {
-                var run = files.RunThroughSimulator("mfvc", ClipSettings(files, ("opencl_11_device", "0.0"), ("verbose_log", 1)));
+                var run = files.RunThroughBroker("mfvc", ClipSettings(files, ("opencl_11_device", "0.0"), ("verbose_log", 1)));
 
-                TestFiles.AssertPhasesRan(run.Phases, false);
+                Assert.False(run.WorkExtra);
                 Assert.Equal("ms", (string)run.Result.Element("primary_result").Attribute("unit"));
                 Assert.Equal(10, TestFiles.Value(TestFiles.Secondary(run.Result, "frames")));
                 Assert.InRange(TestFiles.Value(TestFiles.Secondary(run.Result, "psnr")), 30, 60);

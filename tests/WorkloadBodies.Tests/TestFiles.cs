@@ -8,11 +8,17 @@ using System.Xml.Linq;
 
 using Minotec.BenchmarkUtility;
 
+// One test at a time: the broker client sends each command from the thread pool, whose threads
+// also wait on the workload process's output, and Mono adds pool threads only every half second
+// or so. With three workload processes at once each command waited about a second, and the
+// client gives the results only 5 s.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WorkloadBodies.Tests
 {
     /// <summary>
-    /// A temp folder per test with the settings XML, clips and scenes the bodies read, and the
-    /// runs of the host process.
+    /// A temp folder per test with the clips and scenes the bodies read, and the runs of the host
+    /// process.
     /// </summary>
     public sealed class TestFiles : IDisposable
     {
@@ -82,36 +88,61 @@ namespace WorkloadBodies.Tests
         }
 
         /// <summary>
-        /// Runs a body through the broker simulator in the host process; returns the phase lines
-        /// (the text after each code) and the result XML.
+        /// Runs a body in the host process, served by 003's WorkloadBrokerServer and driven by its
+        /// WorkloadBrokerClient as a benchmark run drives a workload: single init, init, work
+        /// (answering the extra phase with finish), results and deinit, each awaited and checked.
+        /// Returns the result XML and whether the work entered its extra phase.
         /// </summary>
-        public (List<string> Phases, XElement Result) RunThroughSimulator(string body, params (string Name, object Value)[] settings)
+        public (XElement Result, bool WorkExtra) RunThroughBroker(string body, params (string Name, object Value)[] settings)
         {
-            string settingsFile = WriteFile(body + "_settings.xml", SettingsXml(settings));
             string host = new Uri(typeof(WorkloadHost).Assembly.CodeBase).LocalPath;
-            var run = global::Tests.Shared.ProgramRunner.Run(host, body + " \"" + settingsFile + "\"", Folder, "", 60000);
-            if (run.ExitCode != 0)
-                throw new Exception("The workload process failed: " + run.Output + run.Error);
+            IWorkload workload = BenchmarkUtilityFactory.Instance.CreateWorkload();
+            var log = new List<string>();
+            workload.LogEntry += (sender, e) => { lock (log) log.Add(e.Message); };
+            workload.Settings = SettingsXml(settings.Concat(new (string, object)[]
+            {
+                ("binary", host), ("workload_wrapper_binary", "mono"), ("workload_wrapper_arguments", "\"%PCMARK_WORKLOAD_BIN%\" " + body),
+            }).ToArray());
+            try
+            {
+                workload.SingleInit();
+                AwaitStep(workload, WorkloadResponseCode.SingleInitOK, log);
+                workload.Init();
+                AwaitStep(workload, WorkloadResponseCode.InitOK, log);
 
-            int start = run.Output.IndexOf("<workload_result", StringComparison.Ordinal);
-            var phases = run.Output.Substring(0, start < 0 ? run.Output.Length : start)
-                .Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(line => line.Substring(line.IndexOf(' ') + 1)).ToList();
-            XElement result = start < 0 ? null : XElement.Parse(run.Output.Substring(start, run.Output.IndexOf("</workload_result>", StringComparison.Ordinal) + "</workload_result>".Length - start));
-            return (phases, result);
+                workload.Work();
+                bool extra = false;
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                while (!workload.WaitForIdle(50) && clock.ElapsedMilliseconds < 60000)
+                {
+                    if (!extra && workload.WaitForWorkExtra(0))
+                    {
+                        extra = true;
+                        workload.Finish();
+                    }
+                }
+                AwaitStep(workload, WorkloadResponseCode.WorkOK, log);
+                XElement result = XElement.Parse(workload.Results);
+
+                workload.Deinit();
+                AwaitStep(workload, WorkloadResponseCode.DeinitOK, log);
+                return (result, extra);
+            }
+            finally
+            {
+                workload.CleanUp();
+                System.Threading.SpinWait.SpinUntil(() => workload.State == WorkloadState.Exit, 20000);
+            }
         }
 
-        /// <summary>
-        /// Each phase began and none reported an error or a cancel. (The lines that report a
-        /// phase's outcome are not awaited: the simulator may print the next phase's begin line
-        /// in place of one, see the report of issue 7.)
-        /// </summary>
-        public static void AssertPhasesRan(List<string> phases, bool workExtra)
+        private static void AwaitStep(IWorkload workload, WorkloadResponseCode expected, List<string> log)
         {
-            foreach (string phase in new[] { "Begin SingleInit", "Begin Init", "Begin Work", "Begin Deinit" })
-                Xunit.Assert.Contains(phase, phases);
-            Xunit.Assert.Equal(workExtra, phases.Contains("Work extra"));
-            Xunit.Assert.DoesNotContain(phases, line => line.IndexOf("error", StringComparison.OrdinalIgnoreCase) >= 0 || line.IndexOf("cancel", StringComparison.OrdinalIgnoreCase) >= 0);
+            bool idle = workload.WaitForIdle(60000);
+            WorkloadResponseCode code = workload.GetLastError();
+            lock (log)
+            {
+                Xunit.Assert.True(idle && code == expected, "Expected " + expected + ", got " + code + (idle ? "" : " (not idle)") + "; log:\n" + string.Join("\n", log));
+            }
         }
 
         public static double Value(XElement element)

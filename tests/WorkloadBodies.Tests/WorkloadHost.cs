@@ -1,13 +1,12 @@
 using System;
-using System.IO;
 
 using Minotec.BenchmarkUtility;
 
 namespace WorkloadBodies.Tests
 {
     /// <summary>
-    /// The workload process of the tests: "firefly|mffxc|mfvc settings.xml" runs that body
-    /// through the broker simulator, which prints each phase and then the result XML.
+    /// The workload process of the tests: "firefly|mffxc|mfvc" serves that body through 003's
+    /// WorkloadBrokerServer on standard input and output, as a workload process does.
     /// </summary>
     public static class WorkloadHost
     {
@@ -22,8 +21,12 @@ namespace WorkloadBodies.Tests
                 default: return 2;
             }
 
-            BenchmarkUtilityFactory.Instance.CreateWorkloadBrokerSimulator().Start(content, File.ReadAllText(args[1]));
+            BenchmarkUtilityFactory.Instance.CreateWorkloadBrokerServer().Start(content);
             ((IDisposable)content).Dispose();
+
+            // Ends the process as 003's WorkloadTool does when the broker returns: returning from
+            // Main lets Mono's shutdown wait for an idle pool thread, now and then for up to a minute.
+            Environment.Exit(0);
             return 0;
         }
     }
