@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -43,13 +41,7 @@ namespace AdvancedPhotoEditing
             new double[] { 1.5, 0.8 }
         };
 
-        private static bool s_MagickCoreStarted;
-
         private readonly MainWindow m_Window;
-        private string m_SourceDirectory;
-        private string m_ImageNamePrefix;
-        private string m_ImageNameSuffix;
-        private long m_ImageCount;
 
         public AdvancedPhotoEditingContent(MainWindow window)
             : base(window)
@@ -63,15 +55,11 @@ namespace AdvancedPhotoEditing
         }
 
         /// <summary>
-        /// Starts MagickCore once per process.
+        /// Starts MagickCore.
         /// </summary>
         public override unsafe WorkloadContentResult SingleInit()
         {
-            if (!s_MagickCoreStarted)
-            {
-                ImageMagickInterface.MagickCoreGenesis(null, MagickBooleanType.MagickFalse);
-                s_MagickCoreStarted = true;
-            }
+            ImageMagickInterface.MagickCoreGenesis(null, MagickBooleanType.MagickFalse);
             return base.SingleInit();
         }
 
@@ -82,22 +70,18 @@ namespace AdvancedPhotoEditing
         /// </summary>
         public override WorkloadContentResult Init()
         {
-            WorkloadContentResult result = base.Init();
-            if (result != WorkloadContentResult.OK)
-            {
-                return result;
-            }
+            base.Init();
 
-            m_SourceDirectory = SettingsParser.GetDataFilePath("source_directory");
-            m_ImageNamePrefix = SettingsParser.GetArchiveFilePath("image_name_prefix");
-            m_ImageNameSuffix = SettingsParser.GetArchiveFilePath("image_name_suffix");
-            m_ImageCount = SettingsParser.GetLongValue("image_count");
+            string sourceDirectory = SettingsParser.GetDataFilePath("source_directory");
+            string imageNamePrefix = SettingsParser.GetArchiveFilePath("image_name_prefix");
+            string imageNameSuffix = SettingsParser.GetArchiveFilePath("image_name_suffix");
+            long imageCount = SettingsParser.GetLongValue("image_count");
 
-            m_Window.Init(m_SourceDirectory, SettingsParser);
+            m_Window.Init(sourceDirectory, SettingsParser);
             OnWindow(m_Window.InitImageMatrix);
-            for (int index = 0; index < m_ImageCount && !IsCancelled; ++index)
+            for (int index = 0; index < imageCount && !IsCancelled; ++index)
             {
-                IntPtr image = ImageMagickInterface.LoadImage(m_SourceDirectory + "\\" + m_ImageNamePrefix + index + m_ImageNameSuffix);
+                IntPtr image = ImageMagickInterface.LoadImage(sourceDirectory + "\\" + imageNamePrefix + index + imageNameSuffix);
                 OnWindow(() =>
                 {
                     WriteableBitmap slot = m_Window.GetMatrixElement(index);
@@ -126,18 +110,17 @@ namespace AdvancedPhotoEditing
 
         public override WorkloadContentResult Work()
         {
-            var colorAdjustingLatency = new List<double>();
-            var unsharpMaskAdjusting1Latency = new List<double>();
-            var gaussianBlurAdjustingLatency = new List<double>();
-            var unsharpMaskAdjusting2Latency = new List<double>();
+            double colorAdjusting = 0;
+            double unsharpMask1 = 0;
+            double gaussianBlur = 0;
 
             LogVerbose("AdvancedPhotoEditing: color adjusting.");
             OnWindow(() => m_Window.ColorTab.IsSelected = true);
             foreach (double[] step in ColorAdjustingSteps)
             {
-                colorAdjustingLatency.Add(SetSlider(m_Window.BrightnessSlider, step[0]));
-                colorAdjustingLatency.Add(SetSlider(m_Window.ContrastSlider, step[1]));
-                colorAdjustingLatency.Add(SetSlider(m_Window.SaturationSlider, step[2]));
+                colorAdjusting += SetSlider(m_Window.BrightnessSlider, step[0]);
+                colorAdjusting += SetSlider(m_Window.ContrastSlider, step[1]);
+                colorAdjusting += SetSlider(m_Window.SaturationSlider, step[2]);
             }
             OnWindow(m_Window.UpdateReferenceImage);
             if (IsCancelled)
@@ -150,7 +133,7 @@ namespace AdvancedPhotoEditing
             OnWindow(m_Window.CreateFilterPreviewRectangle);
             foreach (double[] step in UnsharpMaskSteps)
             {
-                unsharpMaskAdjusting1Latency.Add(SetUnsharpMask(step));
+                unsharpMask1 += SetUnsharpMask(step);
             }
             OnWindow(m_Window.FreeFilterPreviewRectangle);
             if (IsCancelled)
@@ -160,12 +143,12 @@ namespace AdvancedPhotoEditing
 
             LogVerbose("AdvancedPhotoEditing: noise and gaussian blur.");
             OnWindow(() => m_Window.BlurTab.IsSelected = true);
-            gaussianBlurAdjustingLatency.Add(Timed(() => m_Window.AddNoiseButton.RaiseEvent(new RoutedEventArgs(ButtonBase.ClickEvent))));
+            gaussianBlur += Timed(() => m_Window.AddNoiseButton.RaiseEvent(new RoutedEventArgs(ButtonBase.ClickEvent)));
             OnWindow(m_Window.UpdateReferenceImage);
             foreach (double[] step in GaussianBlurSteps)
             {
-                gaussianBlurAdjustingLatency.Add(SetSlider(m_Window.GaussianBlurRadiusSlider, step[0]));
-                gaussianBlurAdjustingLatency.Add(SetSlider(m_Window.GaussianBlurSigmaSlider, step[1]));
+                gaussianBlur += SetSlider(m_Window.GaussianBlurRadiusSlider, step[0]);
+                gaussianBlur += SetSlider(m_Window.GaussianBlurSigmaSlider, step[1]);
             }
             OnWindow(m_Window.UpdateReferenceImage);
             if (IsCancelled)
@@ -175,7 +158,7 @@ namespace AdvancedPhotoEditing
 
             LogVerbose("AdvancedPhotoEditing: unsharp mask on the whole image.");
             OnWindow(() => m_Window.UnsharpTab.IsSelected = true);
-            unsharpMaskAdjusting2Latency.Add(Timed(m_Window.UpdateReferenceImageWithCurrentUnsharpMask));
+            double unsharpMask2 = Timed(m_Window.UpdateReferenceImageWithCurrentUnsharpMask);
 
             if (!m_Window.ProcessingSuccessful)
             {
@@ -183,10 +166,6 @@ namespace AdvancedPhotoEditing
                 return WorkloadContentResult.Error;
             }
 
-            double colorAdjusting = colorAdjustingLatency.Sum();
-            double unsharpMask1 = unsharpMaskAdjusting1Latency.Sum();
-            double gaussianBlur = gaussianBlurAdjustingLatency.Sum();
-            double unsharpMask2 = unsharpMaskAdjusting2Latency.Sum();
             ResultBuilder.AddPrimaryResult("ms", colorAdjusting + unsharpMask1 + gaussianBlur + unsharpMask2);
             ResultBuilder.AddSecondaryResultValue("color_adjusting", "ms", colorAdjusting);
             ResultBuilder.AddSecondaryResultValue("unsharp_mask_adjusting_1", "ms", unsharpMask1);

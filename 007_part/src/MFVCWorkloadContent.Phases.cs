@@ -96,7 +96,6 @@ public partial class MFVCWorkloadContent
     this.m_video_chat_obj = (msdk_CTranscodeVqApi*)Module1.malloc((ulong)sizeof(msdk_CTranscodeVqApi));
     *this.m_video_chat_obj = default(msdk_CTranscodeVqApi);
     this.m_video_chat_obj->nGpuEncMode = this.m_enable_hardware_mfts ? 1u : 0u;
-    this.m_video_chat_obj->nStatisticsLevel = this.m_log_verbose ? 1u : 0u;
 
     return this.m_cancel ? WorkloadContentResult.Cancel : WorkloadContentResult.OK;
   }
@@ -141,7 +140,6 @@ public partial class MFVCWorkloadContent
   }
 
   /// <summary>
-  /// The mean luma PSNR and SSIM are reported only when the encoder gathered them (verbose log).
   /// The OpenCL device output is "platform.device", written as off when none was used.
   /// </summary>
   public virtual unsafe string Results()
@@ -152,13 +150,6 @@ public partial class MFVCWorkloadContent
     long frames = this.m_video_chat_obj == null ? 0 : this.m_video_chat_obj->nNumFrames;
     this.m_result_builder.AddSecondaryResultValue("frames", null, frames);
     this.m_result_builder.AddSecondaryResultValue("encoding_run_time", "ms", this.m_elapsed);
-    if (frames > 0 && this.m_video_chat_obj->nStatisticsLevel > 0)
-    {
-      this.m_result_builder.AddQuantity("psnr", "Mean luma PSNR");
-      this.m_result_builder.AddQuantity("ssim", "Mean luma SSIM");
-      this.m_result_builder.AddSecondaryResultValue("psnr", "dB", this.m_video_chat_obj->ui64SumPSNR / 100.0 / frames);
-      this.m_result_builder.AddSecondaryResultValue("ssim", null, this.m_video_chat_obj->ui64SumSSIM / 10000.0 / frames);
-    }
     this.m_result_builder.AddWorkloadOutput("opencl_device", this.m_opencl_platform_index + "." + this.m_opencl_device_index);
     return this.m_result_builder.GetXMLString();
   }

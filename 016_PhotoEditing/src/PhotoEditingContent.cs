@@ -31,11 +31,7 @@ namespace PhotoEditing
         /// </summary>
         public override WorkloadContentResult Init()
         {
-            WorkloadContentResult result = base.Init();
-            if (result != WorkloadContentResult.OK)
-            {
-                return result;
-            }
+            base.Init();
 
             string sourceDir = SettingsParser.GetDataFilePath("source_directory");
             string imageNamePrefix = SettingsParser.GetValue("image_name_prefix");

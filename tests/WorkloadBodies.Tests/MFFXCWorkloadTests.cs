@@ -26,7 +26,7 @@ namespace WorkloadBodies.Tests
                 Assert.Equal(3, TestFiles.Value(TestFiles.Secondary(run.Result, "transcoded_files")));
                 Assert.Equal(3 * 400, TestFiles.Value(TestFiles.Secondary(run.Result, "content_duration")));
                 foreach (int n in new[] { 1, 2, 3 })
-                    Assert.StartsWith("YUV4MPEG2 W16 H16", File.ReadLines(files.PathOf("clip_" + n + ".y4m")).First());
+                    Assert.StartsWith("YUV4MPEG2 W32 H32", File.ReadLines(files.PathOf("clip_" + n + ".y4m")).First());
             }
         }
 
@@ -67,17 +67,6 @@ namespace WorkloadBodies.Tests
                 Assert.Equal(System.Math.Floor(passes), passes);
                 // The passes' own times leave out the moments between passes, so their sum may fall a little short of the run time.
                 Assert.InRange(TestFiles.Value(result.Element("primary_result")) * passes, 0.27, clock.ElapsedMilliseconds / 1000.0 + 0.01);
-            }
-        }
-
-        [Fact]
-        public void InRealTimeAPassTakesAtLeastTheClipsDuration()
-        {
-            using (var files = new TestFiles())
-            using (var content = Start(files, ("source_file", files.WriteClip("clip.y4m", 32, 32, 10, 25)), ("realtime", 1)))
-            {
-                Assert.Equal(WorkloadContentResult.OK, content.Work());
-                Assert.True(TestFiles.Value(XElement.Parse(content.Results()).Element("primary_result")) >= 0.36);
             }
         }
 

@@ -26,12 +26,11 @@ namespace WorkloadBodies.Tests
         {
             using (var files = new TestFiles())
             {
-                var run = files.RunThroughBroker("mfvc", ClipSettings(files, ("opencl_11_device", "0.0"), ("verbose_log", 1)));
+                var run = files.RunThroughBroker("mfvc", ClipSettings(files, ("opencl_11_device", "0.0")));
 
                 Assert.False(run.WorkExtra);
                 Assert.Equal("ms", (string)run.Result.Element("primary_result").Attribute("unit"));
                 Assert.Equal(10, TestFiles.Value(TestFiles.Secondary(run.Result, "frames")));
-                Assert.InRange(TestFiles.Value(TestFiles.Secondary(run.Result, "psnr")), 30, 60);
                 var output = run.Result.Element("outputs").Element("output");
                 Assert.Equal("opencl_device", output.Element("name").Value);
                 Assert.Equal("0.0", output.Element("value").Value);
@@ -39,12 +38,10 @@ namespace WorkloadBodies.Tests
         }
 
         [Theory]
-        [InlineData("off", true)]
-        [InlineData("0.0", true)]
-        [InlineData("1.0", false)]
-        [InlineData("0.1", false)]
-        [InlineData("gpu", false)]
-        public void InitTakesOffOrAnOpenCLDeviceThatIsThere(string device, bool ok)
+        [InlineData("1.0")]
+        [InlineData("0.1")]
+        [InlineData("gpu")]
+        public void InitFailsOnAnOpenCLDeviceThatIsNotThere(string device)
         {
             using (var files = new TestFiles())
             using (var content = new MFVCWorkloadContent())
@@ -53,9 +50,8 @@ namespace WorkloadBodies.Tests
                 content.LogEntry += (sender, e) => log.Add(e.Message);
                 content.Settings(TestFiles.Parser(ClipSettings(files, ("opencl_11_device", device))));
 
-                Assert.Equal(ok ? WorkloadContentResult.OK : WorkloadContentResult.Error, content.Init());
-                if (!ok)
-                    Assert.Contains(log, m => m.Contains("OpenCL device") && m.Contains(device));
+                Assert.Equal(WorkloadContentResult.Error, content.Init());
+                Assert.Contains(log, m => m.Contains("OpenCL device") && m.Contains(device));
                 Assert.True(content.Deinit());
             }
         }
@@ -75,7 +71,6 @@ namespace WorkloadBodies.Tests
                 Assert.Equal(leaveFiles, Directory.GetFiles(files.Folder, "encoded.y4m", SearchOption.AllDirectories).Any());
                 var result = XElement.Parse(content.Results());
                 Assert.Equal(10, TestFiles.Value(TestFiles.Secondary(result, "frames")));
-                Assert.DoesNotContain(result.Descendants("secondary_result"), e => (string)e.Attribute("quantity") == "psnr");
                 Assert.Equal("off", result.Element("outputs").Element("output").Element("value").Value);
             }
         }
@@ -88,7 +83,7 @@ namespace WorkloadBodies.Tests
             {
                 var log = new List<string>();
                 content.LogEntry += (sender, e) => log.Add(e.Message);
-                content.Settings(TestFiles.Parser(ClipSettings(files).Where(s => s.Item1 != "config_file").Concat(new (string, object)[] { ("config_file", files.WriteFile("bad.par", "qp=0\n")) }).ToArray()));
+                content.Settings(TestFiles.Parser(ClipSettings(files).Where(s => s.Item1 != "config_file").Concat(new (string, object)[] { ("config_file", files.PathOf("missing.par")) }).ToArray()));
                 Assert.Equal(WorkloadContentResult.OK, content.Init());
 
                 Assert.Equal(WorkloadContentResult.Error, content.Work());

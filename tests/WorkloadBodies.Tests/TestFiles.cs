@@ -49,8 +49,7 @@ namespace WorkloadBodies.Tests
         }
 
         /// <summary>
-        /// A YUV4MPEG2 clip: a luma gradient with a square moving across it, chroma in the skin
-        /// tone range inside the square.
+        /// A YUV4MPEG2 clip of grey frames.
         /// </summary>
         public string WriteClip(string name, int width, int height, int frames, int fps)
         {
@@ -59,21 +58,10 @@ namespace WorkloadBodies.Tests
             {
                 byte[] header = Encoding.ASCII.GetBytes("YUV4MPEG2 W" + width + " H" + height + " F" + fps + ":1 Ip A1:1 C420jpeg\n");
                 stream.Write(header, 0, header.Length);
+                byte[] marker = Encoding.ASCII.GetBytes("FRAME\n");
+                var frame = Enumerable.Repeat((byte)128, width * height * 3 / 2).ToArray();
                 for (int f = 0; f < frames; f++)
                 {
-                    var frame = new byte[width * height * 3 / 2];
-                    for (int y = 0; y < height; y++)
-                        for (int x = 0; x < width; x++)
-                            frame[y * width + x] = (byte)((x * 255 / width + y * 3 + f * 5) & 0xFF);
-                    int chroma = width * height / 4;
-                    for (int y = 0; y < height / 2; y++)
-                        for (int x = 0; x < width / 2; x++)
-                        {
-                            bool square = x >= f % (width / 4) && x < f % (width / 4) + width / 4 && y < height / 4;
-                            frame[width * height + y * (width / 2) + x] = (byte)(square ? 100 : 128);
-                            frame[width * height + chroma + y * (width / 2) + x] = (byte)(square ? 150 : 128);
-                        }
-                    byte[] marker = Encoding.ASCII.GetBytes("FRAME\n");
                     stream.Write(marker, 0, marker.Length);
                     stream.Write(frame, 0, frame.Length);
                 }

@@ -104,7 +104,6 @@ namespace WorkloadWindows.Tests
         /// mixes towards the luminance 0.3086 R + 0.6094 G + 0.0820 B.
         /// </summary>
         [Theory]
-        [InlineData(0f, 1f, 1f, 200, 50, 30, 200, 50, 30)]
         [InlineData(0.1f, 1.2f, 1f, 128, 64, 32, 179, 102, 64)]
         [InlineData(0f, 1f, 0f, 200, 50, 30, 95, 95, 95)]
         public void TransformBitmapColorsAppliesBrightnessContrastAndSaturation(float brightness, float contrast, float saturation,

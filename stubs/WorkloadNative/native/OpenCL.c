@@ -1,25 +1,20 @@
 /* Stand-in for the OpenCL runtime: one platform with one CPU device, named after the host's
-   processor count. Only the calls the video chat workload makes are here. */
+   processor count. Only the calls the video chat workload makes are here, and the device info
+   it asks for is the name. */
 #include <stdint.h>
 #include <stdio.h>
 #include <string.h>
 #include <unistd.h>
 
 #define CL_SUCCESS 0
-#define CL_DEVICE_NOT_FOUND -1
 #define CL_INVALID_VALUE -30
-#define CL_INVALID_PLATFORM -32
-#define CL_INVALID_DEVICE -33
-#define CL_DEVICE_TYPE_CPU (1 << 1)
-#define CL_DEVICE_NAME 0x102B
 
 static int platform_tag;
 static int device_tag;
 
 int32_t clGetPlatformIDs(uint32_t num_entries, void **platforms, uint32_t *num_platforms)
 {
-    if ((num_entries == 0 && platforms) || (!platforms && !num_platforms))
-        return CL_INVALID_VALUE;
+    (void)num_entries;
     if (platforms)
         platforms[0] = &platform_tag;
     if (num_platforms)
@@ -29,12 +24,9 @@ int32_t clGetPlatformIDs(uint32_t num_entries, void **platforms, uint32_t *num_p
 
 int32_t clGetDeviceIDs(void *platform, uint64_t device_type, uint32_t num_entries, void **devices, uint32_t *num_devices)
 {
-    if (platform != &platform_tag)
-        return CL_INVALID_PLATFORM;
-    if ((num_entries == 0 && devices) || (!devices && !num_devices))
-        return CL_INVALID_VALUE;
-    if (!(device_type & CL_DEVICE_TYPE_CPU))
-        return CL_DEVICE_NOT_FOUND;
+    (void)platform;
+    (void)device_type;
+    (void)num_entries;
     if (devices)
         devices[0] = &device_tag;
     if (num_devices)
@@ -46,10 +38,8 @@ int32_t clGetDeviceInfo(void *device, uint32_t param_name, size_t param_value_si
 {
     char name[64];
     size_t length;
-    if (device != &device_tag)
-        return CL_INVALID_DEVICE;
-    if (param_name != CL_DEVICE_NAME)
-        return CL_INVALID_VALUE;
+    (void)device;
+    (void)param_name;
     snprintf(name, sizeof name, "CPU (%ld cores)", sysconf(_SC_NPROCESSORS_ONLN));
     length = strlen(name) + 1;
     if (param_value)
