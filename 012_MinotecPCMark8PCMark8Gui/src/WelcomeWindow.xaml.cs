@@ -163,7 +163,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
         private void UpgradeLaterButton_Click(object sender, RoutedEventArgs e)
         {
-            // Continuing without a key resets options for edition None.
+            // Continuing without a key resets options for the Basic edition.
             Options.Default.Reset(LicenseManager.ProductEdition.Basic);
             Launch();
         }

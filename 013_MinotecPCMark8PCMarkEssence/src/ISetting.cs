@@ -1,12 +1,10 @@
 namespace Minotec.PCMark8.PCMarkEssence
 {
     /// <summary>
-    /// A named setting whose value can be read as text (BasicSetting, DxFeatureLevel).
+    /// A named setting whose value can be read as text (BasicSetting, DxFeatureLevel); each reads
+    /// its own Name and TextValue, as no caller goes through this interface.
     /// </summary>
     public interface ISetting
     {
-        string Name();
-
-        string TextValue();
     }
 }

@@ -102,11 +102,19 @@ namespace Minotec.PCMark8.PCMarkEssence
         /// </summary>
         public static string NormalizeDefaultDirResultFileName(string fileName)
         {
+            return InDefaultSaveDir(fileName, ResultFileExtension);
+        }
+
+        /// <summary>
+        /// A file name without a folder goes to the default save folder; the extension is ensured.
+        /// </summary>
+        private static string InDefaultSaveDir(string fileName, string extension)
+        {
             if (Path.GetDirectoryName(fileName) == "")
             {
                 fileName = Path.Combine(Options.Default.DefaultSavePath, fileName);
             }
-            return EnsureExtension(fileName, ResultFileExtension);
+            return EnsureExtension(fileName, extension);
         }
 
         /// <summary>
@@ -121,11 +129,7 @@ namespace Minotec.PCMark8.PCMarkEssence
             {
                 fileName = "PCMark_8_" + DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture);
             }
-            if (Path.GetDirectoryName(fileName) == "")
-            {
-                fileName = Path.Combine(Options.Default.DefaultSavePath, fileName);
-            }
-            fileName = EnsureExtension(fileName, extension);
+            fileName = InDefaultSaveDir(fileName, extension);
 
             string directory = Path.GetDirectoryName(fileName);
             string baseName = Path.GetFileNameWithoutExtension(fileName);

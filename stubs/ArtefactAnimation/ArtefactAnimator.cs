@@ -1,5 +1,5 @@
 // Stand-in for Artefact.Animation's ArtefactAnimator.AddEase: eases a dependency property of any animatable object to a
-// value (a number, a point, a colour, or a solid colour brush).
+// value (a number, a point, or a solid colour brush).
 using System;
 using System.Windows;
 using System.Windows.Media;
@@ -38,18 +38,13 @@ namespace Artefact.Animation
             {
                 throw new ArgumentException("The target cannot be animated.", "target");
             }
-            if (value is double || value is int || value is float)
+            if (value is double)
             {
-                double to = Convert.ToDouble(value);
-                return EaseObject.Start(animatable, property, new DoubleAnimation { To = to }, to, time, ease, delay);
+                return EaseObject.Start(animatable, property, new DoubleAnimation { To = (double)value }, value, time, ease, delay);
             }
             if (value is Point)
             {
                 return EaseObject.Start(animatable, property, new PointAnimation { To = (Point)value }, value, time, ease, delay);
-            }
-            if (value is Color)
-            {
-                return EaseObject.Start(animatable, property, new ColorAnimation { To = (Color)value }, value, time, ease, delay);
             }
             throw new NotSupportedException("Easing a value of type " + value.GetType().Name + " is not supported.");
         }

@@ -13,13 +13,6 @@ namespace Artefact.Animation
         private readonly List<EaseObjectHandler> m_CompleteHandlers = new List<EaseObjectHandler>();
         private bool m_Completed;
 
-        internal EaseObject(object target)
-        {
-            Target = target;
-        }
-
-        public object Target { get; private set; }
-
         /// <summary>
         /// Adds a handler called once the ease has ended (percent 1); an ease that has already ended calls it at once.
         /// </summary>
@@ -56,9 +49,9 @@ namespace Artefact.Animation
         /// assignments take effect again.
         /// </summary>
         internal static EaseObject Start(IAnimatable target, DependencyProperty property, AnimationTimeline animation,
-            object endValue, double time, IEasingFunction ease, double delay, Action onEnd = null)
+            object endValue, double time, IEasingFunction ease, double delay)
         {
-            var easeObject = new EaseObject(target);
+            var easeObject = new EaseObject();
             animation.Duration = new Duration(TimeSpan.FromSeconds(Math.Max(0, time)));
             animation.BeginTime = TimeSpan.FromSeconds(Math.Max(0, delay));
             animation.FillBehavior = FillBehavior.HoldEnd;
@@ -74,10 +67,6 @@ namespace Artefact.Animation
                 var dependencyObject = (DependencyObject)target;
                 dependencyObject.SetValue(property, endValue);
                 target.BeginAnimation(property, null);
-                if (onEnd != null)
-                {
-                    onEnd();
-                }
                 easeObject.Complete();
             };
             target.BeginAnimation(property, animation, HandoffBehavior.SnapshotAndReplace);

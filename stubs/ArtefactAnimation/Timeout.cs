@@ -26,18 +26,8 @@ namespace Artefact.Animation
             };
             if (start)
             {
-                Start();
+                m_Timer.Start();
             }
-        }
-
-        public void Start()
-        {
-            m_Timer.Start();
-        }
-
-        public void Stop()
-        {
-            m_Timer.Stop();
         }
 
         public Timeout OnComplete(TimeoutHandler handler)

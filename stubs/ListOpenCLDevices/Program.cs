@@ -1,6 +1,6 @@
 // Stand-in for the product's helper program ListOpenCLDevices.exe, which prints one line per OpenCL
 // device for 013's OpenCLDeviceScanner:
-//   id;vendor;device name;OpenCL version;device type;default for OpenCL 1.1;default for OpenCL 1.2
+//   id;vendor;device name;OpenCL version;device type (not read);default for OpenCL 1.1;default for OpenCL 1.2
 // e.g. "0.1;Intel(R) Corporation;Intel(R) HD Graphics;1.2;GPU;1;1". The id is
 // "<platform index>.<device index>"; the first GPU of a version is that version's default.
 // The devices come from the machine's OpenCL ICD loader (libOpenCL.so.1); with no loader or no
@@ -18,9 +18,7 @@ namespace ListOpenCLDevices
 
         private const int CL_SUCCESS = 0;
         private const ulong CL_DEVICE_TYPE_ALL = 0xFFFFFFFF;
-        private const ulong CL_DEVICE_TYPE_CPU = 1 << 1;
         private const ulong CL_DEVICE_TYPE_GPU = 1 << 2;
-        private const ulong CL_DEVICE_TYPE_ACCELERATOR = 1 << 3;
         private const uint CL_DEVICE_TYPE = 0x1000;
         private const uint CL_DEVICE_NAME = 0x102B;
         private const uint CL_DEVICE_VENDOR = 0x102C;
@@ -67,7 +65,7 @@ namespace ListOpenCLDevices
                     default12Taken |= default12;
 
                     Console.Out.WriteLine(string.Join(";",
-                        device.Id, Field(device.Vendor), Field(device.Name), major + "." + minor, TypeName(device.Type),
+                        device.Id, Field(device.Vendor), Field(device.Name), major + "." + minor, isGpu ? "GPU" : "OTHER",
                         default11 ? "1" : "0", default12 ? "1" : "0"));
                 }
             }
@@ -153,14 +151,6 @@ namespace ListOpenCLDevices
         private static string Field(string text)
         {
             return text.Replace(';', ',');
-        }
-
-        private static string TypeName(ulong type)
-        {
-            if ((type & CL_DEVICE_TYPE_GPU) != 0) return "GPU";
-            if ((type & CL_DEVICE_TYPE_CPU) != 0) return "CPU";
-            if ((type & CL_DEVICE_TYPE_ACCELERATOR) != 0) return "ACCELERATOR";
-            return "OTHER";
         }
     }
 }

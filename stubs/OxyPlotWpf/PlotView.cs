@@ -17,14 +17,6 @@ namespace OxyPlot.Wpf
             set { SetValue(ModelProperty, value); }
         }
 
-        /// <summary>
-        /// Draws the model again after its series or axes were changed in place.
-        /// </summary>
-        public void InvalidatePlot(bool updateData = true)
-        {
-            InvalidateVisual();
-        }
-
         protected override void OnRender(DrawingContext drawingContext)
         {
             base.OnRender(drawingContext);

@@ -1,5 +1,5 @@
-// Stand-in for OxyPlot.Wpf's render context: draws OxyPlot.Core's primitives (lines, polygons, rectangles, ellipses,
-// text and clipping) into a WPF DrawingContext.
+// Stand-in for OxyPlot.Wpf's render context: draws OxyPlot.Core's primitives (lines and polygons, which OxyPlot.Core
+// also draws rectangles and ellipses with, text and clipping) into a WPF DrawingContext.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,18 +40,6 @@ namespace OxyPlot.Wpf
                 return;
             }
             m_Context.DrawGeometry(MakeBrush(fill), MakePen(stroke, thickness, dashArray, lineJoin), MakeGeometry(points, true));
-        }
-
-        public override void DrawRectangle(OxyRect rect, OxyColor fill, OxyColor stroke, double thickness, EdgeRenderingMode edgeRenderingMode)
-        {
-            m_Context.DrawRectangle(MakeBrush(fill), MakePen(stroke, thickness, null, LineJoin.Miter),
-                new Rect(rect.Left, rect.Top, rect.Width, rect.Height));
-        }
-
-        public override void DrawEllipse(OxyRect rect, OxyColor fill, OxyColor stroke, double thickness, EdgeRenderingMode edgeRenderingMode)
-        {
-            m_Context.DrawEllipse(MakeBrush(fill), MakePen(stroke, thickness, null, LineJoin.Miter),
-                new Point(rect.Center.X, rect.Center.Y), rect.Width / 2, rect.Height / 2);
         }
 
         public override void DrawText(ScreenPoint p, string text, OxyColor fill, string fontFamily, double fontSize, double fontWeight,

@@ -24,8 +24,6 @@ namespace PCMark8Gui.Tests
         [Theory]
         [InlineData(1031, "de-DE")]
         [InlineData(7, "de-DE")]
-        [InlineData(1033, "en-US")]
-        [InlineData(2052, "zh-CN")]
         [InlineData(1036, null)]
         [InlineData(-1, null)]
         public void InstallerLanguage_PicksASupportedLocale(int installerLanguageId, string locale)

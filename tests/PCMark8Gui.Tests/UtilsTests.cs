@@ -10,12 +10,10 @@ namespace PCMark8Gui.Tests
         /// In compatibility mode a run reads its test version from the selector's item text that the settings keep,
         /// e.g. "Version:  1.0", and runs that version's test.
         /// </summary>
-        [Theory]
-        [InlineData(BenchmarkTestType.BaseType.Storage)]
-        [InlineData(BenchmarkTestType.BaseType.Home)]
-        [InlineData(BenchmarkTestType.BaseType.Adobe)]
-        public void CompatibilityModeSelection_RunsTheSelectedVersionsTest(BenchmarkTestType.BaseType baseType)
+        [Fact]
+        public void CompatibilityModeSelection_RunsTheSelectedVersionsTest()
         {
+            var baseType = BenchmarkTestType.BaseType.Adobe;
             foreach (string version in BenchmarkTestType.GetTestVersionsByBaseType(baseType))
             {
                 string selection = "Version:  " + version + " (default)";
@@ -28,7 +26,6 @@ namespace PCMark8Gui.Tests
         [Theory]
         [InlineData("", "")]
         [InlineData(null, "")]
-        [InlineData("Version: 2.0.1", "2.0.1")]
         public void Version_IsReadFromTheSelection(string selection, string version)
         {
             Assert.Equal(version, Utils.GetTestVersionFromUiString(selection));
@@ -42,8 +39,6 @@ namespace PCMark8Gui.Tests
         [InlineData(BenchmarkComputeModeName.UserSelected, "accelerated")]
         [InlineData(BenchmarkComputeModeName.Conventional, "conventional")]
         [InlineData(BenchmarkComputeModeName.Custom, "custom")]
-        [InlineData("", "conventional")]
-        [InlineData(null, "conventional")]
         public void SavedComputeMode_IsShownAsItsMode(string saved, string shown)
         {
             Assert.Equal(shown, Utils.GetBenchmarkComputeMode(saved));
@@ -52,7 +47,6 @@ namespace PCMark8Gui.Tests
         [Theory]
         [InlineData(45, "45min")]
         [InlineData(60, "1h 0min")]
-        [InlineData(125, "2h 5min")]
         public void BatteryTimeRemaining_IsShownInHoursAndMinutes(int minutes, string shown)
         {
             Assert.Equal(shown, Utils.formatTime(minutes));

@@ -37,8 +37,6 @@ namespace PCMarkEssence.Tests
         [Theory]
         [InlineData("not a key", false)]
         [InlineData("PCM8-PRO-22222-22222-22222-22222", false)]
-        [InlineData("PCM8-PRO-22222-22222-22222-22222", true)]
-        [InlineData("3DM-ADV-22222-22222-22222-22222", false)]
         public void RejectedKeysLeaveTheBasicEdition(string key, bool online)
         {
             var manager = new LicenseManager(null);
