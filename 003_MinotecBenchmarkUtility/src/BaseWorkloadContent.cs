@@ -4,26 +4,22 @@ using System.Windows.Threading;
 namespace Minotec.BenchmarkUtility
 {
     /// <summary>
-    /// Base of the content of a workload window. It keeps the window, the settings, a result
-    /// builder and the cancel and finish requests, and sends log lines through LogEntry. Each
-    /// phase is virtual; by itself a phase succeeds without doing anything, so a subclass that
-    /// only names itself is a workload whose window merely has to come up.
+    /// Base of the content of a workload window. It keeps the settings, a result builder and the
+    /// cancel request, and sends log lines through LogEntry. Each phase is virtual; by itself a
+    /// phase succeeds without doing anything, so a subclass that only names itself is a workload
+    /// whose window merely has to come up.
     /// </summary>
     public abstract class BaseWorkloadContent : IWorkloadContent
     {
-        private readonly DispatcherObject parentWindow;
         private readonly IWorkloadResultBuilder resultBuilder;
         private ISettingsParser settingsParser;
         private volatile bool cancelled;
-        private volatile bool finished;
 
         /// <summary>
-        /// The window is taken as the DispatcherObject it is, which is all this library needs to
-        /// know of it; subclasses keep their own typed reference.
+        /// The base needs nothing of the window; subclasses keep their own typed reference.
         /// </summary>
         protected BaseWorkloadContent(DispatcherObject parentWindow)
         {
-            this.parentWindow = parentWindow;
             resultBuilder = BenchmarkUtilityFactory.Instance.CreateWorkloadResultBuilder();
         }
 
@@ -35,11 +31,6 @@ namespace Minotec.BenchmarkUtility
         /// Name the suite uses for this workload; it starts every log line of the phases.
         /// </summary>
         public abstract string GetWorkloadName();
-
-        protected DispatcherObject ParentWindow
-        {
-            get { return parentWindow; }
-        }
 
         protected ISettingsParser SettingsParser
         {
@@ -56,11 +47,6 @@ namespace Minotec.BenchmarkUtility
             get { return cancelled; }
         }
 
-        protected bool IsFinished
-        {
-            get { return finished; }
-        }
-
         public virtual void Settings(ISettingsParser settings)
         {
             settingsParser = settings;
@@ -73,13 +59,12 @@ namespace Minotec.BenchmarkUtility
         }
 
         /// <summary>
-        /// Starts a new run: earlier results and requests are dropped.
+        /// Starts a new run: earlier results and a cancel request are dropped.
         /// </summary>
         public virtual WorkloadContentResult Init()
         {
             LogVerbose(GetWorkloadName() + ": Init");
             cancelled = false;
-            finished = false;
             resultBuilder.Clear();
             return WorkloadContentResult.OK;
         }
@@ -111,7 +96,6 @@ namespace Minotec.BenchmarkUtility
 
         public virtual void Finish()
         {
-            finished = true;
         }
 
         public virtual void Cleanup()

@@ -196,15 +196,15 @@ namespace Minotec.BenchmarkUtility
                     phase = BenchmarkRunEventArgs.Phase.OpenCLTest;
                     passCount = 1;
                     setCount = openCLSets.Count;
-                    Raise(BenchmarkRunEventArgs.Type.BeginOpenCLTest, null, null, 0, 0);
+                    Raise(BenchmarkRunEventArgs.Type.BeginOpenCLTest);
                     BenchmarkRunEventArgs endOpenCLTest = null;
                     try
                     {
-                        failed = !RunPass(openCLSets, 1, benchmarkSettings);
+                        failed = !RunPass(openCLSets, 1);
                     }
                     finally
                     {
-                        endOpenCLTest = Raise(BenchmarkRunEventArgs.Type.EndOpenCLTest, null, null, 1, 0);
+                        endOpenCLTest = Raise(BenchmarkRunEventArgs.Type.EndOpenCLTest, passIndex: 1);
                     }
                     UseBestOpenCLDevices(mainSets, endOpenCLTest.BestOpenCLDevices);
                 }
@@ -212,29 +212,29 @@ namespace Minotec.BenchmarkUtility
                 phase = BenchmarkRunEventArgs.Phase.MainTest;
                 passCount = mainPassCount;
                 setCount = mainSets.Count;
-                Raise(BenchmarkRunEventArgs.Type.BeginMainTest, null, null, 0, 0);
+                Raise(BenchmarkRunEventArgs.Type.BeginMainTest);
                 try
                 {
                     Wait(benchmarkSettings.GetLongValue(SettingName.PreBenchmarkSleep, 0));
                     for (int pass = 1; pass <= passCount && !cancelRequested && !failed; pass++)
                     {
                         Wait(benchmarkSettings.GetLongValue(SettingName.PrePassSleep, 0));
-                        failed = !RunPass(mainSets, pass, benchmarkSettings);
+                        failed = !RunPass(mainSets, pass);
                     }
                 }
                 finally
                 {
-                    Raise(BenchmarkRunEventArgs.Type.EndMainTest, null, null, passCount, 0);
+                    Raise(BenchmarkRunEventArgs.Type.EndMainTest, passIndex: passCount);
                 }
 
                 if (cancelRequested)
                 {
-                    Raise(BenchmarkRunEventArgs.Type.Cancel, null, null, 0, 0);
+                    Raise(BenchmarkRunEventArgs.Type.Cancel);
                 }
             }
             catch (Exception e)
             {
-                Raise(BenchmarkRunEventArgs.Type.Error, null, "Benchmark run failed: " + e.Message, 0, 0);
+                Raise(BenchmarkRunEventArgs.Type.Error, message: "Benchmark run failed: " + e.Message);
                 if (monitoring != null)
                 {
                     monitoring.EmmergencyClear();
@@ -247,7 +247,7 @@ namespace Minotec.BenchmarkUtility
                     monitoring.Clear();
                     OnBenchmarkRunEvent -= monitoring.BenchmarkRunEvent;
                 }
-                Raise(BenchmarkRunEventArgs.Type.BenchmarkRunCleanup, null, null, 0, 0);
+                Raise(BenchmarkRunEventArgs.Type.BenchmarkRunCleanup);
             }
         }
 
@@ -298,12 +298,12 @@ namespace Minotec.BenchmarkUtility
         /// <summary>
         /// Runs the sets one after another; returns false when one failed and its settings do not allow that.
         /// </summary>
-        private bool RunPass(List<XElement> sets, int pass, ISettingsParser benchmarkSettings)
+        private bool RunPass(List<XElement> sets, int pass)
         {
             for (int index = 0; index < sets.Count && !cancelRequested; index++)
             {
                 totalSetIndex++;
-                if (!RunSet(sets[index], index + 1, pass, benchmarkSettings))
+                if (!RunSet(sets[index], index + 1, pass))
                 {
                     return false;
                 }
@@ -313,26 +313,26 @@ namespace Minotec.BenchmarkUtility
 
         private void CollectSystemInfo()
         {
-            Raise(BenchmarkRunEventArgs.Type.BeginSystemInfoCollect, null, null, 0, 0);
+            Raise(BenchmarkRunEventArgs.Type.BeginSystemInfoCollect);
             SystemInfo.Collect();
             while (SystemInfo.Collecting)
             {
                 Thread.Sleep(PollInterval);
             }
-            Raise(BenchmarkRunEventArgs.Type.EndSystemInfoCollect, null, null, 0, 0);
+            Raise(BenchmarkRunEventArgs.Type.EndSystemInfoCollect);
         }
 
         /// <summary>
         /// Returns false when a workload failed and its settings do not allow that.
         /// </summary>
-        private bool RunSet(XElement set, int setIndex, int pass, ISettingsParser benchmarkSettings)
+        private bool RunSet(XElement set, int setIndex, int pass)
         {
             string setName = (string)set.Element("name") ?? string.Empty;
             var args = new Func<BenchmarkRunEventArgs.Type, BenchmarkRunEventArgs>(type => SetEventArgs(type, set, setName, setIndex, pass));
             RaiseArgs(args(BenchmarkRunEventArgs.Type.BeginSet));
 
             var runs = set.Elements("workloads").Elements("workload")
-                .Select(workload => new WorkloadRun(this, set, workload, setName, pass, benchmarkSettings))
+                .Select(workload => new WorkloadRun(this, set, workload, setName, pass))
                 .Where(run => run.Settings.GetBoolValue(SettingName.Enabled, true))
                 .ToList();
             try
@@ -382,38 +382,22 @@ namespace Minotec.BenchmarkUtility
 
         private BenchmarkRunEventArgs SetEventArgs(BenchmarkRunEventArgs.Type type, XElement set, string setName, int setIndex, int pass)
         {
-            var args = new BenchmarkRunEventArgs();
-            args.EventType = type;
-            args.CurrentPhase = phase;
+            BenchmarkRunEventArgs args = NewArgs(type);
             args.SetName = setName;
             args.SetIndex = (string)set.Element("index") ?? string.Empty;
             args.SetType = setName;
             args.PhaseSetIndex = setIndex;
-            args.PhaseSetCount = setCount;
             args.PhasePassIndex = pass;
-            args.PhasePassCount = passCount;
-            args.TotalSetIndex = totalSetIndex;
-            args.TotalSetCount = totalSetCount;
-            args.TotalPhaseCount = totalPhaseCount;
             ISettingsParser setSettings = ParseSettings(set);
             args.OpenCLDevice = setSettings.GetValue(SettingName.OpenCL11Device, setSettings.GetValue(SettingName.OpenCL12Device, string.Empty));
             return args;
         }
 
-        private BenchmarkRunEventArgs Raise(BenchmarkRunEventArgs.Type type, WorkloadRun workload, string message, int passIndex, int setIndex)
+        private BenchmarkRunEventArgs Raise(BenchmarkRunEventArgs.Type type, WorkloadRun workload = null, string message = null, int passIndex = 0)
         {
-            var args = new BenchmarkRunEventArgs();
-            args.EventType = type;
-            args.CurrentPhase = phase;
+            BenchmarkRunEventArgs args = NewArgs(type);
             args.Message = message ?? string.Empty;
-            args.OpenCLDevice = string.Empty;
             args.PhasePassIndex = passIndex;
-            args.PhasePassCount = passCount;
-            args.PhaseSetCount = setCount;
-            args.TotalPhaseCount = totalPhaseCount;
-            args.TotalSetCount = totalSetCount;
-            args.TotalSetIndex = totalSetIndex;
-            args.BenchmarkXml = resultXml;
             if (workload != null)
             {
                 args.SetName = workload.SetName;
@@ -424,12 +408,27 @@ namespace Minotec.BenchmarkUtility
             return args;
         }
 
+        /// <summary>
+        /// An event of the given type with the phase, the counts and the run result as they stand.
+        /// </summary>
+        private BenchmarkRunEventArgs NewArgs(BenchmarkRunEventArgs.Type type)
+        {
+            var args = new BenchmarkRunEventArgs();
+            args.EventType = type;
+            args.CurrentPhase = phase;
+            args.Message = string.Empty;
+            args.OpenCLDevice = string.Empty;
+            args.PhasePassCount = passCount;
+            args.PhaseSetCount = setCount;
+            args.TotalPhaseCount = totalPhaseCount;
+            args.TotalSetCount = totalSetCount;
+            args.TotalSetIndex = totalSetIndex;
+            args.BenchmarkXml = resultXml;
+            return args;
+        }
+
         private void RaiseArgs(BenchmarkRunEventArgs args)
         {
-            if (args.Message == null)
-            {
-                args.Message = string.Empty;
-            }
             lock (eventLock)
             {
                 BenchmarkLogSimple.Instance.TryToWriteBenchmarkRunEvent(args);
@@ -488,7 +487,7 @@ namespace Minotec.BenchmarkUtility
             private readonly XElement result;
             private readonly IWorkload workload;
 
-            public WorkloadRun(BenchmarkRun run, XElement set, XElement workloadElement, string setName, int pass, ISettingsParser benchmarkSettings)
+            public WorkloadRun(BenchmarkRun run, XElement set, XElement workloadElement, string setName, int pass)
             {
                 this.run = run;
                 this.workloadElement = workloadElement;
@@ -542,7 +541,7 @@ namespace Minotec.BenchmarkUtility
 
             public void BeginWork()
             {
-                run.Raise(BenchmarkRunEventArgs.Type.BeginWorkloadWork, this, null, 0, 0);
+                run.Raise(BenchmarkRunEventArgs.Type.BeginWorkloadWork, this);
                 result.Add(new XElement("time_work_begin", Now()));
                 workload.Work();
             }
@@ -558,14 +557,14 @@ namespace Minotec.BenchmarkUtility
                     bool extra = workload.State == WorkloadState.WorkExtra;
                     if (extra && !inExtra)
                     {
-                        run.Raise(BenchmarkRunEventArgs.Type.BeginWorkloadWorkExtra, this, null, 0, 0);
+                        run.Raise(BenchmarkRunEventArgs.Type.BeginWorkloadWorkExtra, this);
                     }
                     inExtra = extra;
                 }
                 result.Add(new XElement("time_work_end", Now()));
                 string message;
                 WorkloadResponseCode code = workload.GetLastError(out message);
-                run.Raise(BenchmarkRunEventArgs.Type.EndWorkloadWork, this, message, 0, 0);
+                run.Raise(BenchmarkRunEventArgs.Type.EndWorkloadWork, this, message);
                 if (code == WorkloadResponseCode.WorkOK)
                 {
                     ReadResults();
@@ -611,7 +610,7 @@ namespace Minotec.BenchmarkUtility
             private bool Step(BenchmarkRunEventArgs.Type begin, BenchmarkRunEventArgs.Type end, string phase, Action command,
                 WorkloadResponseCode success, StatusCode failure)
             {
-                run.Raise(begin, this, null, 0, 0);
+                run.Raise(begin, this);
                 result.Add(new XElement("time_" + phase + "_begin", Now()));
                 string message = string.Empty;
                 WorkloadResponseCode code;
@@ -632,7 +631,7 @@ namespace Minotec.BenchmarkUtility
                     message = e.Message;
                 }
                 result.Add(new XElement("time_" + phase + "_end", Now()));
-                run.Raise(end, this, message, 0, 0);
+                run.Raise(end, this, message);
                 if (code == success)
                 {
                     return true;
@@ -656,7 +655,7 @@ namespace Minotec.BenchmarkUtility
                 if (status != StatusCode.Cancel)
                 {
                     run.Raise(BenchmarkRunEventArgs.Type.Error, this,
-                        "Workload " + Name + " failed in " + phase + " (" + code + "): " + message, 0, 0);
+                        "Workload " + Name + " failed in " + phase + " (" + code + "): " + message);
                 }
             }
 
@@ -675,11 +674,11 @@ namespace Minotec.BenchmarkUtility
                 result.Add(workloadResult.Elements());
 
                 XElement primary = workloadResult.Element("primary_result");
-                run.Raise(BenchmarkRunEventArgs.Type.WorkloadPrimaryResult, this, primary.Value + " " + (string)primary.Attribute("unit"), 0, 0);
+                run.Raise(BenchmarkRunEventArgs.Type.WorkloadPrimaryResult, this, primary.Value + " " + (string)primary.Attribute("unit"));
                 foreach (XElement secondary in workloadResult.Elements("secondary_results").Elements("secondary_result"))
                 {
                     run.Raise(BenchmarkRunEventArgs.Type.WorkloadSecondaryResult, this,
-                        (string)secondary.Attribute("quantity") + " " + secondary.Value + " " + (string)secondary.Attribute("unit"), 0, 0);
+                        (string)secondary.Attribute("quantity") + " " + secondary.Value + " " + (string)secondary.Attribute("unit"));
                 }
 
                 XElement outputs = workloadResult.Element("outputs");
@@ -698,7 +697,7 @@ namespace Minotec.BenchmarkUtility
 
             private void OnLogEntry(object sender, WorkloadLogEventArgs e)
             {
-                run.Raise(e.Verbose ? BenchmarkRunEventArgs.Type.WorkloadVerboseLog : BenchmarkRunEventArgs.Type.WorkloadLog, this, e.Message, 0, 0);
+                run.Raise(e.Verbose ? BenchmarkRunEventArgs.Type.WorkloadVerboseLog : BenchmarkRunEventArgs.Type.WorkloadLog, this, e.Message);
             }
         }
     }

@@ -23,10 +23,5 @@ namespace Minotec.BenchmarkUtility
         }
 
         public string Name { get; }
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }

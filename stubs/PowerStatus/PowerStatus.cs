@@ -10,15 +10,11 @@ using System.Linq;
 namespace Minotec.BenchmarkUtility
 {
     /// <summary>
-    /// WinForms' BatteryChargeStatus flags, with its values.
+    /// The members of WinForms' BatteryChargeStatus flags that the library reads, with its values.
     /// </summary>
     [Flags]
     internal enum BatteryChargeStatus
     {
-        High = 1,
-        Low = 2,
-        Critical = 4,
-        Charging = 8,
         NoSystemBattery = 128,
         Unknown = 255
     }
@@ -96,13 +92,6 @@ namespace Minotec.BenchmarkUtility
                 return new PowerStatus(battery == null ? BatteryChargeStatus.NoSystemBattery : BatteryChargeStatus.Unknown, line, 2.55f, -1);
             }
 
-            BatteryChargeStatus charge = capacity > 66 ? BatteryChargeStatus.High : capacity < 5 ? BatteryChargeStatus.Critical | BatteryChargeStatus.Low
-                : capacity < 33 ? BatteryChargeStatus.Low : 0;
-            if (batteryStatus == "Charging")
-            {
-                charge |= BatteryChargeStatus.Charging;
-            }
-
             // Remaining time while discharging: stored energy over drawn power (or charge over current).
             int remaining = -1;
             if (batteryStatus == "Discharging")
@@ -114,7 +103,8 @@ namespace Minotec.BenchmarkUtility
                     remaining = (int)(stored / drawn * 3600);
                 }
             }
-            return new PowerStatus(charge, line, capacity / 100f, remaining);
+            // A readable battery is neither NoSystemBattery nor Unknown; the library reads no other charge flag.
+            return new PowerStatus(0, line, capacity / 100f, remaining);
         }
 
         private static string Read(string supply, string name)

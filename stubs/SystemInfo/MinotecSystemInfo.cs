@@ -160,17 +160,17 @@ namespace dalvatro
 
         public void getCPUMaxClock([In] byte update, [In] byte core, out ulong clock)
         {
-            clock = ReadMhz("/sys/devices/system/cpu/cpu" + core + "/cpufreq/cpuinfo_max_freq", 1000);
+            clock = ReadNumber("/sys/devices/system/cpu/cpu" + core + "/cpufreq/cpuinfo_max_freq", 1000);
         }
 
         public void getCPUIdleClock([In] byte update, [In] byte core, out ulong clock)
         {
-            clock = ReadMhz("/sys/devices/system/cpu/cpu" + core + "/cpufreq/cpuinfo_min_freq", 1000);
+            clock = ReadNumber("/sys/devices/system/cpu/cpu" + core + "/cpufreq/cpuinfo_min_freq", 1000);
         }
 
         public void getGPUEngineClock([In] byte core, out ulong clock)
         {
-            clock = ReadMhz("/sys/class/drm/card" + core + "/gt_cur_freq_mhz", 1);
+            clock = ReadNumber("/sys/class/drm/card" + core + "/gt_cur_freq_mhz", 1);
         }
 
         public void getGPUMemoryClock([In] byte core, out ulong clock)
@@ -250,9 +250,10 @@ namespace dalvatro
                 {
                     continue;
                 }
+                // The block device's size counts 512-byte sectors.
                 var drive = new XElement("Drive",
                     new XElement("Caption", (ReadText(Path.Combine(block, "device", "model")) ?? name).Trim()),
-                    new XElement("Size", ReadSectorsAsBytes(Path.Combine(block, "size"))));
+                    new XElement("Size", ReadNumber(Path.Combine(block, "size"), 1) * 512));
                 var parts = ListDirectories(block).Select(Path.GetFileName).Where(p => p.StartsWith(name)).ToList();
                 if (parts.Count == 0)
                 {
@@ -284,7 +285,7 @@ namespace dalvatro
             var text = new StringBuilder();
             for (int core = 0; core < Environment.ProcessorCount; core++)
             {
-                ulong mhz = ReadMhz("/sys/devices/system/cpu/cpu" + core + "/cpufreq/scaling_cur_freq", 1000);
+                ulong mhz = ReadNumber("/sys/devices/system/cpu/cpu" + core + "/cpufreq/scaling_cur_freq", 1000);
                 if (mhz > 0)
                 {
                     text.Append("RootCollector/ProcessorCoreClockFrequency/0/" + core + ";" + mhz.ToString(CultureInfo.InvariantCulture) + "\n");
@@ -337,7 +338,10 @@ namespace dalvatro
             }
         }
 
-        private static ulong ReadMhz(string path, ulong divisor)
+        /// <summary>
+        /// The whole number a file holds, divided by the divisor; 0 when there is none.
+        /// </summary>
+        private static ulong ReadNumber(string path, ulong divisor)
         {
             ulong value;
             string text = ReadText(path);
@@ -357,11 +361,6 @@ namespace dalvatro
             }
             string digits = new string(current.Substring(current.IndexOf(':') + 1).Trim().TakeWhile(char.IsDigit).ToArray());
             return digits.Length == 0 ? 0 : ulong.Parse(digits, CultureInfo.InvariantCulture);
-        }
-
-        private static ulong ReadSectorsAsBytes(string path)
-        {
-            return ReadMhz(path, 1) * 512;
         }
 
         private static IEnumerable<string> ListDirectories(string path)

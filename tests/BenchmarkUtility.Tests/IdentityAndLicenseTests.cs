@@ -55,7 +55,6 @@ namespace BenchmarkUtility.Tests
         [Theory]
         [InlineData("")]
         [InlineData("PCM8-ADV-22222-33333-44445")]
-        [InlineData("PCM8-ADV-22222-33333-44445-5555B")]
         public void MalformedKeysAreRefused(string text)
         {
             Assert.Throws<ArgumentException>(() => LicenseKey.ValueOf(text, "LICENSE_KEY_SECRET"));

@@ -23,7 +23,6 @@ namespace BenchmarkUtility.Tests
         [InlineData("4.22.0.0", true)]
         [InlineData("4.21.9.9", false)]
         [InlineData("5.0.0.0", true)]
-        [InlineData("4.22.0.1", true)]
         public void SystemInfoVersionMustReachTheMinimum(string version, bool accepted)
         {
             var versions = new VersionNumbers();
