@@ -47,13 +47,6 @@ namespace ChopsContentServer
             thread.Start();
         }
 
-        /// <summary>How many requests for this path (without query) were answered.</summary>
-        public int RequestCount(string path)
-        {
-            int n;
-            return requests.TryGetValue(path, out n) ? n : 0;
-        }
-
         private void Serve()
         {
             while (listener.IsListening)

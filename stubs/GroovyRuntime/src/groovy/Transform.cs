@@ -26,19 +26,7 @@ namespace groovy.transform
     {
         public enum __Enum
         {
-            CLONE,
-            SIMPLE,
-            COPY_CONSTRUCTOR,
-            SERIALIZATION,
         }
-
-        public static readonly AutoCloneStyle CLONE = new AutoCloneStyle("CLONE", 0);
-
-        public static readonly AutoCloneStyle SIMPLE = new AutoCloneStyle("SIMPLE", 1);
-
-        public static readonly AutoCloneStyle COPY_CONSTRUCTOR = new AutoCloneStyle("COPY_CONSTRUCTOR", 2);
-
-        public static readonly AutoCloneStyle SERIALIZATION = new AutoCloneStyle("SERIALIZATION", 3);
 
         private AutoCloneStyle(string name, int ordinal)
             : base(name, ordinal)

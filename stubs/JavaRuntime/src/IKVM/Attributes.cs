@@ -14,14 +14,9 @@ namespace IKVM.Attributes
         Final = 0x0010,
         Super = 0x0020,
         Synchronized = 0x0020,
-        Volatile = 0x0040,
         Bridge = 0x0040,
-        Transient = 0x0080,
-        VarArgs = 0x0080,
-        Native = 0x0100,
         Interface = 0x0200,
         Abstract = 0x0400,
-        Strictfp = 0x0800,
         Synthetic = 0x1000,
         Annotation = 0x2000,
         Enum = 0x4000,
@@ -31,7 +26,6 @@ namespace IKVM.Attributes
     public sealed class ModifiersAttribute : Attribute
     {
         public ModifiersAttribute(Modifiers modifiers) { this.Modifiers = modifiers; }
-        public ModifiersAttribute(Modifiers modifiers, bool isInternal) { this.Modifiers = modifiers; }
         public ModifiersAttribute(int modifiers) { this.Modifiers = (Modifiers)modifiers; }
         public Modifiers Modifiers { get; }
     }

@@ -7,32 +7,12 @@ namespace org.xml.sax
 {
     public class SAXException : java.lang.Exception
     {
-        public SAXException(string message) : base(message) { }
         public SAXException(string message, System.Exception cause) : base(message, cause) { }
     }
 
     public class SAXParseException : SAXException
     {
-        private readonly int lineNumber;
-
-        private readonly int columnNumber;
-
-        public SAXParseException(string message, int lineNumber, int columnNumber, System.Exception cause)
-            : base(message, cause)
-        {
-            this.lineNumber = lineNumber;
-            this.columnNumber = columnNumber;
-        }
-
-        public int getLineNumber()
-        {
-            return lineNumber;
-        }
-
-        public int getColumnNumber()
-        {
-            return columnNumber;
-        }
+        public SAXParseException(string message, System.Exception cause) : base(message, cause) { }
     }
 
     public interface ErrorHandler
@@ -76,8 +56,6 @@ namespace javax.xml.parsers
     {
         private bool coalescing;
 
-        private bool namespaceAware;
-
         private DocumentBuilderFactory()
         {
         }
@@ -91,11 +69,6 @@ namespace javax.xml.parsers
         public virtual void setCoalescing(bool coalescing)
         {
             this.coalescing = coalescing;
-        }
-
-        public virtual void setNamespaceAware(bool awareness)
-        {
-            namespaceAware = awareness;
         }
 
         /// <summary>
@@ -144,11 +117,6 @@ namespace javax.xml.parsers
             return (Document)DomNode.wrap(new XmlDocument());
         }
 
-        public virtual Document parse(java.io.InputStream @is)
-        {
-            return parse(new InputSource(@is));
-        }
-
         /// <summary>
         /// Parses a whole document; a malformed one is reported to the error handler as a fatal error and then
         /// thrown as SAXParseException. The encoding of a byte stream comes from its bytes and declaration.
@@ -169,7 +137,7 @@ namespace javax.xml.parsers
             }
             catch (XmlException e)
             {
-                var failure = new SAXParseException(e.Message, e.LineNumber, e.LinePosition, e);
+                var failure = new SAXParseException(e.Message, e);
                 errorHandler?.fatalError(failure);
                 throw failure;
             }
@@ -244,13 +212,7 @@ namespace javax.xml.transform
 {
     public class TransformerException : java.lang.Exception
     {
-        public TransformerException(string message) : base(message) { }
         public TransformerException(string message, System.Exception cause) : base(message, cause) { }
-    }
-
-    public class TransformerConfigurationException : TransformerException
-    {
-        public TransformerConfigurationException(string message) : base(message) { }
     }
 
     public interface Source
@@ -420,7 +382,6 @@ namespace javax.xml.xpath
 
     public class XPathExpressionException : java.lang.Exception
     {
-        public XPathExpressionException(string message) : base(message) { }
         public XPathExpressionException(string message, System.Exception cause) : base(message, cause) { }
     }
 

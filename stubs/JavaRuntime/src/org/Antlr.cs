@@ -17,20 +17,10 @@ namespace org.antlr.v4.runtime
             this.input = new Antlr4.Runtime.AntlrInputStream(new UTF8Encoding(false).GetString(bytes));
         }
 
-        public ANTLRInputStream(string input)
-        {
-            this.input = new Antlr4.Runtime.AntlrInputStream(input);
-        }
-
         /// <summary>The character at a position (-1 past the end).</summary>
         public virtual int charAt(int index)
         {
             return index < input.Size ? input.GetText(new Antlr4.Runtime.Misc.Interval(index, index))[0] : -1;
-        }
-
-        public virtual int size()
-        {
-            return input.Size;
         }
 
         public virtual string getText(int start, int stop)
@@ -48,8 +38,6 @@ namespace org.antlr.v4.runtime
         int getLine();
 
         int getCharPositionInLine();
-
-        int getTokenIndex();
     }
 
     public static class Token__Fields
@@ -79,8 +67,6 @@ namespace org.antlr.v4.runtime
         public virtual int getLine() { return token.Line; }
 
         public virtual int getCharPositionInLine() { return token.Column; }
-
-        public virtual int getTokenIndex() { return token.TokenIndex; }
 
         public override string toString()
         {
@@ -166,47 +152,14 @@ namespace org.antlr.v4.runtime
     {
         public java.util.List children;
 
-        public ParserRuleContext parent;
-
         public Token start;
 
         public Token stop;
-
-        public ParserRuleContext()
-        {
-        }
-
-        public ParserRuleContext(ParserRuleContext parent)
-        {
-            this.parent = parent;
-        }
-
-        /// <summary>Takes over another context's children and tokens (as a labeled alternative copies its rule's node).</summary>
-        public virtual void copyFrom(ParserRuleContext ctx)
-        {
-            parent = ctx.parent;
-            start = ctx.start;
-            stop = ctx.stop;
-            if (ctx.children != null)
-            {
-                children = new java.util.ArrayList();
-                java.util.Iterator it = ctx.children.iterator();
-                while (it.hasNext())
-                {
-                    object child = it.next();
-                    if (child is ParserRuleContext rule)
-                        rule.parent = this;
-                    children.add(child);
-                }
-            }
-        }
 
         public virtual void addChild(tree.ParseTree child)
         {
             if (children == null)
                 children = new java.util.ArrayList();
-            if (child is ParserRuleContext rule)
-                rule.parent = this;
             children.add(child);
         }
 
@@ -248,17 +201,6 @@ namespace org.antlr.v4.runtime
             return null;
         }
 
-        public virtual List<T> getRuleContexts<T>() where T : ParserRuleContext
-        {
-            var result = new List<T>();
-            for (int c = 0; c < getChildCount(); c++)
-            {
-                if (getChild(c) is T t)
-                    result.Add(t);
-            }
-            return result;
-        }
-
         /// <summary>The text of all tokens below this node, without the hidden whitespace between them.</summary>
         public virtual string getText()
         {
@@ -271,14 +213,6 @@ namespace org.antlr.v4.runtime
         public virtual object accept(tree.ParseTreeVisitor visitor)
         {
             return visitor.visitChildren(this);
-        }
-
-        public virtual void enterRule(tree.ParseTreeListener listener)
-        {
-        }
-
-        public virtual void exitRule(tree.ParseTreeListener listener)
-        {
         }
 
         public override string toString()
@@ -332,13 +266,9 @@ namespace org.antlr.v4.runtime.tree
 
     public interface ParseTreeVisitor
     {
-        object visit(ParseTree tree);
-
         object visitChildren(runtime.ParserRuleContext node);
 
         object visitTerminal(TerminalNode node);
-
-        object visitErrorNode(ErrorNode node);
     }
 
     public interface ParseTreeListener
@@ -378,11 +308,6 @@ namespace org.antlr.v4.runtime.tree
         }
 
         public virtual object visitTerminal(TerminalNode node)
-        {
-            return defaultResult();
-        }
-
-        public virtual object visitErrorNode(ErrorNode node)
         {
             return defaultResult();
         }

@@ -24,11 +24,6 @@ namespace org.joda.time
             return new DateTimeZone(DateTimeZoneProviders.Tzdb.GetSystemDefault());
         }
 
-        public static DateTimeZone forOffsetMillis(int millis)
-        {
-            return new DateTimeZone(NodaTime.DateTimeZone.ForOffset(Offset.FromMilliseconds(millis)));
-        }
-
         public override string toString()
         {
             return zone.Id;
@@ -49,11 +44,6 @@ namespace org.joda.time
 
         public DateTime(long instant)
             : this(Instant.FromUnixTimeMilliseconds(instant), DateTimeZone.getDefault())
-        {
-        }
-
-        public DateTime(long instant, DateTimeZone zone)
-            : this(Instant.FromUnixTimeMilliseconds(instant), zone)
         {
         }
 
@@ -84,21 +74,6 @@ namespace org.joda.time
             return instant.ToUnixTimeMilliseconds();
         }
 
-        public virtual DateTimeZone getZone()
-        {
-            return zone;
-        }
-
-        internal ZonedDateTime zoned()
-        {
-            return instant.InZone(zone.zone);
-        }
-
-        public virtual DateTime withZone(DateTimeZone newZone)
-        {
-            return new DateTime(instant, newZone);
-        }
-
         public virtual DateTime toDateTime()
         {
             return this;
@@ -107,31 +82,6 @@ namespace org.joda.time
         public virtual java.util.Date toDate()
         {
             return new java.util.Date(getMillis());
-        }
-
-        public virtual bool isBefore(DateTime other)
-        {
-            return instant < other.instant;
-        }
-
-        public virtual bool isAfter(DateTime other)
-        {
-            return instant > other.instant;
-        }
-
-        public virtual DateTime plusSeconds(int seconds)
-        {
-            return new DateTime(instant + NodaTime.Duration.FromSeconds(seconds), zone);
-        }
-
-        public virtual DateTime plusMillis(int millis)
-        {
-            return new DateTime(instant + NodaTime.Duration.FromMilliseconds(millis), zone);
-        }
-
-        public virtual int getYear()
-        {
-            return zoned().Year;
         }
 
         public virtual string toString(format.DateTimeFormatter formatter)
@@ -177,24 +127,9 @@ namespace org.joda.time
     {
         private readonly long millis;
 
-        public Duration(long duration)
-        {
-            millis = duration;
-        }
-
         public Duration(DateTime start, DateTime end)
         {
             millis = end.getMillis() - start.getMillis();
-        }
-
-        public virtual long getMillis()
-        {
-            return millis;
-        }
-
-        public virtual long getStandardSeconds()
-        {
-            return millis / 1000;
         }
 
         public virtual Hours toStandardHours()
@@ -247,11 +182,6 @@ namespace org.joda.time
             return new Seconds(seconds);
         }
 
-        public static Seconds secondsBetween(DateTime start, DateTime end)
-        {
-            return new Seconds((int)((end.getMillis() - start.getMillis()) / 1000));
-        }
-
         public int getSeconds()
         {
             return count;
@@ -260,16 +190,13 @@ namespace org.joda.time
 
     public sealed class DateTimeFieldType : java.lang.Object
     {
-        internal readonly string name;
-
-        private DateTimeFieldType(string name)
+        private DateTimeFieldType()
         {
-            this.name = name;
         }
 
         public static DateTimeFieldType millisOfSecond()
         {
-            return new DateTimeFieldType("millisOfSecond");
+            return new DateTimeFieldType();
         }
     }
 }
@@ -298,11 +225,6 @@ namespace org.joda.time.format
         public virtual DateTimeFormatter withZoneUTC()
         {
             return new DateTimeFormatter(fields, DateTimeZone.UTC, culture);
-        }
-
-        public virtual DateTimeFormatter withZone(DateTimeZone newZone)
-        {
-            return new DateTimeFormatter(fields, newZone, culture);
         }
 
         public virtual DateTimeFormatter withLocale(java.util.Locale locale)

@@ -16,7 +16,6 @@ namespace org.slf4j
         void debug(string format, object arg);
         void debug(string format, object arg1, object arg2);
         void debug(string format, params object[] arguments);
-        void debug(string msg, System.Exception t);
         void info(string msg);
         void info(string format, object arg);
         void info(string format, object arg1, object arg2);
@@ -84,7 +83,6 @@ namespace org.slf4j
             public void debug(string format, object arg) { log("DEBUG", format, new[] { arg }); }
             public void debug(string format, object arg1, object arg2) { log("DEBUG", format, new[] { arg1, arg2 }); }
             public void debug(string format, params object[] arguments) { log("DEBUG", format, arguments); }
-            public void debug(string msg, System.Exception t) { log("DEBUG", msg + System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(t), null); }
 
             public void info(string msg) { log("INFO", msg, null); }
             public void info(string format, object arg) { log("INFO", format, new[] { arg }); }

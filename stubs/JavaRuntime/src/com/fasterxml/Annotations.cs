@@ -121,7 +121,6 @@ namespace com.fasterxml.jackson.annotation
             NON_ABSENT,
             NON_EMPTY,
             NON_DEFAULT,
-            USE_DEFAULTS,
         }
     }
 
@@ -164,20 +163,12 @@ namespace com.fasterxml.jackson.annotation
     {
         public enum Id
         {
-            NONE,
-            CLASS,
-            MINIMAL_CLASS,
             NAME,
-            CUSTOM,
         }
 
         public enum As
         {
             PROPERTY,
-            WRAPPER_OBJECT,
-            WRAPPER_ARRAY,
-            EXTERNAL_PROPERTY,
-            EXISTING_PROPERTY,
         }
     }
 
@@ -229,10 +220,7 @@ namespace com.fasterxml.jackson.databind.annotation
     {
         public enum Inclusion
         {
-            ALWAYS,
-            NON_NULL,
             NON_DEFAULT,
-            NON_EMPTY,
         }
     }
 

@@ -177,24 +177,6 @@ namespace com.github.oxo42.stateless4j
             machine.OnUnhandledTrigger((state, trigger) => unhandledTriggerAction.doIt(state, trigger));
         }
 
-        public virtual bool canFire(object trigger)
-        {
-            return machine.CanFire(trigger);
-        }
-
-        public virtual bool isInState(object state)
-        {
-            return machine.IsInState(state);
-        }
-
-        public virtual java.util.List getPermittedTriggers()
-        {
-            var list = new java.util.ArrayList();
-            foreach (object t in machine.PermittedTriggers)
-                list.add(t);
-            return list;
-        }
-
         /// <summary>Moves the machine by the trigger, running exit and entry actions on the way.</summary>
         public virtual void fire(object trigger)
         {

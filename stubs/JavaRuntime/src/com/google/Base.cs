@@ -13,13 +13,6 @@ namespace com.google.common.@base
             return reference;
         }
 
-        public static object checkNotNull(object reference, object errorMessage)
-        {
-            if (reference == null)
-                throw new NullPointerException(String.valueOf(errorMessage));
-            return reference;
-        }
-
         public static object checkNotNull(object reference, string errorMessageTemplate, params object[] errorMessageArgs)
         {
             if (reference == null)
@@ -144,11 +137,6 @@ namespace com.google.common.@base
             public ToStringHelper add(string name, int value)
             {
                 return add(name, (object)Integer.toString(value));
-            }
-
-            public ToStringHelper add(string name, double value)
-            {
-                return add(name, (object)Double.toString(value));
             }
 
             public ToStringHelper add(string name, bool value)

@@ -14,7 +14,6 @@ namespace com.google.common.@base
 
     public interface Function
     {
-        object apply(object input);
     }
 
     public static class Strings
@@ -64,11 +63,6 @@ namespace com.google.common.@base
         public static Joiner on(char separator)
         {
             return new Joiner(separator.ToString(), false);
-        }
-
-        public virtual Joiner skipNulls()
-        {
-            return new Joiner(separator, true);
         }
 
         public virtual string join(Iterable parts)
@@ -133,11 +127,6 @@ namespace com.google.common.@base
             return new Splitter(s => s.Split(new[] { separator }, System.StringSplitOptions.None), false, false);
         }
 
-        public static Splitter on(char separator)
-        {
-            return on(separator.ToString());
-        }
-
         public static Splitter on(java.util.regex.Pattern separatorPattern)
         {
             return new Splitter(s => separatorPattern.regex.Split(s), false, false);
@@ -146,11 +135,6 @@ namespace com.google.common.@base
         public virtual Splitter omitEmptyStrings()
         {
             return new Splitter(splitter, true, trim);
-        }
-
-        public virtual Splitter trimResults()
-        {
-            return new Splitter(splitter, omitEmpty, true);
         }
 
         public virtual Iterable split(CharSequence sequence)
@@ -191,27 +175,6 @@ namespace com.google.common.@base
             return new Simple(c => !matches(c));
         }
 
-        public virtual bool matchesAnyOf(CharSequence sequence)
-        {
-            foreach (char c in sequence.toString())
-            {
-                if (matches(c))
-                    return true;
-            }
-            return false;
-        }
-
-        public virtual string removeFrom(CharSequence sequence)
-        {
-            var sb = new System.Text.StringBuilder();
-            foreach (char c in sequence.toString())
-            {
-                if (!matches(c))
-                    sb.Append(c);
-            }
-            return sb.ToString();
-        }
-
         /// <summary>Matching characters at both ends removed and each inner run replaced by one replacement character.</summary>
         public virtual string trimAndCollapseFrom(CharSequence sequence, char replacement)
         {
@@ -243,14 +206,6 @@ namespace com.google.common.@base
                     inRun = false;
                 }
             }
-            return sb.ToString();
-        }
-
-        public virtual string replaceFrom(CharSequence sequence, char replacement)
-        {
-            var sb = new System.Text.StringBuilder();
-            foreach (char c in sequence.toString())
-                sb.Append(matches(c) ? replacement : c);
             return sb.ToString();
         }
 

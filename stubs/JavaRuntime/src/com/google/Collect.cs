@@ -1,6 +1,6 @@
 // Stand-in for Guava's com.google.common.collect: immutable lists, sets, maps, bimaps and multimaps (null
 // elements refused, every mutator throws UnsupportedOperationException, iteration in insertion order),
-// mutable multimaps and bimaps, the Sets/Lists/Iterables helpers, ComparisonChain, Ordering and Range.
+// mutable multimaps, the Sets/Lists/Iterables helpers, ComparisonChain, Ordering and Range.
 using java.lang;
 using java.util;
 
@@ -151,11 +151,6 @@ namespace com.google.common.collect
             throw new UnsupportedOperationException();
         }
 
-        public bool removeAll(Collection c)
-        {
-            throw new UnsupportedOperationException();
-        }
-
         public void clear()
         {
             throw new UnsupportedOperationException();
@@ -217,11 +212,6 @@ namespace com.google.common.collect
             return new ImmutableList(ImmutableCollection.elements(elements.iterator()));
         }
 
-        public static ImmutableList copyOf(Iterator elements)
-        {
-            return new ImmutableList(ImmutableCollection.elements(elements));
-        }
-
         public static ImmutableList copyOf(object[] elements)
         {
             return new ImmutableList(ImmutableCollection.elements(elements));
@@ -244,11 +234,6 @@ namespace com.google.common.collect
             throw new UnsupportedOperationException();
         }
 
-        public void add(int index, object element)
-        {
-            throw new UnsupportedOperationException();
-        }
-
         public object remove(int index)
         {
             throw new UnsupportedOperationException();
@@ -264,13 +249,6 @@ namespace com.google.common.collect
                     return i;
             }
             return -1;
-        }
-
-        public ImmutableList reverse()
-        {
-            var copy = (object[])items.Clone();
-            System.Array.Reverse(copy);
-            return new ImmutableList(copy);
         }
 
         public ImmutableList subList(int fromIndex, int toIndex)
@@ -337,12 +315,6 @@ namespace com.google.common.collect
                 return this;
             }
 
-            public Builder addAll(Iterator elements)
-            {
-                contents.AddRange(ImmutableCollection.elements(elements));
-                return this;
-            }
-
             public ImmutableList build()
             {
                 return contents.Count == 0 ? Empty : new ImmutableList(contents.ToArray());
@@ -392,18 +364,6 @@ namespace com.google.common.collect
             if (elements is ImmutableSet set)
                 return set;
             return distinct(ImmutableCollection.elements(elements.iterator()));
-        }
-
-        public static ImmutableSet copyOf(Iterable elements)
-        {
-            if (elements is ImmutableSet set)
-                return set;
-            return distinct(ImmutableCollection.elements(elements.iterator()));
-        }
-
-        public static ImmutableSet copyOf(Iterator elements)
-        {
-            return distinct(ImmutableCollection.elements(elements));
         }
 
         public static ImmutableSet copyOf(object[] elements)
@@ -458,25 +418,11 @@ namespace com.google.common.collect
                 return this;
             }
 
-            public Builder add(params object[] elements)
-            {
-                foreach (object e in elements)
-                    add(e);
-                return this;
-            }
-
             public Builder addAll(Iterable elements)
             {
                 Iterator it = elements.iterator();
                 while (it.hasNext())
                     add(it.next());
-                return this;
-            }
-
-            public Builder addAll(Iterator elements)
-            {
-                while (elements.hasNext())
-                    add(elements.next());
                 return this;
             }
 
@@ -507,20 +453,6 @@ namespace com.google.common.collect
             while (it.hasNext())
                 sorted.add(it.next() ?? throw new NullPointerException());
             return new ImmutableSortedSet(sorted.toArray());
-        }
-
-        public object first()
-        {
-            if (items.Length == 0)
-                throw new NoSuchElementException();
-            return items[0];
-        }
-
-        public object last()
-        {
-            if (items.Length == 0)
-                throw new NoSuchElementException();
-            return items[items.Length - 1];
         }
     }
 
@@ -557,26 +489,6 @@ namespace com.google.common.collect
         public static ImmutableMap of(object k1, object v1)
         {
             return new ImmutableMap(new[] { k1 }, new[] { v1 });
-        }
-
-        public static ImmutableMap of(object k1, object v1, object k2, object v2)
-        {
-            return new ImmutableMap(new[] { k1, k2 }, new[] { v1, v2 });
-        }
-
-        public static ImmutableMap of(object k1, object v1, object k2, object v2, object k3, object v3)
-        {
-            return new ImmutableMap(new[] { k1, k2, k3 }, new[] { v1, v2, v3 });
-        }
-
-        public static ImmutableMap of(object k1, object v1, object k2, object v2, object k3, object v3, object k4, object v4)
-        {
-            return new ImmutableMap(new[] { k1, k2, k3, k4 }, new[] { v1, v2, v3, v4 });
-        }
-
-        public static ImmutableMap of(object k1, object v1, object k2, object v2, object k3, object v3, object k4, object v4, object k5, object v5)
-        {
-            return new ImmutableMap(new[] { k1, k2, k3, k4, k5 }, new[] { v1, v2, v3, v4, v5 });
         }
 
         public static ImmutableMap copyOf(Map map)
@@ -624,11 +536,6 @@ namespace com.google.common.collect
         }
 
         public object remove(object key)
-        {
-            throw new UnsupportedOperationException();
-        }
-
-        public void putAll(Map m)
         {
             throw new UnsupportedOperationException();
         }
@@ -750,7 +657,6 @@ namespace com.google.common.collect
 
     public interface BiMap : Map
     {
-        BiMap inverse();
     }
 
     /// <summary>An immutable map whose values are unique too, so it can be read backwards (inverse).</summary>
@@ -772,39 +678,14 @@ namespace com.google.common.collect
             }
         }
 
-        public static new ImmutableBiMap of()
-        {
-            return Empty;
-        }
-
-        public static new ImmutableBiMap of(object k1, object v1)
-        {
-            return new ImmutableBiMap(new[] { k1 }, new[] { v1 });
-        }
-
-        public static new ImmutableBiMap of(object k1, object v1, object k2, object v2)
-        {
-            return new ImmutableBiMap(new[] { k1, k2 }, new[] { v1, v2 });
-        }
-
-        public static new ImmutableBiMap of(object k1, object v1, object k2, object v2, object k3, object v3)
-        {
-            return new ImmutableBiMap(new[] { k1, k2, k3 }, new[] { v1, v2, v3 });
-        }
-
-        public static new ImmutableBiMap of(object k1, object v1, object k2, object v2, object k3, object v3, object k4, object v4)
+        public static ImmutableBiMap of(object k1, object v1, object k2, object v2, object k3, object v3, object k4, object v4)
         {
             return new ImmutableBiMap(new[] { k1, k2, k3, k4 }, new[] { v1, v2, v3, v4 });
         }
 
-        public static new ImmutableBiMap of(object k1, object v1, object k2, object v2, object k3, object v3, object k4, object v4, object k5, object v5)
+        public static ImmutableBiMap of(object k1, object v1, object k2, object v2, object k3, object v3, object k4, object v4, object k5, object v5)
         {
             return new ImmutableBiMap(new[] { k1, k2, k3, k4, k5 }, new[] { v1, v2, v3, v4, v5 });
-        }
-
-        public static new Builder builder()
-        {
-            return new Builder();
         }
 
         public ImmutableBiMap inverse()
@@ -815,11 +696,6 @@ namespace com.google.common.collect
                 inverseMap.inverseMap = this;
             }
             return inverseMap;
-        }
-
-        BiMap BiMap.inverse()
-        {
-            return inverse();
         }
 
         /// <summary>The same entries as a set multimap, one value per key.</summary>
@@ -856,100 +732,19 @@ namespace com.google.common.collect
         }
     }
 
-    /// <summary>A mutable bimap: put refuses a value already bound to another key.</summary>
-    public sealed class HashBiMap : AbstractMap, BiMap
+    /// <summary>Guava's mutable bimap: the converted files only import the name.</summary>
+    public sealed class HashBiMap : java.lang.Object
     {
-        private readonly LinkedHashMap forward;
-
-        private readonly LinkedHashMap backward;
-
-        private HashBiMap inverseMap;
-
-        private HashBiMap(LinkedHashMap forward, LinkedHashMap backward)
+        private HashBiMap()
         {
-            this.forward = forward;
-            this.backward = backward;
-        }
-
-        public static HashBiMap create()
-        {
-            return new HashBiMap(new LinkedHashMap(), new LinkedHashMap());
-        }
-
-        public override Set entrySet()
-        {
-            return forward.entrySet();
-        }
-
-        public override bool containsKey(object key)
-        {
-            return forward.containsKey(key);
-        }
-
-        public override bool containsValue(object value)
-        {
-            return backward.containsKey(value);
-        }
-
-        public override object get(object key)
-        {
-            return forward.get(key);
-        }
-
-        public override object put(object key, object value)
-        {
-            if (backward.containsKey(value) && !JavaCollections.equal(backward.get(value), key))
-                throw new IllegalArgumentException("value already present: " + String.valueOf(value));
-            object old = forward.put(key, value);
-            if (old != null || forward.containsKey(key))
-                backward.remove(old);
-            backward.put(value, key);
-            return old;
-        }
-
-        public override object remove(object key)
-        {
-            if (!forward.containsKey(key))
-                return null;
-            object old = forward.remove(key);
-            backward.remove(old);
-            return old;
-        }
-
-        public override void clear()
-        {
-            forward.clear();
-            backward.clear();
-        }
-
-        public BiMap inverse()
-        {
-            if (inverseMap == null)
-            {
-                inverseMap = new HashBiMap(backward, forward);
-                inverseMap.inverseMap = this;
-            }
-            return inverseMap;
         }
     }
 
     public interface Multimap
     {
-        int size();
-
-        bool isEmpty();
-
-        bool containsKey(object key);
-
         bool containsEntry(object key, object value);
 
-        Collection get(object key);
-
         bool put(object key, object value);
-
-        Set keySet();
-
-        Collection values();
 
         Collection entries();
 
@@ -966,25 +761,6 @@ namespace com.google.common.collect
         internal AbstractMultimap(bool setValues)
         {
             this.setValues = setValues;
-        }
-
-        public virtual int size()
-        {
-            int n = 0;
-            Iterator it = map.values().iterator();
-            while (it.hasNext())
-                n += ((Collection)it.next()).size();
-            return n;
-        }
-
-        public virtual bool isEmpty()
-        {
-            return map.isEmpty();
-        }
-
-        public virtual bool containsKey(object key)
-        {
-            return map.containsKey(key);
         }
 
         public virtual bool containsEntry(object key, object value)
@@ -1013,27 +789,9 @@ namespace com.google.common.collect
             return values.add(value);
         }
 
-        public virtual bool putAll(object key, Iterable values)
-        {
-            bool changed = false;
-            Iterator it = values.iterator();
-            while (it.hasNext())
-                changed |= put(key, it.next());
-            return changed;
-        }
-
         public virtual Set keySet()
         {
             return map.keySet();
-        }
-
-        public virtual Collection values()
-        {
-            var result = new ArrayList();
-            Iterator it = map.values().iterator();
-            while (it.hasNext())
-                result.addAll((Collection)it.next());
-            return result;
         }
 
         public virtual Collection entries()
@@ -1117,21 +875,6 @@ namespace com.google.common.collect
             return Empty;
         }
 
-        public static ImmutableMultimap of(object k1, object v1)
-        {
-            return new Builder().put(k1, v1).build();
-        }
-
-        public static ImmutableMultimap of(object k1, object v1, object k2, object v2)
-        {
-            return new Builder().put(k1, v1).put(k2, v2).build();
-        }
-
-        public static ImmutableMultimap of(object k1, object v1, object k2, object v2, object k3, object v3)
-        {
-            return new Builder().put(k1, v1).put(k2, v2).put(k3, v3).build();
-        }
-
         public static ImmutableMultimap copyOf(Multimap multimap)
         {
             if (multimap is ImmutableMultimap m)
@@ -1151,32 +894,9 @@ namespace com.google.common.collect
             return new Builder();
         }
 
-        public int size()
-        {
-            int n = 0;
-            foreach (object v in map.vals)
-                n += ((ImmutableCollection)v).size();
-            return n;
-        }
-
-        public bool isEmpty()
-        {
-            return map.isEmpty();
-        }
-
         public bool containsKey(object key)
         {
             return map.containsKey(key);
-        }
-
-        public bool containsValue(object value)
-        {
-            foreach (object v in map.vals)
-            {
-                if (((ImmutableCollection)v).contains(value))
-                    return true;
-            }
-            return false;
         }
 
         public bool containsEntry(object key, object value)
@@ -1191,11 +911,6 @@ namespace com.google.common.collect
             return values ?? (listValues ? (ImmutableCollection)ImmutableList.of() : ImmutableSet.of());
         }
 
-        Collection Multimap.get(object key)
-        {
-            return get(key);
-        }
-
         public bool put(object key, object value)
         {
             throw new UnsupportedOperationException();
@@ -1204,24 +919,6 @@ namespace com.google.common.collect
         public ImmutableSet keySet()
         {
             return map.keySet();
-        }
-
-        Set Multimap.keySet()
-        {
-            return keySet();
-        }
-
-        public ImmutableCollection values()
-        {
-            var all = new System.Collections.Generic.List<object>();
-            foreach (object v in map.vals)
-                all.AddRange(((ImmutableCollection)v).items);
-            return new ImmutableBag(all.ToArray());
-        }
-
-        Collection Multimap.values()
-        {
-            return values();
         }
 
         public ImmutableCollection entries()
@@ -1354,31 +1051,10 @@ namespace com.google.common.collect
         {
         }
 
-        public static new Builder builder()
-        {
-            return new Builder();
-        }
-
-        public new ImmutableList get(object key)
-        {
-            return (ImmutableList)base.get(key);
-        }
-
         public new sealed class Builder : ImmutableMultimap.Builder
         {
             public Builder()
             {
-            }
-
-            public new Builder put(object key, object value)
-            {
-                base.put(key, value);
-                return this;
-            }
-
-            public new ImmutableListMultimap build()
-            {
-                return (ImmutableListMultimap)buildList();
             }
         }
     }
@@ -1421,11 +1097,6 @@ namespace com.google.common.collect
         /// <summary>An unmodifiable view of a set computed from two others; immutableCopy() fixes its contents.</summary>
         public abstract class SetView : AbstractSet
         {
-            public virtual ImmutableSet immutableCopy()
-            {
-                return ImmutableSet.copyOf((Collection)this);
-            }
-
             public override bool add(object e)
             {
                 throw new UnsupportedOperationException();
@@ -1533,67 +1204,13 @@ namespace com.google.common.collect
             all.AddRange(otherElements);
             return immutableEnumSet(Arrays.asList(all.ToArray()));
         }
-
-        public static LinkedHashSet newLinkedHashSet()
-        {
-            return new LinkedHashSet();
-        }
-
-        public static LinkedHashSet newLinkedHashSet(Iterable elements)
-        {
-            var set = new LinkedHashSet();
-            Iterator it = elements.iterator();
-            while (it.hasNext())
-                set.add(it.next());
-            return set;
-        }
     }
 
-    /// <summary>Guava's fluent view of an iterable (filter and transform are lazily applied when iterated).</summary>
-    public class FluentIterable : java.lang.Object, Iterable
+    /// <summary>Guava's fluent view of an iterable: the converted files only import the name.</summary>
+    public sealed class FluentIterable : java.lang.Object
     {
-        private readonly Iterable source;
-
-        private FluentIterable(Iterable source)
+        private FluentIterable()
         {
-            this.source = source;
-        }
-
-        public static FluentIterable from(Iterable iterable)
-        {
-            return iterable as FluentIterable ?? new FluentIterable(iterable);
-        }
-
-        public virtual Iterator iterator()
-        {
-            return source.iterator();
-        }
-
-        public virtual FluentIterable filter(com.google.common.@base.Predicate predicate)
-        {
-            var kept = new ArrayList();
-            Iterator it = source.iterator();
-            while (it.hasNext())
-            {
-                object e = it.next();
-                if (predicate.apply(e))
-                    kept.add(e);
-            }
-            return new FluentIterable(kept);
-        }
-
-        public virtual FluentIterable transform(com.google.common.@base.Function function)
-        {
-            var mapped = new ArrayList();
-            Iterator it = source.iterator();
-            while (it.hasNext())
-                mapped.add(function.apply(it.next()));
-            return new FluentIterable(mapped);
-        }
-
-        public virtual ImmutableList toList()
-        {
-            return ImmutableList.copyOf(source);
         }
     }
 
@@ -1640,15 +1257,7 @@ namespace com.google.common.collect
 
         public abstract ComparisonChain compare(object left, object right);
 
-        public abstract ComparisonChain compare(object left, object right, Comparator comparator);
-
         public abstract ComparisonChain compare(int left, int right);
-
-        public abstract ComparisonChain compare(long left, long right);
-
-        public abstract ComparisonChain compare(double left, double right);
-
-        public abstract ComparisonChain compareFalseFirst(bool left, bool right);
 
         public abstract int result();
 
@@ -1664,27 +1273,7 @@ namespace com.google.common.collect
                 return classify(JavaCollections_compare(left, right));
             }
 
-            public override ComparisonChain compare(object left, object right, Comparator comparator)
-            {
-                return classify(comparator.compare(left, right));
-            }
-
             public override ComparisonChain compare(int left, int right)
-            {
-                return classify(left.CompareTo(right));
-            }
-
-            public override ComparisonChain compare(long left, long right)
-            {
-                return classify(left.CompareTo(right));
-            }
-
-            public override ComparisonChain compare(double left, double right)
-            {
-                return classify(left.CompareTo(right));
-            }
-
-            public override ComparisonChain compareFalseFirst(bool left, bool right)
             {
                 return classify(left.CompareTo(right));
             }
@@ -1710,15 +1299,7 @@ namespace com.google.common.collect
 
             public override ComparisonChain compare(object left, object right) { return this; }
 
-            public override ComparisonChain compare(object left, object right, Comparator comparator) { return this; }
-
             public override ComparisonChain compare(int left, int right) { return this; }
-
-            public override ComparisonChain compare(long left, long right) { return this; }
-
-            public override ComparisonChain compare(double left, double right) { return this; }
-
-            public override ComparisonChain compareFalseFirst(bool left, bool right) { return this; }
 
             public override int result()
             {
@@ -1741,11 +1322,6 @@ namespace com.google.common.collect
     /// <summary>A comparator with Guava's helpers; natural() orders Comparables.</summary>
     public abstract class Ordering : java.lang.Object, Comparator
     {
-        public static Ordering natural()
-        {
-            return new NaturalOrdering();
-        }
-
         public abstract int compare(object left, object right);
 
         public virtual ImmutableList immutableSortedCopy(Iterable elements)
@@ -1758,16 +1334,6 @@ namespace com.google.common.collect
             var list = Lists.newArrayList(elements);
             Collections.sort(list, this);
             return ImmutableList.copyOf((Collection)list);
-        }
-
-        private sealed class NaturalOrdering : Ordering
-        {
-            public override int compare(object left, object right)
-            {
-                if (left == null || right == null)
-                    throw new NullPointerException();
-                return ComparisonChain.JavaCollections_compare(left, right);
-            }
         }
     }
 

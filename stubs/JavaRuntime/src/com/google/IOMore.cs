@@ -37,11 +37,6 @@ namespace com.google.common.io
             return read().Length;
         }
 
-        public virtual bool isEmpty()
-        {
-            return size() == 0;
-        }
-
         public virtual CharSource asCharSource(java.nio.charset.Charset charset)
         {
             return new DecodedSource(this, charset);
@@ -264,11 +259,6 @@ namespace com.google.common.hash
         internal HashCode(byte[] bytes)
         {
             this.bytes = bytes;
-        }
-
-        public static HashCode fromBytes(byte[] bytes)
-        {
-            return new HashCode((byte[])bytes.Clone());
         }
 
         public byte[] asBytes()

@@ -11,15 +11,13 @@ namespace com.google.common.util.concurrent
     {
     }
 
-    /// <summary>A service whose failure is recorded by notifyFailed.</summary>
+    /// <summary>A service; no listener watches its state here.</summary>
     public abstract class AbstractService : java.lang.Object, Service
     {
-        private volatile System.Exception failure;
-
-        /// <summary>Moves the service to its failed state with the cause.</summary>
+        /// <summary>The service failed with the cause (which must not be null); nothing here reads the failed state.</summary>
         protected internal void notifyFailed(System.Exception cause)
         {
-            failure = (System.Exception)com.google.common.@base.Preconditions.checkNotNull(cause);
+            com.google.common.@base.Preconditions.checkNotNull(cause);
         }
     }
 
@@ -41,12 +39,6 @@ namespace com.google.common.util.concurrent
                 private readonly long delay;
 
                 private readonly TimeUnit unit;
-
-                public Schedule(long delay, TimeUnit unit)
-                {
-                    this.delay = delay;
-                    this.unit = (TimeUnit)com.google.common.@base.Preconditions.checkNotNull(unit);
-                }
 
                 internal static long jpn(Schedule schedule)
                 {
@@ -130,11 +122,6 @@ namespace com.google.common.util.concurrent
         public virtual object get()
         {
             return @delegate().get();
-        }
-
-        public virtual object get(long timeout, TimeUnit unit)
-        {
-            return @delegate().get(timeout, unit);
         }
     }
 

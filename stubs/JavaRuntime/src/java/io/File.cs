@@ -244,12 +244,6 @@ namespace java.io
             return names == null ? null : System.Array.ConvertAll(names, n => new File(this, n));
         }
 
-        public File[] listFiles(FilenameFilter filter)
-        {
-            string[] names = list(filter);
-            return names == null ? null : System.Array.ConvertAll(names, n => new File(this, n));
-        }
-
         public java.nio.file.Path toPath()
         {
             return java.nio.file.Paths.get(path);

@@ -14,10 +14,6 @@ namespace java.io
     {
     }
 
-    public abstract class DataOutputStream : OutputStream
-    {
-    }
-
     public abstract class BufferedWriter : Writer
     {
     }

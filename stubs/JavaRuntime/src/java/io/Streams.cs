@@ -11,18 +11,10 @@ namespace java.io
 
     public interface DataInput
     {
-        int readInt();
     }
 
     public interface DataOutput
     {
-        void write(int b);
-
-        void write(byte[] b);
-
-        void write(byte[] b, int off, int len);
-
-        void writeInt(int v);
     }
 
     public abstract class InputStream : java.lang.Object, Closeable
@@ -387,11 +379,6 @@ namespace java.io
             buf.Write(b, off, len);
         }
 
-        public virtual int size()
-        {
-            return (int)buf.Length;
-        }
-
         public virtual byte[] toByteArray()
         {
             return buf.ToArray();
@@ -642,12 +629,10 @@ namespace java.io
         public IOException() { }
         public IOException(string message) : base(message) { }
         public IOException(string message, System.Exception cause) : base(message, cause) { }
-        public IOException(System.Exception cause) : base(cause) { }
     }
 
     public class FileNotFoundException : IOException
     {
-        public FileNotFoundException() { }
         public FileNotFoundException(string message) : base(message) { }
     }
 

@@ -54,13 +54,6 @@ namespace java.io
     {
         private readonly System.IO.StreamReader reader;
 
-        internal readonly InputStream @in;
-
-        public InputStreamReader(InputStream @in)
-            : this(@in, java.nio.charset.StandardCharsets.UTF_8)
-        {
-        }
-
         public InputStreamReader(InputStream @in, string charsetName)
             : this(@in, charsetFor(charsetName))
         {
@@ -68,7 +61,6 @@ namespace java.io
 
         public InputStreamReader(InputStream @in, java.nio.charset.Charset charset)
         {
-            this.@in = @in;
             reader = new System.IO.StreamReader(new JavaInputStreamAdapter(@in), charset.encoding(), false);
         }
 
@@ -226,11 +218,6 @@ namespace java.io
             write(x + System.Environment.NewLine);
         }
 
-        public virtual void println(object x)
-        {
-            println(String.valueOf(x));
-        }
-
         public override void flush()
         {
             @out.flush();
@@ -366,18 +353,6 @@ namespace java.io
             stream = NativeFiles.open(file.getPath(), mode == "r" ? System.IO.FileMode.Open : System.IO.FileMode.OpenOrCreate, mode == "r" ? System.IO.FileAccess.Read : System.IO.FileAccess.ReadWrite, false);
         }
 
-        public RandomAccessFile(string name, string mode)
-            : this(new File(name), mode)
-        {
-        }
-
-        public virtual void seek(long pos)
-        {
-            if (pos < 0)
-                throw new IOException("Negative seek offset");
-            stream.Position = pos;
-        }
-
         public virtual long length()
         {
             return stream.Length;
@@ -386,28 +361,6 @@ namespace java.io
         public virtual void setLength(long newLength)
         {
             stream.SetLength(newLength);
-        }
-
-        public virtual void write(byte[] b, int off, int len)
-        {
-            Checks.range(b, off, len);
-            try
-            {
-                stream.Write(b, off, len);
-            }
-            catch (System.IO.IOException e)
-            {
-                throw new IOException(e.Message, e);
-            }
-        }
-
-        public virtual int read(byte[] b, int off, int len)
-        {
-            Checks.range(b, off, len);
-            if (len == 0)
-                return 0;
-            int n = stream.Read(b, off, len);
-            return n == 0 ? -1 : n;
         }
 
         public virtual void close()
@@ -437,11 +390,6 @@ namespace java.io
             writer.WriteLine(x ?? "null");
             writer.Flush();
         }
-
-        public virtual void println(object x)
-        {
-            println(String.valueOf(x));
-        }
     }
 
     public interface FilenameFilter
@@ -451,15 +399,12 @@ namespace java.io
 
     public class UnsupportedEncodingException : IOException
     {
-        public UnsupportedEncodingException() { }
         public UnsupportedEncodingException(string message) : base(message) { }
     }
 
-    /// <summary>IKVM's java.io.Serializable ghost interface: a struct holding the object; classes implement __Interface.</summary>
+    /// <summary>IKVM's java.io.Serializable ghost interface: a struct the cast gives; classes implement __Interface.</summary>
     public struct Serializable
     {
-        private object __ref;
-
         public interface __Interface
         {
         }
@@ -468,14 +413,7 @@ namespace java.io
         {
             if (obj != null && !(obj is __Interface) && !(obj is string) && !(obj is System.Array) && !(obj is java.lang.Number) && !(obj is java.lang.Enum) && !(obj is Throwable))
                 throw new ClassCastException(obj.GetType().FullName + " cannot be cast to java.io.Serializable");
-            Serializable s;
-            s.__ref = obj;
-            return s;
-        }
-
-        public object ToObject()
-        {
-            return __ref;
+            return default(Serializable);
         }
     }
 }

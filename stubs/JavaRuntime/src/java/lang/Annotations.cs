@@ -27,19 +27,10 @@ namespace java.lang.annotation
     public enum ElementType
     {
         TYPE,
-        FIELD,
-        METHOD,
-        PARAMETER,
-        CONSTRUCTOR,
-        LOCAL_VARIABLE,
-        ANNOTATION_TYPE,
-        PACKAGE,
     }
 
     public enum RetentionPolicy
     {
-        SOURCE,
-        CLASS,
         RUNTIME,
     }
 
@@ -68,11 +59,7 @@ namespace java.lang.annotation
 
 namespace javax.annotation
 {
-    /// <summary>The JSR-305 annotation interfaces (their attributes are NonnullAttribute and NullableAttribute).</summary>
-    public interface Nonnull : java.lang.annotation.Annotation
-    {
-    }
-
+    /// <summary>The JSR-305 annotation interface (its attribute is NullableAttribute).</summary>
     public interface Nullable : java.lang.annotation.Annotation
     {
     }

@@ -113,11 +113,6 @@ namespace java.lang
             return type.FullName.Replace('+', '.');
         }
 
-        public bool isInstance(object obj)
-        {
-            return obj != null && type.IsInstanceOfType(obj);
-        }
-
         public object newInstance(ikvm.@internal.CallerID callerId)
         {
             return newInstance();

@@ -19,10 +19,6 @@ namespace java.lang
 
         public static double max(double a, double b) { return double.IsNaN(a) || double.IsNaN(b) ? double.NaN : global::System.Math.Max(a, b); }
 
-        public static int abs(int a) { return a < 0 ? -a : a; }
-
-        public static long abs(long a) { return a < 0 ? -a : a; }
-
         public static double abs(double a) { return global::System.Math.Abs(a); }
 
         public static double pow(double a, double b) { return global::System.Math.Pow(a, b); }

@@ -64,25 +64,6 @@ namespace java.lang.reflect
             return result;
         }
 
-        public Class getReturnType()
-        {
-            return Class.forType(method.ReturnType);
-        }
-
-        /// <summary>A Java varargs method: IKVM marks it with Modifiers.VarArgs; C# params arrays count too.</summary>
-        public bool isVarArgs()
-        {
-            ParameterInfo[] parameters = method.GetParameters();
-            if (parameters.Length > 0 && parameters[parameters.Length - 1].IsDefined(typeof(global::System.ParamArrayAttribute), false))
-                return true;
-            foreach (IKVM.Attributes.ModifiersAttribute m in method.GetCustomAttributes(typeof(IKVM.Attributes.ModifiersAttribute), false))
-            {
-                if ((m.Modifiers & IKVM.Attributes.Modifiers.VarArgs) != 0)
-                    return true;
-            }
-            return false;
-        }
-
         public override string toString()
         {
             return declaringClass.getName() + "." + method.Name;
@@ -104,11 +85,6 @@ namespace java.lang.reflect
             this.field = field;
         }
 
-        public string getName()
-        {
-            return field.Name;
-        }
-
         public bool isAccessible()
         {
             return accessible || field.IsPublic;
@@ -127,11 +103,6 @@ namespace java.lang.reflect
             if (value == null && field.FieldType.IsValueType)
                 throw new IllegalArgumentException("Can not set " + field.FieldType.FullName + " field " + field.Name + " to null value");
             field.SetValue(obj, value);
-        }
-
-        public object get(object obj, ikvm.@internal.CallerID callerId)
-        {
-            return field.GetValue(obj);
         }
     }
 

@@ -34,10 +34,6 @@ namespace java.lang
 
         public static readonly Class TYPE = Class.forType(typeof(int));
 
-        public const int MAX_VALUE = int.MaxValue;
-
-        public const int MIN_VALUE = int.MinValue;
-
         public Integer(string s)
             : this(parseInt(s))
         {
@@ -46,11 +42,6 @@ namespace java.lang
         public static Integer valueOf(int i)
         {
             return new Integer(i);
-        }
-
-        public static Integer valueOf(string s)
-        {
-            return new Integer(parseInt(s));
         }
 
         /// <summary>Java's Integer.parseInt: an optional sign and decimal digits only, within int range.</summary>

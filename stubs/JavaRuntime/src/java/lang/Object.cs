@@ -26,11 +26,6 @@ namespace java.lang
             return Class.forType(GetType());
         }
 
-        protected virtual object clone()
-        {
-            return MemberwiseClone();
-        }
-
         public override string ToString()
         {
             return toString();

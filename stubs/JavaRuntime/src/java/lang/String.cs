@@ -58,11 +58,6 @@ namespace java.lang
             return s.ToUpper(java.util.Locale.getDefault().toCultureInfo());
         }
 
-        public static string instancehelper_toLowerCase(string s)
-        {
-            return s.ToLower(java.util.Locale.getDefault().toCultureInfo());
-        }
-
         public static string instancehelper_toLowerCase(string s, java.util.Locale locale)
         {
             return s.ToLower(locale.toCultureInfo());
@@ -127,11 +122,6 @@ namespace java.lang
         public static bool instancehelper_contains(string s, CharSequence sequence)
         {
             return s.IndexOf(sequence.toString(), global::System.StringComparison.Ordinal) >= 0;
-        }
-
-        public static bool instancehelper_contains(string s, string sequence)
-        {
-            return s.IndexOf(sequence, global::System.StringComparison.Ordinal) >= 0;
         }
 
         public static bool instancehelper_startsWith(string s, string prefix)
@@ -214,11 +204,6 @@ namespace java.lang
             return string.CompareOrdinal(s, other);
         }
 
-        public static int instancehelper_compareTo(string s, object other)
-        {
-            return string.CompareOrdinal(s, (string)other);
-        }
-
         public static char[] instancehelper_toCharArray(string s)
         {
             return s.ToCharArray();
@@ -229,24 +214,9 @@ namespace java.lang
             return s.IndexOf(str, global::System.StringComparison.Ordinal);
         }
 
-        public static int instancehelper_indexOf(string s, int ch)
-        {
-            return s.IndexOf((char)ch);
-        }
-
-        public static int instancehelper_indexOf(string s, string str, int fromIndex)
-        {
-            return fromIndex >= s.Length ? (str.Length == 0 ? s.Length : -1) : s.IndexOf(str, global::System.Math.Max(0, fromIndex), global::System.StringComparison.Ordinal);
-        }
-
         public static int instancehelper_indexOf(string s, int ch, int fromIndex)
         {
             return fromIndex >= s.Length ? -1 : s.IndexOf((char)ch, global::System.Math.Max(0, fromIndex));
-        }
-
-        public static int instancehelper_lastIndexOf(string s, string str)
-        {
-            return s.LastIndexOf(str, global::System.StringComparison.Ordinal);
         }
 
         public static int instancehelper_lastIndexOf(string s, int ch)
@@ -262,11 +232,6 @@ namespace java.lang
         public static string valueOf(int i)
         {
             return Integer.toString(i);
-        }
-
-        public static string valueOf(char[] data)
-        {
-            return new string(data);
         }
 
         public static string valueOf(object obj)

@@ -152,14 +152,11 @@ namespace java.lang
     {
         public Error() { }
         public Error(string message) : base(message) { }
-        public Error(string message, global::System.Exception cause) : base(message, cause) { }
-        public Error(global::System.Exception cause) : base(cause) { }
     }
 
     public class AssertionError : Error
     {
         public AssertionError() { }
-        public AssertionError(object detailMessage) : base(String.valueOf(detailMessage)) { }
     }
 
     public class RuntimeException : Exception
@@ -182,7 +179,6 @@ namespace java.lang
 
     public class NumberFormatException : IllegalArgumentException
     {
-        public NumberFormatException() { }
         public NumberFormatException(string message) : base(message) { }
 
         internal static NumberFormatException forInputString(string s)
@@ -195,8 +191,6 @@ namespace java.lang
     {
         public IllegalStateException() { }
         public IllegalStateException(string message) : base(message) { }
-        public IllegalStateException(string message, global::System.Exception cause) : base(message, cause) { }
-        public IllegalStateException(global::System.Exception cause) : base(cause) { }
     }
 
     public class NullPointerException : RuntimeException
@@ -208,15 +202,12 @@ namespace java.lang
 
     public class ClassCastException : RuntimeException
     {
-        public ClassCastException() { }
         public ClassCastException(string message) : base(message) { }
         internal ClassCastException(global::System.Exception cause) : base(cause.Message, cause) { }
     }
 
     public class ArithmeticException : RuntimeException
     {
-        public ArithmeticException() { }
-        public ArithmeticException(string message) : base(message) { }
         internal ArithmeticException(global::System.Exception cause) : base("/ by zero", cause) { }
     }
 
@@ -235,65 +226,53 @@ namespace java.lang
 
     public class ArrayIndexOutOfBoundsException : IndexOutOfBoundsException
     {
-        public ArrayIndexOutOfBoundsException() { }
         public ArrayIndexOutOfBoundsException(string message) : base(message) { }
         internal ArrayIndexOutOfBoundsException(global::System.Exception cause) : base(cause.Message, cause) { }
     }
 
     public class StringIndexOutOfBoundsException : IndexOutOfBoundsException
     {
-        public StringIndexOutOfBoundsException() { }
         public StringIndexOutOfBoundsException(string message) : base(message) { }
         public StringIndexOutOfBoundsException(int index) : base("String index out of range: " + index) { }
     }
 
     public class ReflectiveOperationException : Exception
     {
-        public ReflectiveOperationException() { }
         public ReflectiveOperationException(string message) : base(message) { }
         public ReflectiveOperationException(string message, global::System.Exception cause) : base(message, cause) { }
-        public ReflectiveOperationException(global::System.Exception cause) : base(cause) { }
     }
 
     public class InstantiationException : ReflectiveOperationException
     {
-        public InstantiationException() { }
         public InstantiationException(string message) : base(message) { }
     }
 
     public class ClassNotFoundException : ReflectiveOperationException
     {
-        public ClassNotFoundException() { }
         public ClassNotFoundException(string message) : base(message) { }
     }
 
     public class InterruptedException : Exception
     {
-        public InterruptedException() { }
         public InterruptedException(string message) : base(message) { }
     }
 
     public class NoSuchFieldError : Error
     {
-        public NoSuchFieldError() { }
-        public NoSuchFieldError(string message) : base(message) { }
     }
 
     public class NoSuchFieldException : ReflectiveOperationException
     {
-        public NoSuchFieldException() { }
         public NoSuchFieldException(string message) : base(message) { }
     }
 
     public class NoSuchMethodException : ReflectiveOperationException
     {
-        public NoSuchMethodException() { }
         public NoSuchMethodException(string message) : base(message) { }
     }
 
     public class IllegalAccessException : ReflectiveOperationException
     {
-        public IllegalAccessException() { }
         public IllegalAccessException(string message) : base(message) { }
     }
 }

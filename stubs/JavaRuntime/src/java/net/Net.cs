@@ -43,17 +43,6 @@ namespace java.net
             return colon > 0 ? text.Substring(0, colon) : null;
         }
 
-        public string getPath()
-        {
-            System.Uri u;
-            return System.Uri.TryCreate(text, System.UriKind.Absolute, out u) ? u.AbsolutePath : text;
-        }
-
-        public URL toURL()
-        {
-            return new URL(text);
-        }
-
         public override bool equals(object obj)
         {
             return obj is URI u && u.text == text;
@@ -74,7 +63,6 @@ namespace java.net
     {
         private readonly System.Uri uri;
 
-
         public URL(URL context, string spec)
         {
             if (!System.Uri.TryCreate(context.uri, spec, out uri))
@@ -87,31 +75,11 @@ namespace java.net
                 throw new MalformedURLException("no protocol: " + spec);
         }
 
-        public string getProtocol() { return uri.Scheme; }
-
-        public string getHost() { return uri.Host; }
-
-        public int getPort() { return uri.IsDefaultPort ? -1 : uri.Port; }
-
-        public string getPath() { return uri.AbsolutePath; }
-
-        public string getQuery() { return uri.Query.Length > 0 ? uri.Query.Substring(1) : null; }
-
-        public URI toURI()
-        {
-            return new URI(uri.OriginalString);
-        }
-
         public URLConnection openConnection()
         {
             if (uri.Scheme == "http" || uri.Scheme == "https")
                 return new HttpURLConnection(this);
             throw new java.io.IOException("unsupported protocol: " + uri.Scheme);
-        }
-
-        public java.io.InputStream openStream()
-        {
-            return openConnection().getInputStream();
         }
 
         internal System.Uri Uri => uri;
@@ -147,8 +115,6 @@ namespace java.net
             this.url = url;
         }
 
-        public virtual URL getURL() { return url; }
-
         public virtual void setConnectTimeout(int timeout)
         {
             if (timeout < 0)
@@ -156,16 +122,12 @@ namespace java.net
             connectTimeout = timeout;
         }
 
-        public virtual int getConnectTimeout() { return connectTimeout; }
-
         public virtual void setReadTimeout(int timeout)
         {
             if (timeout < 0)
                 throw new java.lang.IllegalArgumentException("timeout can not be negative");
             readTimeout = timeout;
         }
-
-        public virtual int getReadTimeout() { return readTimeout; }
 
         public virtual void setRequestProperty(string key, string value) { requestProperties[key] = value; }
 
@@ -178,18 +140,6 @@ namespace java.net
         public virtual string getContentType() { return getHeaderField("content-type"); }
 
         public virtual string getContentEncoding() { return getHeaderField("content-encoding"); }
-
-        public virtual long getContentLengthLong()
-        {
-            string v = getHeaderField("content-length");
-            return v == null ? -1L : long.Parse(v, System.Globalization.CultureInfo.InvariantCulture);
-        }
-
-        public virtual int getContentLength()
-        {
-            long n = getContentLengthLong();
-            return n > int.MaxValue ? -1 : (int)n;
-        }
     }
 
     public class SocketTimeoutException : java.io.IOException
@@ -237,12 +187,6 @@ namespace java.net
             }
         }
 
-        public virtual int getResponseCode()
-        {
-            connect();
-            return (int)response.StatusCode;
-        }
-
         public override java.io.InputStream getInputStream()
         {
             connect();
@@ -262,16 +206,10 @@ namespace java.net
                 return System.Linq.Enumerable.LastOrDefault(values);
             return null;
         }
-
-        public virtual void disconnect()
-        {
-            response?.Dispose();
-        }
     }
 
     public class UnknownHostException : java.io.IOException
     {
-        public UnknownHostException(string message) : base(message) { }
     }
 
     public class ConnectException : java.io.IOException

@@ -4,7 +4,6 @@ namespace java.nio.channels
 {
     public interface Channel : java.io.Closeable
     {
-        bool isOpen();
     }
 
     public interface ReadableByteChannel : Channel
@@ -29,11 +28,6 @@ namespace java.nio.channels
             this.owner = owner;
         }
 
-        public virtual bool isOpen()
-        {
-            return open;
-        }
-
         public virtual void close()
         {
             if (!open)
@@ -48,12 +42,6 @@ namespace java.nio.channels
                 throw new ClosedChannelException();
         }
 
-        public virtual long position()
-        {
-            ensureOpen();
-            return file.Position;
-        }
-
         public virtual FileChannel position(long newPosition)
         {
             ensureOpen();
@@ -61,12 +49,6 @@ namespace java.nio.channels
                 throw new java.lang.IllegalArgumentException();
             file.Position = newPosition;
             return this;
-        }
-
-        public virtual long size()
-        {
-            ensureOpen();
-            return file.Length;
         }
 
         /// <summary>Reads up to count bytes from src and writes them at position; the channel position is unchanged.</summary>
@@ -158,11 +140,6 @@ namespace java.nio.channels
         internal InputStreamChannel(java.io.InputStream @in)
         {
             this.@in = @in;
-        }
-
-        public bool isOpen()
-        {
-            return open;
         }
 
         public void close()

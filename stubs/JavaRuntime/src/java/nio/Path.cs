@@ -31,8 +31,6 @@ namespace java.nio.file
 
         bool equals(object other);
 
-        int hashCode();
-
         string toString();
     }
 
@@ -238,15 +236,12 @@ namespace java.nio.file
 
     public sealed class LinkOption : java.lang.Enum, OpenOption, CopyOption
     {
-        public static readonly LinkOption NOFOLLOW_LINKS = new LinkOption("NOFOLLOW_LINKS", 0);
-
         private LinkOption(string name, int ordinal) : base(name, ordinal) { }
     }
 
     public sealed class StandardCopyOption : java.lang.Enum, CopyOption
     {
         public static readonly StandardCopyOption REPLACE_EXISTING = new StandardCopyOption("REPLACE_EXISTING", 0);
-        public static readonly StandardCopyOption COPY_ATTRIBUTES = new StandardCopyOption("COPY_ATTRIBUTES", 1);
 
         private StandardCopyOption(string name, int ordinal) : base(name, ordinal) { }
     }
@@ -512,11 +507,6 @@ namespace java.nio.charset
 
         /// <summary>The .NET encoding doing the work: malformed input is replaced, as Java's String methods do.</summary>
         public abstract System.Text.Encoding encoding();
-
-        public string name()
-        {
-            return canonicalName;
-        }
 
         public override string toString()
         {

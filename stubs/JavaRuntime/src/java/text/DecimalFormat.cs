@@ -13,9 +13,7 @@ namespace java.math
         CEILING,
         FLOOR,
         HALF_UP,
-        HALF_DOWN,
         HALF_EVEN,
-        UNNECESSARY,
     }
 }
 
@@ -99,11 +97,6 @@ namespace java.text
         public virtual void setRoundingMode(java.math.RoundingMode mode) { roundingMode = mode; }
 
         public abstract string format(double number);
-
-        public virtual string format(long number)
-        {
-            return format((double)number);
-        }
     }
 
     /// <summary>
@@ -127,11 +120,6 @@ namespace java.text
             minimumFractionDigits = fraction.Replace("#", "").Length;
             maximumFractionDigits = fraction.Length;
             minimumIntegerDigits = integerPart.Replace("#", "").Replace(",", "").Length;
-        }
-
-        public DecimalFormat(string pattern)
-            : this(pattern, DecimalFormatSymbols.getInstance())
-        {
         }
 
         public override string format(double number)

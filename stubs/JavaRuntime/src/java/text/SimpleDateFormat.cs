@@ -95,13 +95,12 @@ namespace java.text
                 if (count == 0)
                 {
                     if (pos >= source.Length || source[pos] != c)
-                        throw new ParseException("Unparseable date: \"" + source + "\"", pos);
+                        throw new ParseException("Unparseable date: \"" + source + "\"");
                     pos++;
                     continue;
                 }
                 // A field directly followed by another numeric field takes exactly its pattern width.
                 bool abutting = f + 1 < fields.Count && fields[f + 1].Value > 0;
-                int start = pos;
                 bool negative = false;
                 if (pos < source.Length && source[pos] == '-' && c == 'y')
                 {
@@ -116,10 +115,10 @@ namespace java.text
                     value = value * 10 + (source[pos] - '0');
                     pos++;
                     if (value > int.MaxValue)
-                        throw new ParseException("Unparseable date: \"" + source + "\"", start);
+                        throw new ParseException("Unparseable date: \"" + source + "\"");
                 }
                 if (pos == digitsStart)
-                    throw new ParseException("Unparseable date: \"" + source + "\"", start);
+                    throw new ParseException("Unparseable date: \"" + source + "\"");
                 if (negative)
                     value = -value;
                 switch (c)
@@ -158,7 +157,7 @@ namespace java.text
             }
             catch (ArgumentException)
             {
-                throw new ParseException("Unparseable date: \"" + source + "\"", 0);
+                throw new ParseException("Unparseable date: \"" + source + "\"");
             }
         }
 
@@ -170,12 +169,6 @@ namespace java.text
 
     public class ParseException : java.lang.Exception
     {
-        private readonly int errorOffset;
-
-        public ParseException(string s, int errorOffset)
-            : base(s)
-        {
-            this.errorOffset = errorOffset;
-        }
+        public ParseException(string s) : base(s) { }
     }
 }

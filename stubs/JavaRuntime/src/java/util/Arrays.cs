@@ -125,7 +125,6 @@ namespace java.lang
 {
     public class NegativeArraySizeException : RuntimeException
     {
-        public NegativeArraySizeException() { }
         public NegativeArraySizeException(string message) : base(message) { }
     }
 }

@@ -57,11 +57,6 @@ namespace java.util
             fields[field] = value;
         }
 
-        public virtual int get(int field)
-        {
-            return fields[field];
-        }
-
         /// <summary>The instant the fields name in the calendar's zone; out-of-range fields roll over as Java's lenient calendar does.</summary>
         public virtual Date getTime()
         {

@@ -31,12 +31,6 @@ namespace java.util
 
         void clear();
 
-        bool containsAll(Collection c);
-
-        bool removeAll(Collection c);
-
-        object[] toArray(object[] a);
-
         bool equals(object o);
 
         int hashCode();
@@ -47,8 +41,6 @@ namespace java.util
         object get(int index);
 
         object set(int index, object element);
-
-        void add(int index, object element);
 
         object remove(int index);
 
@@ -64,7 +56,6 @@ namespace java.util
     public class NoSuchElementException : RuntimeException
     {
         public NoSuchElementException() { }
-        public NoSuchElementException(string message) : base(message) { }
     }
 
     public abstract class AbstractCollection : java.lang.Object, Collection
@@ -134,32 +125,6 @@ namespace java.util
                 it.next();
                 it.remove();
             }
-        }
-
-        public virtual bool containsAll(Collection c)
-        {
-            Iterator it = c.iterator();
-            while (it.hasNext())
-            {
-                if (!contains(it.next()))
-                    return false;
-            }
-            return true;
-        }
-
-        public virtual bool removeAll(Collection c)
-        {
-            bool modified = false;
-            Iterator it = iterator();
-            while (it.hasNext())
-            {
-                if (c.contains(it.next()))
-                {
-                    it.remove();
-                    modified = true;
-                }
-            }
-            return modified;
         }
 
         public virtual object[] toArray(object[] a)

@@ -34,7 +34,7 @@ namespace java.util
             return fastTime;
         }
 
-        public new virtual object clone()
+        public virtual object clone()
         {
             return MemberwiseClone();
         }

@@ -22,15 +22,11 @@ namespace java.util
 
         bool containsKey(object key);
 
-        bool containsValue(object value);
-
         object get(object key);
 
         object put(object key, object value);
 
         object remove(object key);
-
-        void putAll(Map m);
 
         void clear();
 
@@ -42,27 +38,16 @@ namespace java.util
 
         bool equals(object o);
 
-        int hashCode();
-
         public interface Entry
         {
             object getKey();
 
             object getValue();
-
-            object setValue(object value);
-
-            bool equals(object o);
-
-            int hashCode();
         }
     }
 
     public interface SortedMap : Map
     {
-        object firstKey();
-
-        object lastKey();
     }
 
     public interface NavigableMap : SortedMap
@@ -71,9 +56,6 @@ namespace java.util
 
     public interface SortedSet : Set
     {
-        object first();
-
-        object last();
     }
 
     public interface NavigableSet : SortedSet
@@ -109,15 +91,6 @@ namespace java.util
         public object getValue()
         {
             return owner != null ? owner.get(key) : value;
-        }
-
-        public object setValue(object value)
-        {
-            if (owner != null)
-                return owner.put(key, value);
-            object old = this.value;
-            this.value = value;
-            return old;
         }
 
         public override bool equals(object o)
@@ -157,17 +130,6 @@ namespace java.util
             while (it.hasNext())
             {
                 if (JavaCollections.equal(key, ((Map.Entry)it.next()).getKey()))
-                    return true;
-            }
-            return false;
-        }
-
-        public virtual bool containsValue(object value)
-        {
-            Iterator it = entrySet().iterator();
-            while (it.hasNext())
-            {
-                if (JavaCollections.equal(value, ((Map.Entry)it.next()).getValue()))
                     return true;
             }
             return false;
@@ -614,13 +576,6 @@ namespace java.util
         {
         }
 
-        public HashMap(int initialCapacity)
-            : base(false, null)
-        {
-            if (initialCapacity < 0)
-                throw new IllegalArgumentException("Illegal initial capacity: " + initialCapacity);
-        }
-
         public HashMap(Map m)
             : base(false, null)
         {
@@ -631,11 +586,6 @@ namespace java.util
     public class LinkedHashMap : HashMap
     {
         public LinkedHashMap()
-        {
-        }
-
-        public LinkedHashMap(Map m)
-            : base(m)
         {
         }
     }
@@ -666,25 +616,6 @@ namespace java.util
             putAll(m);
         }
 
-        public virtual object firstKey()
-        {
-            if (size() == 0)
-                throw new NoSuchElementException();
-            return keyAt(0);
-        }
-
-        public virtual object lastKey()
-        {
-            if (size() == 0)
-                throw new NoSuchElementException();
-            return keyAt(size() - 1);
-        }
-
-        public virtual Comparator comparator()
-        {
-            return comparatorOrNull();
-        }
-
         /// <summary>The entries with keys from fromKey (inclusive) to toKey (exclusive), as a new map (Java gives a view).</summary>
         public virtual SortedMap subMap(object fromKey, object toKey)
         {
@@ -701,12 +632,12 @@ namespace java.util
         }
     }
 
-    /// <summary>A set over a map's keys, as Java builds HashSet, LinkedHashSet and TreeSet.</summary>
-    public abstract class MapBackedSet : AbstractSet
+    /// <summary>A set over a map's keys, as Java builds HashSet, LinkedHashSet, TreeSet and Collections.newSetFromMap.</summary>
+    public class MapBackedSet : AbstractSet
     {
-        internal readonly JavaMap map;
+        internal readonly Map map;
 
-        internal MapBackedSet(JavaMap map)
+        internal MapBackedSet(Map map)
         {
             this.map = map;
         }
@@ -728,18 +659,12 @@ namespace java.util
 
         public override bool add(object e)
         {
-            if (map.containsKey(e))
-                return false;
-            map.put(e, Boolean.TRUE);
-            return true;
+            return map.put(e, Boolean.TRUE) == null;
         }
 
         public override bool remove(object o)
         {
-            if (!map.containsKey(o))
-                return false;
-            map.remove(o);
-            return true;
+            return map.remove(o) != null;
         }
 
         public override void clear()
@@ -759,11 +684,6 @@ namespace java.util
             : base(new HashMap())
         {
             addAll(c);
-        }
-
-        internal HashSet(JavaMap map)
-            : base(map)
-        {
         }
     }
 
@@ -786,31 +706,15 @@ namespace java.util
         {
         }
 
-        public TreeSet(Comparator comparator)
-            : base(new TreeMap(comparator))
-        {
-        }
-
         public TreeSet(Collection c)
             : base(new TreeMap())
         {
             addAll(c);
-        }
-
-        public virtual object first()
-        {
-            return ((TreeMap)map).firstKey();
-        }
-
-        public virtual object last()
-        {
-            return ((TreeMap)map).lastKey();
         }
     }
 
     public class ConcurrentModificationException : RuntimeException
     {
         public ConcurrentModificationException() { }
-        public ConcurrentModificationException(string message) : base(message) { }
     }
 }

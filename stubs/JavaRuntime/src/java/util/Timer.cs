@@ -10,13 +10,6 @@ namespace java.util
         }
 
         public abstract void run();
-
-        public virtual bool cancel()
-        {
-            bool was = !cancelled;
-            cancelled = true;
-            return was;
-        }
     }
 
     public class Timer : java.lang.Object
@@ -24,10 +17,6 @@ namespace java.util
         private readonly System.Threading.CancellationTokenSource stop = new System.Threading.CancellationTokenSource();
 
         public Timer()
-        {
-        }
-
-        public Timer(bool isDaemon)
         {
         }
 
@@ -58,22 +47,6 @@ namespace java.util
                     }
                     if (token.WaitHandle.WaitOne((int)period))
                         return;
-                }
-            });
-            thread.IsBackground = true;
-            thread.Start();
-        }
-
-        public virtual void schedule(TimerTask task, long delay)
-        {
-            if (delay < 0)
-                throw new java.lang.IllegalArgumentException("Negative delay.");
-            System.Threading.CancellationToken token = stop.Token;
-            var thread = new System.Threading.Thread(() =>
-            {
-                if (!token.WaitHandle.WaitOne((int)delay) && !task.cancelled)
-                {
-                    try { task.run(); } catch (System.Exception) { }
                 }
             });
             thread.IsBackground = true;

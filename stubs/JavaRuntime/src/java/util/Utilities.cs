@@ -48,53 +48,13 @@ namespace java.util
         {
             if (!map.isEmpty())
                 throw new IllegalArgumentException("Map is non-empty");
-            return new SetFromMap(map);
-        }
-
-        private sealed class SetFromMap : AbstractSet
-        {
-            private readonly Map map;
-
-            internal SetFromMap(Map map)
-            {
-                this.map = map;
-            }
-
-            public override Iterator iterator()
-            {
-                return map.keySet().iterator();
-            }
-
-            public override int size()
-            {
-                return map.size();
-            }
-
-            public override bool contains(object o)
-            {
-                return map.containsKey(o);
-            }
-
-            public override bool add(object e)
-            {
-                return map.put(e, Boolean.TRUE) == null;
-            }
-
-            public override bool remove(object o)
-            {
-                return map.remove(o) != null;
-            }
-
-            public override void clear()
-            {
-                map.clear();
-            }
+            return new MapBackedSet(map);
         }
     }
 
     public static class Objects
     {
-        public static new bool equals(object a, object b)
+        public static bool equals(object a, object b)
         {
             return ReferenceEquals(a, b) || (a != null && java.lang.Object.instancehelper_equals(a, b));
         }
@@ -107,25 +67,6 @@ namespace java.util
         public static int hashCode(object o)
         {
             return o == null ? 0 : java.lang.Object.instancehelper_hashCode(o);
-        }
-
-        public static string toString(object o)
-        {
-            return String.valueOf(o);
-        }
-
-        public static object requireNonNull(object obj)
-        {
-            if (obj == null)
-                throw new NullPointerException();
-            return obj;
-        }
-
-        public static object requireNonNull(object obj, string message)
-        {
-            if (obj == null)
-                throw new NullPointerException(message);
-            return obj;
         }
     }
 
@@ -160,13 +101,6 @@ namespace java.util
                 throw new EmptyStackException();
             return remove(size() - 1);
         }
-
-        public virtual object peek()
-        {
-            if (size() == 0)
-                throw new EmptyStackException();
-            return get(size() - 1);
-        }
     }
 
     public class EmptyStackException : RuntimeException
@@ -197,11 +131,6 @@ namespace java.util
             return (int)((ulong)seed >> (48 - bits));
         }
 
-        public virtual int nextInt()
-        {
-            return next(32);
-        }
-
         public virtual int nextInt(int bound)
         {
             if (bound <= 0)
@@ -216,21 +145,6 @@ namespace java.util
             }
             while (bits - val + (bound - 1) < 0);
             return val;
-        }
-
-        public virtual long nextLong()
-        {
-            return unchecked(((long)next(32) << 32) + next(32));
-        }
-
-        public virtual double nextDouble()
-        {
-            return (((long)next(26) << 27) + next(27)) * (1.0 / (1L << 53));
-        }
-
-        public virtual bool nextBoolean()
-        {
-            return next(1) != 0;
         }
     }
 
@@ -260,16 +174,6 @@ namespace java.util
             for (int i = 8; i < 16; i++)
                 lsb = (lsb << 8) | b[i];
             return new UUID(msb, lsb);
-        }
-
-        public static UUID fromString(string name)
-        {
-            string[] parts = name.Split('-');
-            if (parts.Length != 5)
-                throw new IllegalArgumentException("Invalid UUID string: " + name);
-            long p0 = global::System.Convert.ToInt64(parts[0], 16), p1 = global::System.Convert.ToInt64(parts[1], 16), p2 = global::System.Convert.ToInt64(parts[2], 16);
-            long p3 = global::System.Convert.ToInt64(parts[3], 16), p4 = global::System.Convert.ToInt64(parts[4], 16);
-            return new UUID((p0 << 32) | (p1 << 16) | p2, (p3 << 48) | p4);
         }
 
         public int compareTo(object other)

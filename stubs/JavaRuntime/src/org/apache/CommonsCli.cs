@@ -130,11 +130,6 @@ namespace org.apache.commons.cli
                 result[i] = (string)args.get(i);
             return result;
         }
-
-        public virtual java.util.List getArgList()
-        {
-            return args;
-        }
     }
 
     public interface CommandLineParser
@@ -195,15 +190,13 @@ namespace org.apache.commons.cli
 
     public class HelpFormatter : java.lang.Object
     {
-        private java.util.Comparator comparator;
-
         public HelpFormatter()
         {
         }
 
+        /// <summary>Help lists the options in the order they were added, the order a null comparator gives.</summary>
         public virtual void setOptionComparator(java.util.Comparator comparator)
         {
-            this.comparator = comparator;
         }
 
         public virtual void printHelp(string cmdLineSyntax, Options options)

@@ -9,15 +9,11 @@ namespace org.w3c.dom
     {
         string getNodeName();
 
-        string getNodeValue();
-
         void setNodeValue(string nodeValue);
 
         short getNodeType();
 
         string getLocalName();
-
-        string getNamespaceURI();
 
         Node getParentNode();
 
@@ -25,13 +21,7 @@ namespace org.w3c.dom
 
         Node getFirstChild();
 
-        Node getLastChild();
-
         Node getNextSibling();
-
-        Node getPreviousSibling();
-
-        NamedNodeMap getAttributes();
 
         Document getOwnerDocument();
 
@@ -39,23 +29,9 @@ namespace org.w3c.dom
 
         Node removeChild(Node oldChild);
 
-        Node insertBefore(Node newChild, Node refChild);
-
-        Node replaceChild(Node newChild, Node oldChild);
-
-        Node cloneNode(bool deep);
-
-        bool hasChildNodes();
-
-        bool hasAttributes();
-
         string getTextContent();
 
         void setTextContent(string textContent);
-
-        bool isEqualNode(Node other);
-
-        void normalize();
     }
 
     internal static class Node__Fields
@@ -65,7 +41,6 @@ namespace org.w3c.dom
         public const short TEXT_NODE = 3;
         public const short CDATA_SECTION_NODE = 4;
         public const short ENTITY_REFERENCE_NODE = 5;
-        public const short ENTITY_NODE = 6;
         public const short PROCESSING_INSTRUCTION_NODE = 7;
         public const short COMMENT_NODE = 8;
         public const short DOCUMENT_NODE = 9;
@@ -80,50 +55,26 @@ namespace org.w3c.dom
         Node item(int index);
     }
 
-    public interface NamedNodeMap
-    {
-        int getLength();
-
-        Node item(int index);
-
-        Node getNamedItem(string name);
-    }
-
     public interface Element : Node
     {
-        string getTagName();
-
         string getAttribute(string name);
 
         void setAttribute(string name, string value);
 
         bool hasAttribute(string name);
 
-        void removeAttribute(string name);
-
         Attr getAttributeNode(string name);
 
         Attr setAttributeNode(Attr newAttr);
-
-        NodeList getElementsByTagName(string name);
     }
 
     public interface Attr : Node
     {
-        string getName();
-
         string getValue();
-
-        void setValue(string value);
-
-        Element getOwnerElement();
     }
 
     public interface CharacterData : Node
     {
-        string getData();
-
-        void setData(string data);
     }
 
     public interface Text : CharacterData
@@ -146,26 +97,18 @@ namespace org.w3c.dom
 
         Attr createAttribute(string name);
 
-        Node importNode(Node importedNode, bool deep);
-
-        NodeList getElementsByTagName(string tagname);
-
         void setXmlStandalone(bool xmlStandalone);
     }
 
     public class DOMException : java.lang.RuntimeException
     {
         public const short HIERARCHY_REQUEST_ERR = 3;
-        public const short WRONG_DOCUMENT_ERR = 4;
         public const short INVALID_CHARACTER_ERR = 5;
         public const short NOT_FOUND_ERR = 8;
-
-        public short code;
 
         public DOMException(short code, string message)
             : base(message)
         {
-            this.code = code;
         }
     }
 
@@ -269,11 +212,6 @@ namespace org.w3c.dom
             return node.NodeType == XmlNodeType.Element || node.NodeType == XmlNodeType.Attribute ? node.LocalName : null;
         }
 
-        public string getNamespaceURI()
-        {
-            return string.IsNullOrEmpty(node.NamespaceURI) ? null : node.NamespaceURI;
-        }
-
         public Node getParentNode()
         {
             return wrap(node.NodeType == XmlNodeType.Attribute ? null : node.ParentNode);
@@ -289,24 +227,9 @@ namespace org.w3c.dom
             return wrap(node.FirstChild);
         }
 
-        public Node getLastChild()
-        {
-            return wrap(node.LastChild);
-        }
-
         public Node getNextSibling()
         {
             return wrap(node.NextSibling);
-        }
-
-        public Node getPreviousSibling()
-        {
-            return wrap(node.PreviousSibling);
-        }
-
-        public NamedNodeMap getAttributes()
-        {
-            return node.Attributes == null ? null : new DomNamedNodeMap(node.Attributes);
         }
 
         public Document getOwnerDocument()
@@ -343,47 +266,6 @@ namespace org.w3c.dom
                 throw new DOMException(DOMException.NOT_FOUND_ERR, e.Message);
             }
             return oldChild;
-        }
-
-        public Node insertBefore(Node newChild, Node refChild)
-        {
-            try
-            {
-                node.InsertBefore(unwrap(newChild), unwrap(refChild));
-            }
-            catch (System.Exception e) when (e is System.InvalidOperationException || e is System.ArgumentException)
-            {
-                throw domFailure(e);
-            }
-            return newChild;
-        }
-
-        public Node replaceChild(Node newChild, Node oldChild)
-        {
-            try
-            {
-                node.ReplaceChild(unwrap(newChild), unwrap(oldChild));
-            }
-            catch (System.Exception e) when (e is System.InvalidOperationException || e is System.ArgumentException)
-            {
-                throw domFailure(e);
-            }
-            return oldChild;
-        }
-
-        public Node cloneNode(bool deep)
-        {
-            return wrap(node.CloneNode(deep));
-        }
-
-        public bool hasChildNodes()
-        {
-            return node.HasChildNodes;
-        }
-
-        public bool hasAttributes()
-        {
-            return node.Attributes != null && node.Attributes.Count > 0;
         }
 
         /// <summary>DOM's textContent: the text of all descendants, comments excluded; null for a document.</summary>
@@ -438,16 +320,6 @@ namespace org.w3c.dom
             }
         }
 
-        public bool isEqualNode(Node other)
-        {
-            return other is DomNode o && o.node.OuterXml == node.OuterXml;
-        }
-
-        public void normalize()
-        {
-            node.Normalize();
-        }
-
         public override string toString()
         {
             return "[" + getNodeName() + ": " + getNodeValue() + "]";
@@ -462,11 +334,6 @@ namespace org.w3c.dom
             : base(element)
         {
             this.element = element;
-        }
-
-        public string getTagName()
-        {
-            return element.Name;
         }
 
         /// <summary>The attribute's value, or "" when it is absent (DOM's rule).</summary>
@@ -492,11 +359,6 @@ namespace org.w3c.dom
             return element.HasAttribute(name);
         }
 
-        public void removeAttribute(string name)
-        {
-            element.RemoveAttribute(name);
-        }
-
         public Attr getAttributeNode(string name)
         {
             return (Attr)wrap(element.GetAttributeNode(name));
@@ -506,11 +368,6 @@ namespace org.w3c.dom
         {
             XmlAttribute old = element.SetAttributeNode((XmlAttribute)unwrap(newAttr));
             return old == null || ReferenceEquals(old, unwrap(newAttr)) ? null : (Attr)wrap(old);
-        }
-
-        public NodeList getElementsByTagName(string name)
-        {
-            return new DomNodeList(element.GetElementsByTagName(name));
         }
 
         public override string toString()
@@ -529,24 +386,9 @@ namespace org.w3c.dom
             this.attr = attr;
         }
 
-        public string getName()
-        {
-            return attr.Name;
-        }
-
         public string getValue()
         {
             return attr.Value;
-        }
-
-        public void setValue(string value)
-        {
-            attr.Value = value;
-        }
-
-        public Element getOwnerElement()
-        {
-            return (Element)wrap(attr.OwnerElement);
         }
 
         public override string toString()
@@ -560,16 +402,6 @@ namespace org.w3c.dom
         internal DomCharacterData(XmlCharacterData data)
             : base(data)
         {
-        }
-
-        public string getData()
-        {
-            return node.Value;
-        }
-
-        public void setData(string data)
-        {
-            node.Value = data;
         }
     }
 
@@ -635,16 +467,6 @@ namespace org.w3c.dom
             return (Attr)wrap(document.CreateAttribute(name));
         }
 
-        public Node importNode(Node importedNode, bool deep)
-        {
-            return wrap(document.ImportNode(unwrap(importedNode), deep));
-        }
-
-        public NodeList getElementsByTagName(string tagname)
-        {
-            return new DomNodeList(document.GetElementsByTagName(tagname));
-        }
-
         /// <summary>Whether the document is standalone: the serialized declaration then says standalone="yes".</summary>
         public void setXmlStandalone(bool xmlStandalone)
         {
@@ -697,31 +519,6 @@ namespace org.w3c.dom
         public Node item(int index)
         {
             return index < 0 || index >= nodes.Count ? null : nodes[index];
-        }
-    }
-
-    internal sealed class DomNamedNodeMap : java.lang.Object, NamedNodeMap
-    {
-        private readonly XmlAttributeCollection attributes;
-
-        internal DomNamedNodeMap(XmlAttributeCollection attributes)
-        {
-            this.attributes = attributes;
-        }
-
-        public int getLength()
-        {
-            return attributes.Count;
-        }
-
-        public Node item(int index)
-        {
-            return index < 0 || index >= attributes.Count ? null : DomNode.wrap(attributes[index]);
-        }
-
-        public Node getNamedItem(string name)
-        {
-            return DomNode.wrap(attributes[name]);
         }
     }
 }

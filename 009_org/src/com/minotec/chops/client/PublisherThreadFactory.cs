@@ -4,11 +4,8 @@ namespace com.minotec.chops.client
 {
     internal sealed class PublisherThreadFactory : java.lang.Object, java.util.concurrent.ThreadFactory
     {
-        private readonly ChopsTransitionPublisher publisher;
-
         internal PublisherThreadFactory(ChopsTransitionPublisher publisher)
         {
-            this.publisher = publisher;
         }
 
         public java.lang.Thread newThread(java.lang.Runnable r)

@@ -13,26 +13,12 @@ namespace com.minotec.chops.clientmodel
             this.transitions = transitions;
         }
 
-        public virtual ImmutableList getTransitions()
-        {
-            return transitions;
-        }
-
         /// <summary>The overall state after the last transition; UnknownState when there is none.</summary>
         public virtual OverallState getLatestOverallState()
         {
             if (transitions.isEmpty())
                 return OverallState.UnknownState;
             return ((ChopsTransition)transitions.get(transitions.size() - 1)).getOverallState();
-        }
-
-        /// <summary>Whether some transition went from one overall state to the other.</summary>
-        public virtual bool containsTransition(OverallState from, OverallState to)
-        {
-            for (int i = 0; i < transitions.size(); i++)
-                if (((ChopsTransition)transitions.get(i)).isFromTo(from, to))
-                    return true;
-            return false;
         }
 
         public override string toString()

@@ -25,11 +25,6 @@ namespace com.minotec.chops.service
             mapper.configure(DeserializationFeature.amus, config != null && config.getStrictJson());
         }
 
-        public virtual ObjectMapper getMapper()
-        {
-            return mapper;
-        }
-
         private object read(byte[] bytes, java.lang.Class type)
         {
             try

@@ -101,11 +101,6 @@ namespace java.lang
             this.name = name;
         }
 
-        public virtual string getName()
-        {
-            return name;
-        }
-
         public virtual void interrupt()
         {
             interrupted = true;
@@ -140,12 +135,8 @@ namespace java.util.concurrent
     public sealed class TimeUnit : java.lang.Enum
     {
         public static readonly TimeUnit NANOSECONDS = new TimeUnit("NANOSECONDS", 0, 1L);
-        public static readonly TimeUnit MICROSECONDS = new TimeUnit("MICROSECONDS", 1, 1000L);
         public static readonly TimeUnit MILLISECONDS = new TimeUnit("MILLISECONDS", 2, 1000000L);
         public static readonly TimeUnit SECONDS = new TimeUnit("SECONDS", 3, 1000000000L);
-        public static readonly TimeUnit MINUTES = new TimeUnit("MINUTES", 4, 60000000000L);
-        public static readonly TimeUnit HOURS = new TimeUnit("HOURS", 5, 3600000000000L);
-        public static readonly TimeUnit DAYS = new TimeUnit("DAYS", 6, 86400000000000L);
 
         private readonly long nanos;
 
@@ -171,16 +162,6 @@ namespace java.util.concurrent
         }
 
         public long toMillis(long duration) { return MILLISECONDS.convert(duration, this); }
-
-        public long toNanos(long duration) { return NANOSECONDS.convert(duration, this); }
-
-        public long toSeconds(long duration) { return SECONDS.convert(duration, this); }
-
-        public void sleep(long timeout)
-        {
-            if (timeout > 0)
-                java.lang.Thread.sleep(toMillis(timeout));
-        }
     }
 
     public interface Callable
@@ -197,8 +178,6 @@ namespace java.util.concurrent
         bool isDone();
 
         object get();
-
-        object get(long timeout, TimeUnit unit);
     }
 
     public interface Executor
@@ -211,10 +190,6 @@ namespace java.util.concurrent
         void shutdown();
 
         java.util.List shutdownNow();
-
-        bool isShutdown();
-
-        bool isTerminated();
 
         bool awaitTermination(long timeout, TimeUnit unit);
 
@@ -247,16 +222,9 @@ namespace java.util.concurrent
         public ExecutionException(System.Exception cause) : base(cause) { }
     }
 
-    public class TimeoutException : java.lang.Exception
-    {
-        public TimeoutException() { }
-        public TimeoutException(string message) : base(message) { }
-    }
-
     public class CancellationException : IllegalStateException
     {
         public CancellationException() { }
-        public CancellationException(string message) : base(message) { }
     }
 
     public class RejectedExecutionException : RuntimeException
@@ -318,13 +286,6 @@ namespace java.util.concurrent
         public virtual object get()
         {
             done.Wait();
-            return report();
-        }
-
-        public virtual object get(long timeout, TimeUnit unit)
-        {
-            if (!done.Wait(TimeSpan.FromMilliseconds(unit.toMillis(timeout))))
-                throw new TimeoutException();
             return report();
         }
 
@@ -558,11 +519,6 @@ namespace java.util.concurrent
             return new ThreadPoolExecutor(nThreads, nThreads, 0, TimeUnit.MILLISECONDS, new LinkedBlockingQueue(), threadFactory);
         }
 
-        public static ExecutorService newSingleThreadExecutor()
-        {
-            return newFixedThreadPool(1);
-        }
-
         public static ExecutorService newSingleThreadExecutor(ThreadFactory threadFactory)
         {
             return newFixedThreadPool(1, threadFactory);
@@ -644,18 +600,6 @@ namespace java.util.concurrent
             return new java.util.ArrayList();
         }
 
-        public bool isShutdown()
-        {
-            lock (gate)
-                return shutdownRequested;
-        }
-
-        public bool isTerminated()
-        {
-            lock (gate)
-                return shutdownRequested && running == 0;
-        }
-
         public bool awaitTermination(long timeout, TimeUnit unit)
         {
             var deadline = System.DateTime.UtcNow.AddMilliseconds(unit.toMillis(timeout));
@@ -713,10 +657,6 @@ namespace java.util.concurrent
         bool offer(object e);
 
         object poll(long timeout, TimeUnit unit);
-
-        object take();
-
-        void put(object e);
     }
 
     /// <summary>A first-in first-out queue, optionally bounded, whose takers wait for elements.</summary>
@@ -727,13 +667,6 @@ namespace java.util.concurrent
         public LinkedBlockingQueue()
         {
             items = new BlockingCollection<object>(new ConcurrentQueue<object>());
-        }
-
-        public LinkedBlockingQueue(int capacity)
-        {
-            if (capacity <= 0)
-                throw new IllegalArgumentException();
-            items = new BlockingCollection<object>(new ConcurrentQueue<object>(), capacity);
         }
 
         public override java.util.Iterator iterator()
@@ -758,18 +691,6 @@ namespace java.util.concurrent
             if (!offer(e))
                 throw new IllegalStateException("Queue full");
             return true;
-        }
-
-        public virtual void put(object e)
-        {
-            if (e == null)
-                throw new NullPointerException();
-            items.Add(e);
-        }
-
-        public virtual object take()
-        {
-            return items.Take();
         }
 
         public virtual object poll(long timeout, TimeUnit unit)
@@ -801,17 +722,6 @@ namespace java.util.concurrent
             if (key == null || value == null)
                 throw new NullPointerException();
             lock (gate) return base.put(key, value);
-        }
-
-        public virtual object putIfAbsent(object key, object value)
-        {
-            lock (gate)
-            {
-                object old = base.get(key);
-                if (old == null)
-                    base.put(key, value);
-                return old;
-            }
         }
 
         public override object remove(object key) { lock (gate) return base.remove(key); }
@@ -862,21 +772,9 @@ namespace java.util.concurrent.atomic
 
         public void set(int newValue) { System.Threading.Volatile.Write(ref value, newValue); }
 
-        public int getAndSet(int newValue) { return System.Threading.Interlocked.Exchange(ref value, newValue); }
-
         public int incrementAndGet() { return System.Threading.Interlocked.Increment(ref value); }
 
         public int decrementAndGet() { return System.Threading.Interlocked.Decrement(ref value); }
-
-        public int getAndIncrement() { return System.Threading.Interlocked.Increment(ref value) - 1; }
-
-        public int getAndDecrement() { return System.Threading.Interlocked.Decrement(ref value) + 1; }
-
-        public int addAndGet(int delta) { return System.Threading.Interlocked.Add(ref value, delta); }
-
-        public int getAndAdd(int delta) { return System.Threading.Interlocked.Add(ref value, delta) - delta; }
-
-        public bool compareAndSet(int expect, int update) { return System.Threading.Interlocked.CompareExchange(ref value, update, expect) == expect; }
 
         public override int intValue() { return get(); }
 

@@ -157,20 +157,6 @@ namespace java.util.regex
             return m.Success;
         }
 
-        public int start()
-        {
-            if (match == null)
-                throw new java.lang.IllegalStateException("No match available");
-            return match.Index;
-        }
-
-        public int end()
-        {
-            if (match == null)
-                throw new java.lang.IllegalStateException("No match available");
-            return match.Index + match.Length;
-        }
-
         public MatchResult toMatchResult()
         {
             if (match == null)
@@ -188,10 +174,6 @@ namespace java.util.regex
             }
 
             public int start() { return m.Index; }
-
-            public int end() { return m.Index + m.Length; }
-
-            public string group() { return m.Value; }
         }
 
         public int groupCount()
@@ -247,10 +229,6 @@ namespace java.util.regex
     public interface MatchResult
     {
         int start();
-
-        int end();
-
-        string group();
     }
 
     public class PatternSyntaxException : java.lang.IllegalArgumentException

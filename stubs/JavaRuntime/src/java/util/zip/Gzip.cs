@@ -20,11 +20,6 @@ namespace java.util.zip
             gzip = new System.IO.Compression.GZipStream(new ConcatStream(header, buffered), System.IO.Compression.CompressionMode.Decompress);
         }
 
-        public GZIPInputStream(java.io.InputStream @in, int size)
-            : this(@in)
-        {
-        }
-
         public override int read()
         {
             byte[] one = new byte[1];

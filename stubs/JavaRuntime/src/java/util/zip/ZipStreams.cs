@@ -1,5 +1,5 @@
-// Stand-in for java.util.zip's zip archives (ZipOutputStream, ZipInputStream, ZipFile, ZipEntry) and CRC32,
-// on System.IO.Compression's ZipArchive.
+// Stand-in for java.util.zip's zip archives (ZipOutputStream, ZipInputStream, ZipFile, ZipEntry) on
+// System.IO.Compression's ZipArchive, and CRC32 on SharpZipLib's.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -16,10 +16,6 @@ namespace java.util.zip
 
         internal long size = -1;
 
-        internal long compressedSize = -1;
-
-        internal long crc = -1;
-
         internal long time = -1;
 
         internal int method = -1;
@@ -31,19 +27,14 @@ namespace java.util.zip
 
         public virtual string getName() { return name; }
 
-        public virtual bool isDirectory() { return name.EndsWith("/", StringComparison.Ordinal); }
-
         public virtual long getSize() { return size; }
 
         public virtual void setSize(long size) { this.size = size; }
 
-        public virtual long getCompressedSize() { return compressedSize; }
+        /// <summary>The .NET zip writer works out the stored size and CRC-32 of an entry itself.</summary>
+        public virtual void setCompressedSize(long csize) { }
 
-        public virtual void setCompressedSize(long csize) { compressedSize = csize; }
-
-        public virtual long getCrc() { return crc; }
-
-        public virtual void setCrc(long crc) { this.crc = crc; }
+        public virtual void setCrc(long crc) { }
 
         public virtual long getTime() { return time; }
 
@@ -261,7 +252,7 @@ namespace java.util.zip
                 return null;
             ZipArchiveEntry entry = archive.Entries[next++];
             current = entry.Open();
-            return new ZipEntry(entry.FullName) { size = entry.Length, compressedSize = entry.CompressedLength, time = (long)(entry.LastWriteTime.UtcDateTime - Date.Epoch).TotalMilliseconds };
+            return new ZipEntry(entry.FullName) { size = entry.Length, time = (long)(entry.LastWriteTime.UtcDateTime - Date.Epoch).TotalMilliseconds };
         }
 
         public override int read()
@@ -285,12 +276,6 @@ namespace java.util.zip
             {
                 throw new ZipException(e.Message);
             }
-        }
-
-        public virtual void closeEntry()
-        {
-            current?.Dispose();
-            current = null;
         }
 
         public override void close()
@@ -329,7 +314,7 @@ namespace java.util.zip
         public virtual ZipEntry getEntry(string name)
         {
             ZipArchiveEntry entry = archive.GetEntry(name);
-            return entry == null ? null : new ZipEntry(entry.FullName) { size = entry.Length, compressedSize = entry.CompressedLength };
+            return entry == null ? null : new ZipEntry(entry.FullName) { size = entry.Length };
         }
 
         /// <summary>The entries in archive order.</summary>
@@ -337,7 +322,7 @@ namespace java.util.zip
         {
             var list = new System.Collections.Generic.List<ZipEntry>();
             foreach (ZipArchiveEntry e in archive.Entries)
-                list.Add(new ZipEntry(e.FullName) { size = e.Length, compressedSize = e.CompressedLength });
+                list.Add(new ZipEntry(e.FullName) { size = e.Length });
             return new EntryEnumeration(list);
         }
 
@@ -389,22 +374,7 @@ namespace java.util.zip
 
     public class CRC32 : java.lang.Object
     {
-        private uint crc = 0xFFFFFFFF;
-
-        private static readonly uint[] table = makeTable();
-
-        private static uint[] makeTable()
-        {
-            var t = new uint[256];
-            for (uint n = 0; n < 256; n++)
-            {
-                uint c = n;
-                for (int k = 0; k < 8; k++)
-                    c = (c & 1) != 0 ? 0xEDB88320 ^ (c >> 1) : c >> 1;
-                t[n] = c;
-            }
-            return t;
-        }
+        private readonly ICSharpCode.SharpZipLib.Checksum.Crc32 crc = new ICSharpCode.SharpZipLib.Checksum.Crc32();
 
         public CRC32()
         {
@@ -412,23 +382,12 @@ namespace java.util.zip
 
         public virtual void update(byte[] b, int off, int len)
         {
-            for (int i = off; i < off + len; i++)
-                crc = table[(crc ^ b[i]) & 0xFF] ^ (crc >> 8);
-        }
-
-        public virtual void update(byte[] b)
-        {
-            update(b, 0, b.Length);
+            crc.Update(new System.ArraySegment<byte>(b, off, len));
         }
 
         public virtual long getValue()
         {
-            return ~crc & 0xFFFFFFFFL;
-        }
-
-        public virtual void reset()
-        {
-            crc = 0xFFFFFFFF;
+            return crc.Value;
         }
     }
 }

@@ -46,8 +46,6 @@ namespace com.minotec.arielle.model.impl
 
 		public virtual Score getAsScore() { return this; }
 
-		public virtual ResultType getResultType() { return resultType; }
-
 		public virtual bool isResidualProvided() { return residualProvided; }
 
 		public virtual double getResidual() { return residual; }

@@ -108,11 +108,6 @@ namespace com.minotec.arielle.model.structure
 		{
 		}
 
-		public TextValue(string value, string disabledValue, bool immutable, ImmutableMultimap allowedValues)
-			: this(value, disabledValue, immutable, allowedValues, "allowedValues")
-		{
-		}
-
 		public TextValue(string value, string disabledValue, bool immutable, ImmutableMultimap allowedValues, string allowedValueSetInForce)
 			: base(value, disabledValue, immutable, allowedValues, allowedValueSetInForce ?? "allowedValues")
 		{
@@ -121,16 +116,6 @@ namespace com.minotec.arielle.model.structure
 
 	public partial class StringArrayValue
 	{
-		public StringArrayValue(string[] value, bool immutable, ImmutableList allowedValues)
-			: this(value, null, immutable, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build(), "allowedValues")
-		{
-		}
-
-		public StringArrayValue(string[] value, string[] disabledValue, bool immutable, ImmutableMultimap allowedValues)
-			: this(value, disabledValue, immutable, allowedValues, "allowedValues")
-		{
-		}
-
 		public StringArrayValue(string[] value, string[] disabledValue, bool immutable, ImmutableMultimap allowedValues, string allowedValueSetInForce)
 			: base(value, disabledValue, immutable, allowedValues, allowedValueSetInForce ?? "allowedValues")
 		{
@@ -139,16 +124,6 @@ namespace com.minotec.arielle.model.structure
 
 	public partial class ObjectValue
 	{
-		public ObjectValue(object value, bool immutable, ImmutableList allowedValues)
-			: this(value, null, immutable, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build(), "allowedValues")
-		{
-		}
-
-		public ObjectValue(object value, object disabledValue, bool immutable, ImmutableMultimap allowedValues)
-			: this(value, disabledValue, immutable, allowedValues, "allowedValues")
-		{
-		}
-
 		public ObjectValue(object value, object disabledValue, bool immutable, ImmutableMultimap allowedValues, string allowedValueSetInForce)
 			: base(value, disabledValue, immutable, allowedValues, allowedValueSetInForce ?? "allowedValues")
 		{
@@ -157,16 +132,6 @@ namespace com.minotec.arielle.model.structure
 
 	public partial class ObjectArrayValue
 	{
-		public ObjectArrayValue(object[] value, bool immutable, ImmutableList allowedValues)
-			: this(value, null, immutable, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build(), "allowedValues")
-		{
-		}
-
-		public ObjectArrayValue(object[] value, object[] disabledValue, bool immutable, ImmutableMultimap allowedValues)
-			: this(value, disabledValue, immutable, allowedValues, "allowedValues")
-		{
-		}
-
 		public ObjectArrayValue(object[] value, object[] disabledValue, bool immutable, ImmutableMultimap allowedValues, string allowedValueSetInForce)
 			: base(value, disabledValue, immutable, allowedValues, allowedValueSetInForce ?? "allowedValues")
 		{

@@ -44,16 +44,6 @@ namespace com.minotec.arielle.model.types
 		{
 		}
 
-		public static InfoItemType[] values()
-		{
-			return (InfoItemType[])enumConstants.Clone();
-		}
-
-		public static InfoItemType valueOf(string name)
-		{
-			return (InfoItemType)java.lang.Enum.valueOf(java.lang.Class.forType(typeof(InfoItemType)), name);
-		}
-
 		public string getName()
 		{
 			return name();

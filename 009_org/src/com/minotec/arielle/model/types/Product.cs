@@ -150,52 +150,8 @@ namespace com.minotec.arielle.model.types
 			GC.KeepAlive(this);
 		}
 
-		// The constants under their Java names too (callers such as part 013's UIController use Product.PCMARK_8).
-		public static Product UNKNOWN => UnknownProduct;
-
-		public static Product TEST => TestProduct;
-
-		public static Product SYSTEM_INFO => SystemInfoProduct;
-
-		public static Product PCMARK_05 => PcMark05Product;
-
-		public static Product PCMARK_VANTAGE => PcMarkVantageProduct;
-
-		public static Product PCMARK_7 => PcMark7Product;
-
+		// The constant under its Java name too (part 013's UIController uses Product.PCMARK_8).
 		public static Product PCMARK_8 => PcMark8Product;
-
-		public static Product PCMARK_10 => PcMark10Product;
-
-		public static Product PCMARK_ANDROID => PcmAndroidProduct;
-
-		public static Product PCMARK_E => PcMarkEProduct;
-
-		public static Product DM_03 => Dm03Product;
-
-		public static Product DM_05 => Dm05Product;
-
-		public static Product DM_06 => Dm06Product;
-
-		public static Product DM_VANTAGE => DmVantageProduct;
-
-		public static Product DM_11 => Dm11Product;
-
-		public static Product DM => DmProduct;
-
-		public static Product DM_ANDROID => DmAndroidProduct;
-
-		public static Product DM_ANDROID_SLING_SHOT => DmAndroidSlingShotProduct;
-
-		public static Product VRMARK => VrMarkProduct;
-
-		public static Product VRMARK_LATENCY => VrMarkLatencyProduct;
-
-		public static Product VRMARK_ANDROID => VrmAndroidProduct;
-
-		public static Product SERVERMARK_VDI => ServerMarkVdiProduct;
-
-		public static Product SERVERMARK_MT => ServerMarkMtProduct;
 
 		public string getName()
 		{

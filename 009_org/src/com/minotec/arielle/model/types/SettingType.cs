@@ -119,11 +119,6 @@ namespace com.minotec.arielle.model.types
 		{
 		}
 
-		public static SettingType[] values()
-		{
-			return (SettingType[])enumConstants.Clone();
-		}
-
 		public static SettingType valueOf(string name)
 		{
 			return (SettingType)java.lang.Enum.valueOf(java.lang.Class.forType(typeof(SettingType)), name);

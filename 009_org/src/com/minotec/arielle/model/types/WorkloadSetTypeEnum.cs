@@ -141,11 +141,6 @@ namespace com.minotec.arielle.model.types
 			return (WorkloadSetTypeEnum[])enumConstants.Clone();
 		}
 
-		public static WorkloadSetTypeEnum valueOf(string name)
-		{
-			return (WorkloadSetTypeEnum)java.lang.Enum.valueOf(java.lang.Class.forType(typeof(WorkloadSetTypeEnum)), name);
-		}
-
 		public string getName()
 		{
 			return name();

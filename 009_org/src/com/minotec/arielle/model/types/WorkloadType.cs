@@ -104,11 +104,6 @@ namespace com.minotec.arielle.model.types
 			return (WorkloadType[])enumConstants.Clone();
 		}
 
-		public static WorkloadType valueOf(string name)
-		{
-			return (WorkloadType)java.lang.Enum.valueOf(java.lang.Class.forType(typeof(WorkloadType)), name);
-		}
-
 		public string getName()
 		{
 			return name();

@@ -15,9 +15,5 @@ namespace com.minotec.arielle.quirks.annotations
 		public QuirkIgnoreAttribute()
 		{
 		}
-
-		public QuirkIgnoreAttribute(object[] definition)
-		{
-		}
 	}
 }

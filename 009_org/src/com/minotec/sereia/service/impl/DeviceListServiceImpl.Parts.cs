@@ -12,11 +12,8 @@ namespace com.minotec.sereia.service.impl
 
 		private sealed class OsVersionComparator : Object, java.util.Comparator
 		{
-			private readonly DeviceListServiceImpl service;
-
 			internal OsVersionComparator(DeviceListServiceImpl service)
 			{
-				this.service = service;
 			}
 
 			public int compare(object o1, object o2)

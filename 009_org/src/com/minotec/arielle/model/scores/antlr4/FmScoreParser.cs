@@ -100,61 +100,61 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public virtual ProgramContext program()
 		{
-			var ctx = begin(new ProgramContext(null));
-			ctx.addChild(import_declarations(ctx));
+			var ctx = begin(new ProgramContext());
+			ctx.addChild(import_declarations());
 			while (!at(Token__Fields.EOF))
 			{
 				if (at(T__13))
-					ctx.addChild(context(ctx));
+					ctx.addChild(context());
 				else
-					ctx.addChild(statements(ctx));
+					ctx.addChild(statements());
 			}
 			match(ctx, Token__Fields.EOF);
 			return end(ctx);
 		}
 
-		private Import_declarationsContext import_declarations(ParserRuleContext parent)
+		private Import_declarationsContext import_declarations()
 		{
-			var ctx = begin(new Import_declarationsContext(parent));
+			var ctx = begin(new Import_declarationsContext());
 			while (at(T__12))
-				ctx.addChild(import_declaration(ctx));
+				ctx.addChild(import_declaration());
 			return end(ctx);
 		}
 
-		private Import_declarationContext import_declaration(ParserRuleContext parent)
+		private Import_declarationContext import_declaration()
 		{
-			var ctx = begin(new Import_declarationContext(parent));
+			var ctx = begin(new Import_declarationContext());
 			match(ctx, T__12);
 			match(ctx, PATH);
 			match(ctx, T__11);
 			return end(ctx);
 		}
 
-		private ContextContext context(ParserRuleContext parent)
+		private ContextContext context()
 		{
-			var ctx = begin(new ContextContext(parent));
+			var ctx = begin(new ContextContext());
 			match(ctx, T__13);
-			var declaration = begin(new ContextDeclarationContext(ctx));
+			var declaration = begin(new ContextDeclarationContext());
 			match(declaration, IDENTIFIER);
 			ctx.addChild(end(declaration));
 			match(ctx, T__11);
 			return end(ctx);
 		}
 
-		private StatementsContext statements(ParserRuleContext parent)
+		private StatementsContext statements()
 		{
-			var ctx = begin(new StatementsContext(parent));
+			var ctx = begin(new StatementsContext());
 			do
 			{
-				ctx.addChild(statement(ctx));
+				ctx.addChild(statement());
 			}
 			while (!at(Token__Fields.EOF) && !at(T__13));
 			return end(ctx);
 		}
 
-		private StatementContext statement(ParserRuleContext parent)
+		private StatementContext statement()
 		{
-			var ctx = begin(new StatementContext(parent));
+			var ctx = begin(new StatementContext());
 			if (at(T__11))
 			{
 				match(ctx, T__11);
@@ -165,30 +165,30 @@ namespace com.minotec.arielle.model.scores.antlr4
 				match(ctx, IDENTIFIER);
 				match(ctx, T__0);
 			}
-			ctx.addChild(expression(ctx));
+			ctx.addChild(expression());
 			match(ctx, T__11);
 			return end(ctx);
 		}
 
-		private ExpressionContext expression(ParserRuleContext parent)
+		private ExpressionContext expression()
 		{
-			ExpressionContext condition = additive(parent);
+			ExpressionContext condition = additive();
 			if (!at(T__9))
 				return condition;
-			var ctx = new TernaryContext(parent);
+			var ctx = new TernaryContext();
 			ctx.start = condition.start;
 			ctx.condition = condition;
 			ctx.addChild(condition);
 			match(ctx, T__9);
-			ctx.left = expression(ctx);
+			ctx.left = expression();
 			ctx.addChild(ctx.left);
 			match(ctx, T__10);
-			ctx.right = expression(ctx);
+			ctx.right = expression();
 			ctx.addChild(ctx.right);
 			return end(ctx);
 		}
 
-		private ExpressionContext binary(ExpressionContext ctx, ExpressionContext left, System.Func<ParserRuleContext, ExpressionContext> operand)
+		private ExpressionContext binary(ExpressionContext ctx, ExpressionContext left, System.Func<ExpressionContext> operand)
 		{
 			System.Type type = ctx.GetType();
 			ctx.start = left.start;
@@ -197,96 +197,96 @@ namespace com.minotec.arielle.model.scores.antlr4
 			Token op = current();
 			match(ctx, op.getType());
 			type.GetField("op").SetValue(ctx, op);
-			ExpressionContext right = operand(ctx);
+			ExpressionContext right = operand();
 			type.GetField("right").SetValue(ctx, right);
 			ctx.addChild(right);
 			return end(ctx);
 		}
 
-		private ExpressionContext additive(ParserRuleContext parent)
+		private ExpressionContext additive()
 		{
-			ExpressionContext left = multiplicative(parent);
+			ExpressionContext left = multiplicative();
 			while (at(T__4) || at(T__5))
-				left = binary(new PlusMinusContext(parent), left, multiplicative);
+				left = binary(new PlusMinusContext(), left, multiplicative);
 			return left;
 		}
 
-		private ExpressionContext multiplicative(ParserRuleContext parent)
+		private ExpressionContext multiplicative()
 		{
-			ExpressionContext left = power(parent);
+			ExpressionContext left = power();
 			while (at(T__2) || at(T__3))
-				left = binary(new MulDivContext(parent), left, power);
+				left = binary(new MulDivContext(), left, power);
 			return left;
 		}
 
-		private ExpressionContext power(ParserRuleContext parent)
+		private ExpressionContext power()
 		{
-			ExpressionContext left = primary(parent);
+			ExpressionContext left = primary();
 			if (at(T__1))
-				return binary(new ExponentContext(parent), left, power);
+				return binary(new ExponentContext(), left, power);
 			return left;
 		}
 
-		private ExpressionContext primary(ParserRuleContext parent)
+		private ExpressionContext primary()
 		{
 			Token t = current();
 			switch (t.getType())
 			{
 				case T__6:
-					var parens = begin(new ParensContext(parent));
+					var parens = begin(new ParensContext());
 					match(parens, T__6);
-					parens.addChild(expression(parens));
+					parens.addChild(expression());
 					match(parens, T__7);
 					return end(parens);
 				case INT:
-					var integer = begin(new IntegerContext(parent));
+					var integer = begin(new IntegerContext());
 					match(integer, INT);
 					return end(integer);
 				case FLOAT:
-					var real = begin(new RealContext(parent));
+					var real = begin(new RealContext());
 					match(real, FLOAT);
 					return end(real);
 				case REGEX:
-					var regex = begin(new RegexContext(parent));
+					var regex = begin(new RegexContext());
 					match(regex, REGEX);
 					return end(regex);
 				case REGEX_TREE:
-					var regexTree = begin(new RegexTreeContext(parent));
+					var regexTree = begin(new RegexTreeContext());
 					match(regexTree, REGEX_TREE);
 					return end(regexTree);
 				case T__14:
-					var indirect = begin(new IndirectContext(parent));
+					var indirect = begin(new IndirectContext());
 					match(indirect, T__14);
 					match(indirect, IDENTIFIER);
 					return end(indirect);
 				case T__15:
-					var timeSeries = begin(new TimeSeriesContext(parent));
+					var timeSeries = begin(new TimeSeriesContext());
 					match(timeSeries, T__15);
 					match(timeSeries, IDENTIFIER);
 					return end(timeSeries);
 				case T__16:
-					var setting = begin(new SettingContext(parent));
+					var setting = begin(new SettingContext());
 					match(setting, T__16);
 					match(setting, IDENTIFIER);
 					return end(setting);
 				case IDENTIFIER:
 					if (tokens.LT(2).getType() == T__6)
 					{
-						var call = begin(new FunctionCallContext(parent));
+						var call = begin(new FunctionCallContext());
 						match(call, IDENTIFIER);
 						match(call, T__6);
-						var parameters = begin(new ParameterDeclarationsContext(call));
-						parameters.addChild(expression(parameters));
+						var parameters = begin(new ParameterDeclarationsContext());
+						parameters.addChild(expression());
 						while (at(T__8))
 						{
 							match(parameters, T__8);
-							parameters.addChild(expression(parameters));
+							parameters.addChild(expression());
 						}
 						call.addChild(end(parameters));
 						match(call, T__7);
 						return end(call);
 					}
-					var variable = begin(new VariableContext(parent));
+					var variable = begin(new VariableContext());
 					match(variable, IDENTIFIER);
 					return end(variable);
 				default:
@@ -313,17 +313,11 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class Import_declarationsContext : ParserRuleContext
 		{
-			public Import_declarationsContext(ParserRuleContext parent) : base(parent) { }
-
-			public virtual java.util.List import_declaration() { return toList(getRuleContexts<Import_declarationContext>()); }
-
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitImport_declarations", this); }
 		}
 
 		public class Import_declarationContext : ParserRuleContext
 		{
-			public Import_declarationContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode PATH() { return getToken(FmScoreParser.PATH, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitImport_declaration", this); }
@@ -331,46 +325,26 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class ProgramContext : ParserRuleContext
 		{
-			public ProgramContext(ParserRuleContext parent) : base(parent) { }
-
-			public virtual Import_declarationsContext import_declarations() { return getRuleContext<Import_declarationsContext>(0); }
-
-			public virtual TerminalNode EOF() { return getToken(Token__Fields.EOF, 0); }
-
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitProgram", this); }
 		}
 
 		public class ContextContext : ParserRuleContext
 		{
-			public ContextContext(ParserRuleContext parent) : base(parent) { }
-
-			public virtual ContextDeclarationContext contextDeclaration() { return getRuleContext<ContextDeclarationContext>(0); }
-
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitContext", this); }
 		}
 
 		public class ContextDeclarationContext : ParserRuleContext
 		{
-			public ContextDeclarationContext(ParserRuleContext parent) : base(parent) { }
-
-			public virtual TerminalNode IDENTIFIER() { return getToken(FmScoreParser.IDENTIFIER, 0); }
-
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitContextDeclaration", this); }
 		}
 
 		public class StatementsContext : ParserRuleContext
 		{
-			public StatementsContext(ParserRuleContext parent) : base(parent) { }
-
-			public virtual java.util.List statement() { return toList(getRuleContexts<StatementContext>()); }
-
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitStatements", this); }
 		}
 
 		public class StatementContext : ParserRuleContext
 		{
-			public StatementContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode IDENTIFIER() { return getToken(FmScoreParser.IDENTIFIER, 0); }
 
 			public virtual ExpressionContext expression() { return getRuleContext<ExpressionContext>(0); }
@@ -380,27 +354,19 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class Parameter_declarationsContext : ParserRuleContext
 		{
-			public Parameter_declarationsContext(ParserRuleContext parent) : base(parent) { }
 		}
 
 		public class ParameterDeclarationsContext : Parameter_declarationsContext
 		{
-			public ParameterDeclarationsContext(ParserRuleContext parent) : base(parent) { }
-
-			public virtual java.util.List expression() { return toList(getRuleContexts<ExpressionContext>()); }
-
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitParameterDeclarations", this); }
 		}
 
 		public class ExpressionContext : ParserRuleContext
 		{
-			public ExpressionContext(ParserRuleContext parent) : base(parent) { }
 		}
 
 		public class ParensContext : ExpressionContext
 		{
-			public ParensContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual ExpressionContext expression() { return getRuleContext<ExpressionContext>(0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitParens", this); }
@@ -414,7 +380,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 			public ExpressionContext right;
 
-			public PlusMinusContext(ParserRuleContext parent) : base(parent) { }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitPlusMinus", this); }
 		}
@@ -427,7 +392,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 			public ExpressionContext right;
 
-			public MulDivContext(ParserRuleContext parent) : base(parent) { }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitMulDiv", this); }
 		}
@@ -440,7 +404,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 			public ExpressionContext right;
 
-			public ExponentContext(ParserRuleContext parent) : base(parent) { }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitExponent", this); }
 		}
@@ -453,15 +416,12 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 			public ExpressionContext right;
 
-			public TernaryContext(ParserRuleContext parent) : base(parent) { }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitTernary", this); }
 		}
 
 		public class IndirectContext : ExpressionContext
 		{
-			public IndirectContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode IDENTIFIER() { return getToken(FmScoreParser.IDENTIFIER, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitIndirect", this); }
@@ -469,8 +429,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class TimeSeriesContext : ExpressionContext
 		{
-			public TimeSeriesContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode IDENTIFIER() { return getToken(FmScoreParser.IDENTIFIER, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitTimeSeries", this); }
@@ -478,8 +436,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class SettingContext : ExpressionContext
 		{
-			public SettingContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode IDENTIFIER() { return getToken(FmScoreParser.IDENTIFIER, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitSetting", this); }
@@ -487,8 +443,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class RegexContext : ExpressionContext
 		{
-			public RegexContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode REGEX() { return getToken(FmScoreParser.REGEX, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitRegex", this); }
@@ -496,8 +450,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class RegexTreeContext : ExpressionContext
 		{
-			public RegexTreeContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode REGEX_TREE() { return getToken(FmScoreParser.REGEX_TREE, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitRegexTree", this); }
@@ -505,8 +457,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class IntegerContext : ExpressionContext
 		{
-			public IntegerContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode INT() { return getToken(FmScoreParser.INT, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitInteger", this); }
@@ -514,8 +464,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class RealContext : ExpressionContext
 		{
-			public RealContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode FLOAT() { return getToken(FmScoreParser.FLOAT, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitReal", this); }
@@ -523,8 +471,6 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class FunctionCallContext : ExpressionContext
 		{
-			public FunctionCallContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode IDENTIFIER() { return getToken(FmScoreParser.IDENTIFIER, 0); }
 
 			public virtual Parameter_declarationsContext parameter_declarations() { return getRuleContext<Parameter_declarationsContext>(0); }
@@ -534,19 +480,9 @@ namespace com.minotec.arielle.model.scores.antlr4
 
 		public class VariableContext : ExpressionContext
 		{
-			public VariableContext(ParserRuleContext parent) : base(parent) { }
-
 			public virtual TerminalNode IDENTIFIER() { return getToken(FmScoreParser.IDENTIFIER, 0); }
 
 			public override object accept(ParseTreeVisitor visitor) { return dispatch(visitor, "visitVariable", this); }
-		}
-
-		private static java.util.List toList<T>(System.Collections.Generic.List<T> items)
-		{
-			var list = new java.util.ArrayList();
-			foreach (T item in items)
-				list.add(item);
-			return list;
 		}
 	}
 }
