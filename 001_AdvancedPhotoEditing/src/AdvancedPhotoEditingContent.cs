@@ -42,6 +42,7 @@ namespace AdvancedPhotoEditing
         };
 
         private readonly MainWindow m_Window;
+        private IArchiveReader m_ArchiveReader;
 
         public AdvancedPhotoEditingContent(MainWindow window)
             : base(window)
@@ -64,18 +65,45 @@ namespace AdvancedPhotoEditing
         }
 
         /// <summary>
-        /// The window reads its own settings; images are
-        /// {source_directory}\{image_name_prefix}{index}{image_name_suffix}. The matrix slots the
-        /// window creates blank are filled here with the images scaled to them.
+        /// Selects the OpenCL device opencl_11_device names ("off" or "platform.device"; one that
+        /// is not there fails Init). The window reads its own settings; images are
+        /// {folder}\{image_name_prefix}{index}{image_name_suffix}, the folder being source_directory,
+        /// or base_temp_path where they are extracted to when they are names inside the archive.
+        /// The matrix slots the window creates blank are filled here with the images scaled to them.
         /// </summary>
         public override WorkloadContentResult Init()
         {
             base.Init();
 
             string sourceDirectory = SettingsParser.GetDataFilePath("source_directory");
-            string imageNamePrefix = SettingsParser.GetArchiveFilePath("image_name_prefix");
-            string imageNameSuffix = SettingsParser.GetArchiveFilePath("image_name_suffix");
+            string imageNamePrefix = SettingsParser.GetValue("image_name_prefix");
+            string imageNameSuffix = SettingsParser.GetValue("image_name_suffix");
             long imageCount = SettingsParser.GetLongValue("image_count");
+
+            string device = SettingsParser.GetValue(SettingName.OpenCL11Device, "off");
+            string[] indices = device.Split('.');
+            uint platformIndex = 0, deviceIndex = 0;
+            string deviceName = string.Empty, deviceId = string.Empty;
+            if (device.Equals("off", StringComparison.OrdinalIgnoreCase)
+                ? !ImageMagickInterface.DisableMagickOpenCL(out deviceName, out deviceId)
+                : indices.Length != 2 || !uint.TryParse(indices[0], out platformIndex) || !uint.TryParse(indices[1], out deviceIndex)
+                  || !ImageMagickInterface.SelectMagickOpenCLDevice(platformIndex, deviceIndex, out deviceName, out deviceId))
+            {
+                Log("AdvancedPhotoEditing: OpenCL device " + device + " could not be selected.");
+                return WorkloadContentResult.Error;
+            }
+            LogVerbose("AdvancedPhotoEditing: OpenCL device " + deviceId + ": " + deviceName);
+
+            if (SettingsParser.GetValue(SettingName.Archive) != string.Empty)
+            {
+                sourceDirectory = SettingsParser.GetValue(SettingName.BaseTempPath);
+                m_ArchiveReader = BenchmarkUtilityFactory.Instance.CreateArchiveReader();
+                m_ArchiveReader.AddArchiveFile(SettingsParser.GetDataFilePath(SettingName.Archive));
+                for (int index = 0; index < imageCount; ++index)
+                {
+                    m_ArchiveReader.Extract(imageNamePrefix + index + imageNameSuffix, sourceDirectory);
+                }
+            }
 
             m_Window.Init(sourceDirectory, SettingsParser);
             OnWindow(m_Window.InitImageMatrix);
@@ -172,6 +200,19 @@ namespace AdvancedPhotoEditing
             ResultBuilder.AddSecondaryResultValue("gaussian_blur_adjusting", "ms", gaussianBlur);
             ResultBuilder.AddSecondaryResultValue("unsharp_mask_adjusting_2", "ms", unsharpMask2);
             return WorkloadContentResult.OK;
+        }
+
+        /// <summary>
+        /// The images extracted from the archive are deleted.
+        /// </summary>
+        public override bool Deinit()
+        {
+            if (m_ArchiveReader != null)
+            {
+                m_ArchiveReader.DeleteExtractedFiles();
+                m_ArchiveReader = null;
+            }
+            return base.Deinit();
         }
 
         /// <summary>

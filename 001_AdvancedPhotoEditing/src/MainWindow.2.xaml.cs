@@ -67,9 +67,9 @@ namespace AdvancedPhotoEditing
         public void Init(String sourceDir, ISettingsParser settingsParser)
         {
             m_SourceDirectory = sourceDir;
-            m_ImageNamePrefix = settingsParser.GetArchiveFilePath("image_name_prefix");
+            m_ImageNamePrefix = settingsParser.GetValue("image_name_prefix");
             m_ImageCount      = settingsParser.GetLongValue("image_count");
-            m_ImageNameSuffix = settingsParser.GetArchiveFilePath("image_name_suffix");
+            m_ImageNameSuffix = settingsParser.GetValue("image_name_suffix");
             m_PreviewImageWidth  = (int)settingsParser.GetLongValue("preview_image_width");
             m_PreviewImageHeight = (int)settingsParser.GetLongValue("preview_image_height");
             m_MatrixElementWidth = (int)settingsParser.GetLongValue("image_matrix_element_width");

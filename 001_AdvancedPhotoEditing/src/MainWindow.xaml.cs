@@ -473,17 +473,18 @@ namespace AdvancedPhotoEditing
 
         public static unsafe void FillPixels(byte[] pixels, IntPtr pixelPkt, int width, int height)
         {
-            byte* ptr = (byte*)pixelPkt.ToPointer();
+            // PixelPackets of the Q16 library: 16-bit blue, green, red and opacity; the high byte of each is kept.
+            ushort* ptr = (ushort*)pixelPkt.ToPointer();
             int numPixels = width * height;
             fixed(byte *dptr = pixels)            
             {
-                byte* ptr2 = ptr;
+                ushort* ptr2 = ptr;
                 byte* dptr2 = dptr;
                 for (int i = 0; i < numPixels; i++)
                 {
-                    *dptr2++ = *ptr2++;
-                    *dptr2++ = *ptr2++;
-                    *dptr2++ = *ptr2++;
+                    *dptr2++ = (byte)(*ptr2++ >> 8);
+                    *dptr2++ = (byte)(*ptr2++ >> 8);
+                    *dptr2++ = (byte)(*ptr2++ >> 8);
                     *dptr2++ = 0;
                     ptr2++;
                 }

@@ -95,6 +95,33 @@ namespace WorkloadWindows.Tests
         }
 
         [Fact]
+        public void FillPixelsGivesTheImagesColoursAsBgr32()
+        {
+            string source = SaveBitmap("colours.png", 2, 1, (x, y) => x == 0 ? Color.FromArgb(200, 30, 90) : Color.FromArgb(10, 250, 60));
+            IntPtr image = ImageMagickInterface.LoadImage(source);
+            IntPtr exception = ImageMagickInterface.AcquireExceptionInfo();
+            var pixels = new byte[2 * 4];
+
+            ImageMagickInterface.FillPixels(pixels, ImageMagickInterface.GetAuthenticPixels(image, 0, 0, 2, 1, exception), 2, 1);
+            ImageMagickInterface.DestroyExceptionInfo(exception);
+            ImageMagickInterface.DestroyImageSafe(image);
+
+            Assert.Equal(new byte[] { 90, 30, 200, 0, 60, 250, 10, 0 }, pixels);
+        }
+
+        [Fact]
+        public void SelectsTheMachinesOpenCLDeviceByItsIndicesAndRefusesOneThatIsNotThere()
+        {
+            string name, index;
+            Assert.True(ImageMagickInterface.SelectMagickOpenCLDevice(0, 0, out name, out index));
+            Assert.Equal("0.0", index);
+            Assert.NotEmpty(name);
+            Assert.False(ImageMagickInterface.SelectMagickOpenCLDevice(0, 99, out name, out index));
+            Assert.True(ImageMagickInterface.DisableMagickOpenCL(out name, out index));
+            Assert.Equal("off", index);
+        }
+
+        [Fact]
         public void AMissingFileHasNoAttributesAndNoImage()
         {
             string missing = Path.Combine(m_Directory, "missing.png");

@@ -1,5 +1,6 @@
 // Part of the stand-ins for the workloads' native libraries: stands in for the Windows library
-// loader. A library "Name.dll" is the stand-in shared library libName.so beside this assembly.
+// loader. A library "Name.dll" is the stand-in shared library libName.so beside this assembly, or
+// else the machine's libName.so.1 (OpenCL.dll: the OpenCL ICD loader libOpenCL.so.1).
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -25,7 +26,7 @@ internal static unsafe class NativeLoader
         // CodeBase, not Location: a test runner that shadow-copies assemblies leaves the libraries behind.
         string directory = Path.GetDirectoryName(new Uri(typeof(NativeLoader).Assembly.CodeBase).LocalPath);
         string path = Path.Combine(directory, "lib" + Path.GetFileNameWithoutExtension(libraryName) + ".so");
-        return File.Exists(path) ? (void*)dlopen(path, RTLD_NOW) : null;
+        return (void*)dlopen(File.Exists(path) ? path : "lib" + Path.GetFileNameWithoutExtension(libraryName) + ".so.1", RTLD_NOW);
     }
 
     internal static void* Symbol(void* library, string name)

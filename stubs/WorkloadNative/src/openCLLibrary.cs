@@ -1,5 +1,5 @@
 // Stand-in for the video chat library's record of the loaded OpenCL library
-// (native/OpenCL.c): its module handle and the entry points the workload calls.
+// (the machine's libOpenCL.so.1): its module handle and the entry points the workload calls.
 public unsafe class openCLLibrary
 {
     public bool isLoaded;
