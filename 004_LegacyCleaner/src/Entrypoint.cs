@@ -106,11 +106,11 @@ namespace LegacyCleaner {
 
     private static int Remove(string junk, string guid) {
       try {
-        int index = junk.LastIndexOf('\\') + 1;
+        int index = junk.LastIndexOf(Path.DirectorySeparatorChar) + 1;
         string path = junk.Substring(0, index);
         // Keeps the leading quote from the path and cuts the file name at the last quote, dropping
         // any trailing switches. For example, "C:\App\setup.exe" -l0x9 becomes "C:\App\setup.exe",
-        // with both quotes kept.
+        // with both quotes kept; they are taken off when the uninstaller is started.
         string quotedFileName = path + junk.Substring(index, junk.LastIndexOf('"') - index) + '\"';
         // The answer file is written next to the uninstaller, so that folder must be writable.
         string quotedIss = path + "setup.iss\"";
@@ -124,7 +124,7 @@ namespace LegacyCleaner {
         File.WriteAllLines(quotedIss.Trim(new char[] { '\"' }), AnswerFile(guid));
         Log("Macro Written");
 
-        int returnCode = StartProcess(quotedFileName, arguments);
+        int returnCode = StartProcess(quotedFileName.Trim(new char[] { '\"' }), arguments);
         Log("Process Returned: " + returnCode);
 
         // 0xBC2 (3010) means a restart is still needed, so it counts as success. Other codes pass

@@ -12,7 +12,10 @@ namespace memhogConsole {
     }
 
     public void hog(int free_space) {
-      PerformanceCounter perfMem = new PerformanceCounter("Memory", "Available Bytes", "");
+      // Mono has no "Memory" category; its "Mono Memory" counter gives the same figure in bytes.
+      PerformanceCounter perfMem = PerformanceCounterCategory.Exists("Memory")
+        ? new PerformanceCounter("Memory", "Available Bytes", "")
+        : new PerformanceCounter("Mono Memory", "Available Physical Memory", "");
 
       // Available bytes are converted to whole MB and truncated, so 2,000,000,000 bytes gives 1907
       // MB.

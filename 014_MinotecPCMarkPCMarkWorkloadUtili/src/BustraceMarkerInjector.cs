@@ -50,10 +50,11 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility
 
             /// <summary>
             /// This declaration has no SetLastError, so the last-error value read after a failed
-            /// call may not come from this call.
+            /// call may not come from this call. The input is a byte array, as Mono marshals no
+            /// array as AsAny.
             /// </summary>
             [DllImport("Kernel32.dll", EntryPoint = "DeviceIoControl", CharSet = CharSet.Auto)]
-            internal static extern bool DeviceIoControl(SafeFileHandle device, uint controlCode, [In][MarshalAs(UnmanagedType.AsAny)] object inBuffer, uint inBufferSize, [MarshalAs(UnmanagedType.AsAny)][Out] object outBuffer, uint outBufferSize, out uint bytesReturned, [In] IntPtr overlapped);
+            internal static extern bool DeviceIoControl(SafeFileHandle device, uint controlCode, [In] byte[] inBuffer, uint inBufferSize, [MarshalAs(UnmanagedType.AsAny)][Out] object outBuffer, uint outBufferSize, out uint bytesReturned, [In] IntPtr overlapped);
         }
     }
 }

@@ -27,6 +27,9 @@ namespace PhotoEditingTransformImage
                     var rotateFlip = int.Parse(args[6]);
 
                     image = new Bitmap(sourceFilename);
+                    // Rotated before any drawing: libgdiplus frees twice (or loses the flip) when a
+                    // bitmap is rotated after a Graphics has drawn on it.
+                    image.RotateFlip((RotateFlipType)rotateFlip);
 
                     var imageAttributes = new ImageAttributes();
                     imageAttributes.ClearColorMatrix();
@@ -41,8 +44,6 @@ namespace PhotoEditingTransformImage
                     var graphics = Graphics.FromImage(image);
                     var destRect = new Rectangle(0, 0, image.Width, image.Height);
                     graphics.DrawImage(image, destRect, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imageAttributes);
-
-                    image.RotateFlip((RotateFlipType)rotateFlip);
 
                     image.Save(targetFilename);
                 }

@@ -22,6 +22,17 @@ namespace PduDevice
             new Thread(AcceptLoop) { IsBackground = true }.Start();
         }
 
+        /// <summary>Start: PduDevice.exe [address (127.0.0.1)] [outlet count (8)]; serves port 23 until stopped (Ctrl+C).</summary>
+        public static void Main(string[] args)
+        {
+            IPAddress address = IPAddress.Parse(args.Length > 0 ? args[0] : "127.0.0.1");
+            using (new PduServer(address, 23, args.Length > 1 ? int.Parse(args[1]) : 8))
+            {
+                Console.WriteLine("PDU listening on " + address + ":23");
+                Thread.Sleep(Timeout.Infinite);
+            }
+        }
+
         /// <summary>State of an outlet, numbered from 1.</summary>
         public bool IsOn(int outlet)
         {

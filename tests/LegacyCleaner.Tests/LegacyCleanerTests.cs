@@ -46,21 +46,25 @@ namespace LegacyCleaner.Tests
         {
             string dir = NewDir();
             string guid = NewGuid();
-            WriteEntry(Uninstall + guid, "\"" + dir + "/Legacy App/setup.exe\" -l0x9 -removeonly");
+            string uninstaller = Path.Combine(dir, "Legacy App", "setup.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(uninstaller));
+            File.WriteAllText(uninstaller, "#!/bin/sh\necho \"$@\" > \"$0.args\"\nexit 7\n");
+            Process.Start("chmod", "+x \"" + uninstaller + "\"").WaitForExit();
+            WriteEntry(Uninstall + guid, "\"" + uninstaller + "\" -l0x9 -removeonly");
 
             var run = ProgramRunner.Run(Exe, guid + " /verbose", dir);
 
             Assert.Equal(0, run.ExitCode);
             Assert.Contains("x86 Legacy Installer Found", run.Output);
             Assert.Contains("Macro Written", run.Output);
-            // The path holds no backslash, so the answer file lands in the working directory.
-            string[] answers = File.ReadAllLines(Path.Combine(dir, "setup.iss"));
+            string[] answers = File.ReadAllLines(Path.Combine(dir, "Legacy App", "setup.iss"));
             Assert.Equal("[InstallShield Silent]", answers[0]);
             Assert.Contains("[" + guid + "-DlgOrder]", answers);
             Assert.Contains("Dlg0=" + guid + "-SdWelcomeMaint-0", answers);
-            // There is no uninstaller at that path: the failure is logged as 0xBADBEEF, the program still exits 0.
-            Assert.Contains("Remove Failed", run.Output);
-            Assert.Contains("Exit Code: " + 0xBADBEEF, run.Output);
+            // The uninstaller runs silently on that answer file; its exit code is logged, the program still exits 0.
+            Assert.Equal("/s /f1" + Path.Combine(dir, "Legacy App", "setup.iss") + "\n", File.ReadAllText(uninstaller + ".args"));
+            Assert.Contains("Process Returned: 7", run.Output);
+            Assert.Contains("Exit Code: 7", run.Output);
         }
 
         [Theory]

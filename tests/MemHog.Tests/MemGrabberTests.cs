@@ -22,10 +22,10 @@ namespace MemHog.Tests
             return (List<byte[]>)BlocksField.GetValue(grabber);
         }
 
-        /// <summary>The available memory in MB, read from the same counter MemGrabber reads.</summary>
+        /// <summary>The available memory in MB, read from the counter MemGrabber reads under Mono.</summary>
         private static int AvailableMb()
         {
-            return (int)(new PerformanceCounter("Memory", "Available Bytes", "").NextValue() / 1024f / 1024f);
+            return (int)(new PerformanceCounter("Mono Memory", "Available Physical Memory", "").NextValue() / 1024f / 1024f);
         }
 
         private static string Capture(Action action)
@@ -48,14 +48,13 @@ namespace MemHog.Tests
         public void CycleGrabsAllButTheReserveKeepsItTouchedAndReleasesIt()
         {
             var grabber = new MemGrabber();
-            // Mono has no "Memory" counter category and reads 0 MB available, so a reserve 3 MB below what
-            // the counter reads makes the grabber take 3 MB.
-            int reserve = AvailableMb() - 3;
+            // A reserve 16 MB below what is free makes the grabber take about 16 MB (free memory moves a little
+            // between the two readings).
+            string grabbed = Capture(() => grabber.hog(AvailableMb() - 16));
 
-            string grabbed = Capture(() => grabber.hog(reserve));
-
-            Assert.Contains("Allocated 3 MB", grabbed);
-            Assert.Equal(3, Blocks(grabber).Count);
+            int count = Blocks(grabber).Count;
+            Assert.InRange(count, 3, 64);
+            Assert.Contains("Allocated " + count + " MB", grabbed);
             Assert.All(Blocks(grabber), block => Assert.Equal(1024 * 1024, block.Length));
             // The prowler writes every 512th byte of each block once a second.
             Thread.Sleep(2500);
@@ -75,16 +74,17 @@ namespace MemHog.Tests
         public void NewGrabReplacesEarlierBlocksAndNoRoomLeavesThemAlone()
         {
             var grabber = new MemGrabber();
-            int available = AvailableMb();
-            grabber.hog(available - 3);
+            grabber.hog(AvailableMb() - 32);
+            int first = Blocks(grabber).Count;
 
-            Capture(() => grabber.hog(available - 1));
-            Assert.Single(Blocks(grabber));
+            Capture(() => grabber.hog(AvailableMb() - 4));
+            int second = Blocks(grabber).Count;
+            Assert.InRange(second, 1, first - 1);
 
-            // With the reserve at or above what is available nothing is allocated and the earlier block stays.
-            string output = Capture(() => grabber.hog(available));
+            // With the reserve at or above what is available nothing is allocated and the earlier blocks stay.
+            string output = Capture(() => grabber.hog(AvailableMb() + 16));
             Assert.DoesNotContain("Allocated", output);
-            Assert.Single(Blocks(grabber));
+            Assert.Equal(second, Blocks(grabber).Count);
         }
     }
 }

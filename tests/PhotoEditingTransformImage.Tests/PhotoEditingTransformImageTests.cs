@@ -11,11 +11,11 @@ namespace PhotoEditingTransformImage.Tests
     {
         private static readonly string Exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PhotoEditingTransformImage.exe");
 
-        /// <summary>A 2x1 PNG: a brownish pixel on the left, white on the right.</summary>
+        /// <summary>A 2x1 24-bit PNG: a brownish pixel on the left, white on the right.</summary>
         private static string MakeSource(string dir)
         {
             string path = Path.Combine(dir, "source.png");
-            using (var image = new Bitmap(2, 1, PixelFormat.Format32bppArgb))
+            using (var image = new Bitmap(2, 1, PixelFormat.Format24bppRgb))
             {
                 image.SetPixel(0, 0, Color.FromArgb(255, 128, 64, 32));
                 image.SetPixel(1, 0, Color.White);
@@ -40,22 +40,22 @@ namespace PhotoEditingTransformImage.Tests
         }
 
         [Fact]
-        public void TransformAdjustsColoursAndRotates()
+        public void TransformAdjustsColoursAndRotatesAndFlips()
         {
             string dir = NewDir();
             string source = MakeSource(dir);
             string target = Path.Combine(dir, "target.png");
 
-            // brightness 0.1, contrast 1.2, saturation 1, gamma 1, Rotate90FlipNone
-            var run = ProgramRunner.Run(Exe, $"\"{source}\" \"{target}\" 0.1 1.2 1 1 1", dir);
+            // brightness 0.1, contrast 1.2, saturation 1, gamma 1, Rotate270FlipX (a quarter turn clockwise, then upside down)
+            var run = ProgramRunner.Run(Exe, $"\"{source}\" \"{target}\" 0.1 1.2 1 1 7", dir);
 
             Assert.Equal(string.Empty, run.Error);
             using (var result = new Bitmap(target))
             {
                 Assert.Equal(new Size(1, 2), result.Size);
                 // Each channel c becomes 1.2 c + 0.1, in 0..1 units, clamped at 1.
-                AssertPixel(179, 102, 64, result.GetPixel(0, 0));
-                AssertPixel(255, 255, 255, result.GetPixel(0, 1));
+                AssertPixel(255, 255, 255, result.GetPixel(0, 0));
+                AssertPixel(179, 102, 64, result.GetPixel(0, 1));
             }
         }
 
