@@ -17,7 +17,10 @@ namespace Minotec.BenchmarkUtility
     /// the main test runs the other enabled sets in order; the workloads of a set are initialized one after
     /// another, work together and are deinitialized. Each workload is a process driven through the workload broker
     /// (CreateWorkload) with its own, its set's and the benchmark's settings, in that order of precedence. Each
-    /// workload run adds a "results/result" element to its workload in the run result (GetBenchmarkXml).
+    /// workload run adds a "results/result" element to its workload in the run result (GetBenchmarkXml). A workload
+    /// that reaches its extra phase works on until the others of its set are done, and is then finished. In a
+    /// battery-life run ("run_mode" battery_life) each result records the battery charge at the begin and end of its
+    /// work, read from a simulated battery when "simulate_battery" is set.
     /// </summary>
     internal class BenchmarkRun : IBenchmarkRun
     {
@@ -53,6 +56,7 @@ namespace Minotec.BenchmarkUtility
         private Dictionary<string, string> monitoringDataXml = new Dictionary<string, string>();
         private volatile bool cancelRequested;
         private volatile bool running;
+        private IBatteryStatus battery;
         private bool disableWaits;
         private bool speedRun;
         private BenchmarkRunEventArgs.Phase phase;
@@ -179,6 +183,8 @@ namespace Minotec.BenchmarkUtility
                 setCount = mainSets.Count;
                 totalPhaseCount = (openCLSets.Count > 0 ? 1 : 0) + mainPassCount;
                 totalSetCount = openCLSets.Count + mainSets.Count * mainPassCount;
+                battery = benchmarkSettings.GetValue(SettingName.RunMode) != BenchmarkRunModeName.BatteryLife ? null
+                    : benchmarkSettings.GetBoolValue(SettingName.SimulateBattery, false) ? (IBatteryStatus)new SimulatedBatteryStatus() : new BatteryStatus();
 
                 bool monitor = SystemInfo != null && benchmarkSettings.GetBoolValue(SettingName.EnableSystemInfoMonitor, true);
                 monitoring = new BenchmarkRunMonitoring(MonitoringData, monitor ? SystemInfo : null,
@@ -358,7 +364,7 @@ namespace Minotec.BenchmarkUtility
                     }
                     foreach (WorkloadRun run in working)
                     {
-                        run.EndWork();
+                        run.EndWork(working);
                     }
                 }
                 finally
@@ -543,15 +549,18 @@ namespace Minotec.BenchmarkUtility
             {
                 run.Raise(BenchmarkRunEventArgs.Type.BeginWorkloadWork, this);
                 result.Add(new XElement("time_work_begin", Now()));
+                AddBatteryCharge("battery_charge_begin");
                 workload.Work();
             }
 
             /// <summary>
-            /// Waits for the work to end, reporting each extra phase, and then reads the results.
+            /// Waits for the work to end, reporting each extra phase, and then reads the results. A workload in its
+            /// extra phase is finished once no other workload of the set is still in its work.
             /// </summary>
-            public void EndWork()
+            public void EndWork(List<WorkloadRun> set)
             {
                 bool inExtra = false;
+                bool finished = false;
                 while (!WaitForIdle())
                 {
                     bool extra = workload.State == WorkloadState.WorkExtra;
@@ -560,8 +569,14 @@ namespace Minotec.BenchmarkUtility
                         run.Raise(BenchmarkRunEventArgs.Type.BeginWorkloadWorkExtra, this);
                     }
                     inExtra = extra;
+                    if (extra && !finished && set.All(other => other == this || other.workload.State != WorkloadState.Work))
+                    {
+                        workload.Finish();
+                        finished = true;
+                    }
                 }
                 result.Add(new XElement("time_work_end", Now()));
+                AddBatteryCharge("battery_charge_end");
                 string message;
                 WorkloadResponseCode code = workload.GetLastError(out message);
                 run.Raise(BenchmarkRunEventArgs.Type.EndWorkloadWork, this, message);
@@ -639,6 +654,19 @@ namespace Minotec.BenchmarkUtility
                 bool cancelled = code == WorkloadResponseCode.SingleInitCancel || code == WorkloadResponseCode.InitCancel;
                 Fail(cancelled ? StatusCode.Cancel : failure, phase, code, message);
                 return false;
+            }
+
+            /// <summary>
+            /// In a battery-life run, the charge in percent; valid when the battery is readable and discharging.
+            /// </summary>
+            private void AddBatteryCharge(string name)
+            {
+                IBatteryStatus battery = run.battery;
+                if (battery != null)
+                {
+                    battery.Update();
+                    result.Add(new XElement(name, new XAttribute("valid", battery.Readable && battery.Discharging ? 1 : 0), battery.EstimatedIntChargeRemaining));
+                }
             }
 
             private bool WaitForIdle()

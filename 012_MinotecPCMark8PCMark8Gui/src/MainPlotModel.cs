@@ -388,10 +388,10 @@ namespace Minotec.PCMark8.PCMark8Gui
 
                 switch (monitoringEvent.Type)
                 {
-                    case BenchmarkRunEventArgs.Type.BeginSet:
+                    case BenchmarkRunEventArgs.Type.BeginSetWork:
                         annotation.Text = monitoringEvent.WorkloadSet.UiName;
                         break;
-                    case BenchmarkRunEventArgs.Type.EndSet:
+                    case BenchmarkRunEventArgs.Type.EndSetWork:
                         annotation.Text = monitoringEvent.WorkloadSet.UiName + " end";
                         break;
                     case BenchmarkRunEventArgs.Type.BeginWorkloadWork:
@@ -405,7 +405,7 @@ namespace Minotec.PCMark8.PCMark8Gui
                 }
                 // Only start events are drawn, and none from an OpenCL detect set. WorkloadSet is
                 // read for every event, so each event needs one.
-                if (monitoringEvent.Type != BenchmarkRunEventArgs.Type.EndSet && monitoringEvent.Type != BenchmarkRunEventArgs.Type.EndWorkloadWork && !monitoringEvent.WorkloadSet.IsOpenClDetect)
+                if (monitoringEvent.Type != BenchmarkRunEventArgs.Type.EndSetWork && monitoringEvent.Type != BenchmarkRunEventArgs.Type.EndWorkloadWork && !monitoringEvent.WorkloadSet.IsOpenClDetect)
                 {
                     m.Annotations.Add(annotation);
                 }

@@ -1,5 +1,9 @@
+using Minotec.BenchmarkUtility;
 using Minotec.PCMark8.PCMarkEssence;
+using System;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 
 namespace Minotec.PCMark8.PCMark8Gui {
     /// <summary>
@@ -17,6 +21,9 @@ namespace Minotec.PCMark8.PCMark8Gui {
             // Must follow InitializeComponent, which creates speedRunCB. The flag is read only
             // here, so later changes to showSpeedRun have no effect.
             speedRunCB.Visibility = showSpeedRun ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            // The list first, then the binding to Options.Server (the DataContext), so the saved choice finds its item.
+            comboBoxOptionsServer.ItemsSource = Enum.GetValues(typeof(ServerChoice));
+            comboBoxOptionsServer.SetBinding(Selector.SelectedItemProperty, new Binding("Server") { Mode = BindingMode.TwoWay });
         }
 
         public void init(MainWindow window) {
@@ -34,6 +41,8 @@ namespace Minotec.PCMark8.PCMark8Gui {
         /// </summary>
         private void buttonOptionsBrowseDefaultSaveDir_Click(object sender, System.Windows.RoutedEventArgs e) {
             Utils.BrowseFolder(textBoxOptionsDefaultSaveDir);
+            // The box hands its text on when it loses focus; a picked folder is handed on at once.
+            textBoxOptionsDefaultSaveDir.GetBindingExpression(TextBox.TextProperty).UpdateSource();
         }
 
 

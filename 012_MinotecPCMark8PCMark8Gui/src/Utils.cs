@@ -239,4 +239,21 @@ namespace Minotec.PCMark8.PCMark8Gui
 			return new SolidColorBrush(Color.FromArgb((byte)(argb >> 24), (byte)(argb >> 16), (byte)(argb >> 8), (byte)argb));
 		}
 	}
+
+	/// <summary>
+	/// Binds a check box to the opposite of a setting, e.g. the help tab's bypass of application detection to
+	/// AutomaticApplicationDetection.
+	/// </summary>
+	public class NegateConverter : System.Windows.Data.IValueConverter
+	{
+		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+		{
+			return !(bool)value;
+		}
+
+		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+		{
+			return !(bool)value;
+		}
+	}
 }

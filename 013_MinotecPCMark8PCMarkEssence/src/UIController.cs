@@ -660,8 +660,10 @@ namespace Minotec.PCMark8.PCMarkEssence {
 			BenchmarkRunJson = null;
 			ViewResultOnlineUrl = null;
 
-			string url =
-				"http://www.benchresults.example/proxycon/api/v0001/pcm8/benchmarkRun?resultUuid=" + ResultGuid.ToString();
+			// The host of the server the package is set to, as the constructor's SetUrl lines choose it.
+			string url = (m_ResultPackage.Server == ServerChoice.Development ? "http://dev.benchresults.example" :
+				m_ResultPackage.Server == ServerChoice.Localhost ? "http://localhost" : "http://www.benchresults.example") +
+				"/proxycon/api/v0001/pcm8/benchmarkRun?resultUuid=" + ResultGuid.ToString();
 			HttpWebRequest req = (HttpWebRequest) WebRequest.Create(url);
 
 			try {

@@ -3,7 +3,10 @@
 //    application_update (compares benchmark_version with the latest version it knows), activate_key (as a licence
 //    server it refuses every key), benchmark_begin, set_begin, benchmark_complete (kept per benchmark_run_id);
 //  - result receiver, POST <any path> with a multipart form holding a "result" zip: the result XML (Result.xml) is
-//    checked and kept, and the answer names the page where it can be fetched back (GET <prefix>result/<n>).
+//    checked and kept, and the answer names the page where it can be fetched back (GET <prefix>result/<n>);
+//  - benchmark run lookup, GET <any path>/benchmarkRun?resultUuid=<benchmark_run_id>: JSON with the landingUri of the
+//    result posted with that run id, 404 when none was posted.
+// The program's Localhost server choice looks for it on http://localhost/ (port 80).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,9 +28,10 @@ namespace OnlineServer
         private readonly string latestSystemInfoVersion;
         private readonly Dictionary<string, BenchmarkRun> runs = new Dictionary<string, BenchmarkRun>();
         private readonly List<string> results = new List<string>();
+        private readonly Dictionary<string, string> landingUris = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private Thread thread;
 
-        /// <param name="prefix">Where to listen, e.g. http://127.0.0.1:8080/ (ends with '/').</param>
+        /// <param name="prefix">Where to listen, e.g. http://localhost/ (ends with '/').</param>
         /// <param name="updatePageUrl">The download page an update check names.</param>
         /// <param name="latestBenchmarkVersion">The newest benchmark version the update check knows.</param>
         /// <param name="latestSystemInfoVersion">The newest system info version the update check knows.</param>
@@ -64,7 +68,7 @@ namespace OnlineServer
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: OnlineServer <prefix, e.g. http://127.0.0.1:8080/> [update page URL] [latest benchmark version] [latest systeminfo version]");
+                Console.Error.WriteLine("usage: OnlineServer <prefix, e.g. http://localhost/> [update page URL] [latest benchmark version] [latest systeminfo version]");
                 Environment.Exit(2);
             }
             var server = new OnlineServer(args[0], args.Length > 1 ? args[1] : string.Empty,
@@ -110,6 +114,10 @@ namespace OnlineServer
                 else if (path.Length >= 2 && path[path.Length - 2] == "result")
                 {
                     SendStoredResult(context, action);
+                }
+                else if (action == "benchmarkRun")
+                {
+                    SendBenchmarkRun(context, Required(request.QueryString["resultUuid"], "resultUuid"));
                 }
                 else
                 {
@@ -227,16 +235,40 @@ namespace OnlineServer
                     result = reader.ReadToEnd();
                 }
             }
-            XElement.Parse(result);
-            int index;
+            string runId = XElement.Parse(result).Elements("application_info").Elements("info")
+                .Where(i => (string)i.Element("name") == "benchmark_run_id").Select(i => (string)i.Element("value")).FirstOrDefault();
+            string url;
             lock (results)
             {
                 results.Add(result);
-                index = results.Count;
+                url = prefix + "result/" + results.Count;
+                if (!string.IsNullOrEmpty(runId))
+                {
+                    landingUris[runId] = url;
+                }
             }
             Answer(context, 200, new XElement("response",
                 new XElement("status", "OK"),
-                new XElement("url", prefix + "result/" + index)));
+                new XElement("url", url)));
+        }
+
+        /// <summary>
+        /// The run posted with the given benchmark_run_id, as JSON with its landingUri; 404 for a run not posted.
+        /// </summary>
+        private void SendBenchmarkRun(HttpListenerContext context, string resultUuid)
+        {
+            string url;
+            lock (results)
+            {
+                landingUris.TryGetValue(resultUuid, out url);
+            }
+            if (url == null)
+            {
+                Answer(context, 404, new XElement("response", new XElement("status", "ERROR"), new XElement("error", "No benchmark run " + resultUuid)));
+                return;
+            }
+            Func<string, string> json = text => "\"" + text.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+            Write(context, 200, Encoding.UTF8.GetBytes("{\"resultUuid\":" + json(resultUuid) + ",\"landingUri\":" + json(url) + "}"), "application/json; charset=utf-8");
         }
 
         private void SendStoredResult(HttpListenerContext context, string id)
@@ -308,10 +340,10 @@ namespace OnlineServer
             Write(context, status, Encoding.UTF8.GetBytes(answer.ToString()));
         }
 
-        private static void Write(HttpListenerContext context, int status, byte[] data)
+        private static void Write(HttpListenerContext context, int status, byte[] data, string contentType = "text/xml; charset=utf-8")
         {
             context.Response.StatusCode = status;
-            context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.ContentType = contentType;
             context.Response.ContentLength64 = data.Length;
             context.Response.OutputStream.Write(data, 0, data.Length);
             context.Response.Close();

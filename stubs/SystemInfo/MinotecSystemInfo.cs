@@ -56,14 +56,27 @@ namespace dalvatro
             getMemory(out memory);
             string storage;
             getStorageInfo(out storage);
-            collected = new XElement("SystemInfo",
-                new XAttribute("version", XmlVersion),
+            // The layout the readers read (009's SiXmlConstants, 012's Configuration): the operating system, the CPU
+            // (CPUID_Info/Processor), the memory in MB (CPUID_Info/Memory; Linux has no SPD data, so the memory the
+            // kernel reports is given as one module, which readers total), the GPUs (GPUZ_Info/GPUs) and the drives.
+            string memoryMb = (memory / (1024 * 1024)).ToString(CultureInfo.InvariantCulture);
+            collected = new XElement("System_Info",
+                new XElement("Version", XmlVersion),
                 new XElement("Guid", guid),
-                new XElement(cpu),
-                new XElement(gpu),
-                new XElement("OperatingSystem", os),
-                new XElement("Memory", memory),
-                XElement.Parse(storage),
+                new XElement("Operating_System_Info", new XElement("Name", os)),
+                new XElement("Storage_Devices", XElement.Parse(storage).Elements("Drive").Select(d => new XElement("Storage_Device",
+                    new XElement("Name", (string)d.Element("Caption")), new XElement("Size", (string)d.Element("Size"))))),
+                new XElement("CPUID_Info",
+                    new XElement("Processor",
+                        new XElement("Core_Count", (string)cpu.Element("Cores")),
+                        new XElement("Thread_Count", (string)cpu.Element("LogicalProcessors")),
+                        new XElement("Processor_Name", (string)cpu.Element("Name")),
+                        new XElement("Processor_Specification", (string)cpu.Element("Name")),
+                        new XElement("Stock_Clock_Frequency", ReadNumber("/sys/devices/system/cpu/cpu0/cpufreq/cpuinfo_max_freq", 1000)),
+                        new XElement("Cores")),
+                    new XElement("Memory", new XElement("Memory_Size", memoryMb)),
+                    new XElement("SPD_Info", new XElement("SPD_Modules", new XElement("SPD_Module", new XElement("Module_Size", memoryMb))))),
+                new XElement("GPUZ_Info", new XElement("GPUs", gpu.Elements("Card").Select(c => new XElement("GPU", new XElement("CARD_NAME", (string)c.Element("Name")))))),
                 new XElement(applications),
                 new XElement(processes));
         }
@@ -190,6 +203,7 @@ namespace dalvatro
             cpu = new XElement("CPU",
                 new XElement("Name", name ?? string.Empty),
                 new XElement("Vendor", vendor),
+                new XElement("Cores", FirstValue(info, "cpu cores") ?? Environment.ProcessorCount.ToString(CultureInfo.InvariantCulture)),
                 new XElement("LogicalProcessors", Environment.ProcessorCount));
         }
 
@@ -252,6 +266,7 @@ namespace dalvatro
                 }
                 // The block device's size counts 512-byte sectors.
                 var drive = new XElement("Drive",
+                    new XElement("DeviceID", name),
                     new XElement("Caption", (ReadText(Path.Combine(block, "device", "model")) ?? name).Trim()),
                     new XElement("Size", ReadNumber(Path.Combine(block, "size"), 1) * 512));
                 var parts = ListDirectories(block).Select(Path.GetFileName).Where(p => p.StartsWith(name)).ToList();

@@ -180,6 +180,22 @@ namespace BenchmarkUtility.Tests
         }
 
         [Fact]
+        public void AWorkloadInItsExtraPhaseIsFinishedOnceTheOthersOfItsSetAreDone()
+        {
+            // Playback enters its extra phase at once and would work a minute unless finished; encoding works 500 ms.
+            var set = new XElement("set", new XElement("name", "Pcm8VideoChat"), new XElement("workloads",
+                new XElement("workload", new XElement("name", "Pcm8VideoChatVideoPlayback1"), TestSupport.WorkloadSettings("work_extra", "1", "work_time", "60000")),
+                new XElement("workload", new XElement("name", "Pcm8VideoChatVideoEncoding"), TestSupport.WorkloadSettings("work_time", "500"))));
+            IBenchmarkRun run = TestSupport.Factory.CreateBenchmarkRun();
+            var workDone = new List<WorkloadType>();
+            run.OnBenchmarkRunEvent += (sender, e) => { if (e.Message == "work done") lock (workDone) workDone.Add(e.WorkloadId); };
+            Run(run, Definition(null, set));
+
+            Assert.Equal(new[] { WorkloadType.Pcm8VideoChatVideoEncoding, WorkloadType.Pcm8VideoChatVideoPlayback1 }, workDone);
+            Assert.Equal("0", (string)WorkloadResult(run.GetBenchmarkXml(), "Pcm8VideoChatVideoPlayback1").Element("status").Attribute("code"));
+        }
+
+        [Fact]
         public void RepeatCountRunsEveryPassButASpeedRunOnlyOne()
         {
             XElement definition = Definition(TestSupport.Settings("repeat_count", "2"), Set("Pcm8Writing"));

@@ -139,7 +139,7 @@ namespace BenchmarkUtility.Tests
             {
                 systemInfo.Deinit();
             }
-            Assert.Equal("SystemInfo", package.SystemInfoXml.Name.LocalName);
+            Assert.Equal("System_Info", package.SystemInfoXml.Name.LocalName);
             Assert.NotNull(package.SystemInfoXml.Element("Guid"));
             Assert.Equal("1.0", package.SystemInfoVersion);
 

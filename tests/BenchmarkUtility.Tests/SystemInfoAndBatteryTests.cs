@@ -32,10 +32,12 @@ namespace BenchmarkUtility.Tests
                 Assert.Equal(info.GetGuid(), (string)xml.Element("Guid"));
                 Assert.Equal(xml.ToString(), XElement.Parse(Encoding.UTF8.GetString(info.GetUTF8XML())).ToString());
                 Assert.True(info.GetMemory() > 0);
-                Assert.Equal(info.GetMemory().ToString(), (string)xml.Element("Memory"));
+                Assert.Equal((info.GetMemory() / (1024 * 1024)).ToString(), (string)xml.Element("CPUID_Info").Element("Memory").Element("Memory_Size"));
                 Assert.False(string.IsNullOrEmpty(info.GetOperatingSystem()));
                 Assert.Equal("Storage_Info", XElement.Parse(info.GetStorageInfo()).Name.LocalName);
-                Assert.Equal(info.GetXMLVersion(), (string)xml.Attribute("version"));
+                Assert.Equal(info.GetXMLVersion(), (string)xml.Element("Version"));
+                // The program accepts the component's version (it warns of an old one on start).
+                Assert.True(new VersionNumbers { SystemInfoVersion = info.GetBinaryVersion() }.VerifySystemInfoVersion());
                 Assert.True(info.GetMultiGPUCount() >= 1);
                 info.UpdateCPU();
             }

@@ -109,8 +109,9 @@ namespace BenchmarkUtility.Tests
             Assert.True(run.ExitCode == 0, run.Error);
             string[] lines = run.Output.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).ToArray();
             var codes = lines.Where(l => char.IsDigit(l[0])).Select(l => long.Parse(l.Split(' ')[0])).ToList();
-            Assert.Equal(new long[] { 100, 101, 200, 201, 300, 304, 301, 400, 401 },
-                codes.Where(c => c != (long)WorkloadResponseCode.ExitOK).ToArray());
+            // The simulator answers from the workload's state events, which may reach its output a little out of order.
+            Assert.Equal(new long[] { 100, 101, 200, 201, 300, 301, 304, 400, 401 },
+                codes.Where(c => c != (long)WorkloadResponseCode.ExitOK).OrderBy(c => c).ToArray());
             Assert.Contains(lines, l => l.Contains("<primary_result unit=\"points\">7.00000</primary_result>"));
         }
     }

@@ -4,7 +4,10 @@ using System.Linq;
 using ChopsContentServer;
 using com.google.common.collect;
 using Version = com.minotec.arielle.model.Version;
+using com.minotec.chops.client;
+using com.minotec.chops.clientmodel;
 using com.minotec.chops.model;
+using com.minotec.chops.progress;
 using com.minotec.chops.service;
 using com.minotec.chops.service.impl;
 using com.minotec.chops.types;
@@ -147,102 +150,81 @@ namespace Java.Tests
         }
     }
 
-    public class ChopsEngineTests
+    public class ChopsClientTests
     {
-        private sealed class Discovery : com.minotec.chops.engine.DiscoveryCallbackAdapter
+        private static void Publish(ChopsContent content, ChopsDlcManifest dlc)
         {
-            public readonly System.Threading.ManualResetEventSlim Done = new System.Threading.ManualResetEventSlim();
-            public com.minotec.chops.enginemodel.DiscoveryResult Found;
-            public bool Failed;
-
-            public override void onUpdateAnalysisCompleted(com.minotec.chops.enginemodel.DiscoveryResult result) { Found = result; }
-            public override void onFailed() { Failed = true; }
-            public override void onStateChange(com.minotec.chops.engine.DiscoveryCallback.DiscoveryState state)
-            {
-                if (state == com.minotec.chops.engine.DiscoveryCallback.DiscoveryState.COMPLETED)
-                    Done.Set();
-            }
+            var product = new ChopsProductManifest(com.minotec.arielle.model.types.Product.PcMark10Product, new Version(2, 0, 0, 0));
+            product.addDlc(dlc);
+            var versions = new ChopsVersions(new ChopsVersionsKey(product.getProduct()));
+            versions.putManifest(product);
+            content.PublishManifest(versions.getKey(), versions);
+            content.PublishManifest(dlc.getKey(), dlc);
         }
 
-        private sealed class Update : com.minotec.chops.engine.UpdateCallbackAdapter
+        /// <summary>Fires the command and waits until the client is idle after a discovery with the DLC in the state.</summary>
+        private static void Run(ChopsClientImpl client, TransitionGatheringListener listener, System.Action command, ChopsDlcToProductBindingKey key, InstallState expected)
         {
-            public readonly System.Threading.ManualResetEventSlim Done = new System.Threading.ManualResetEventSlim();
-            public com.minotec.chops.engine.UpdateCallback.UpdateState Final;
-            public System.Exception Error;
-
-            public readonly System.Collections.Concurrent.ConcurrentQueue<string> Seen = new System.Collections.Concurrent.ConcurrentQueue<string>();
-
-            public override void onStateChange(ImmutableCollection dlcs, com.minotec.chops.engine.UpdateCallback.UpdateState state)
-            {
-                Seen.Enqueue(state.ToString());
-                if (state == com.minotec.chops.engine.UpdateCallback.UpdateState.COMPLETED || state == com.minotec.chops.engine.UpdateCallback.UpdateState.UPDATE_NOT_POSSIBLE || state == com.minotec.chops.engine.UpdateCallback.UpdateState.CANCELLED)
-                {
-                    Final = state;
-                    Done.Set();
-                }
-            }
-
-            public override void onStateChange(ImmutableCollection dlcs, com.minotec.chops.engine.UpdateCallback.UpdateState state, com.minotec.chops.constants.DlcError error)
-            {
-                onStateChange(dlcs, state);
-            }
-
-            public override void onUpdateFailed(ImmutableCollection dlcs, System.Exception t) { Error = t; Seen.Enqueue("failed: " + t); }
+            command();
+            while (client.getState().getOverallState() != OverallState.IdleDiscoveryDoneState || client.getState().getDlcInstallState(key) != expected)
+                listener.waitTransitionTo(OverallState.IdleDiscoveryDoneState);
         }
 
         [Fact]
-        public void EngineDiscoversAndInstallsContentFromTheContentServer()
+        public void DlcIsInstalledUpdatedAndUninstalledThroughTheClient()
         {
             using (var content = new ChopsContent())
             {
-                string install = Path.Combine(content.Root, "..", Path.GetFileName(content.Root) + "-install");
+                string install = content.Root + "-install", file = Path.Combine(install, "dlc", "demo", "data", "demo.bin");
+                byte[] v1 = new byte[2500], v2 = new byte[3500];
+                new Random(7).NextBytes(v1);
+                new Random(8).NextBytes(v2);
+                Publish(content, new ChopsDlcManifest(new ChopsDlcKey("demo", new Version(1, 0, 0, 0)), ImmutableList.of(content.PublishFile("data/demo.bin", v1))));
+                var listener = new TransitionGatheringListener();
+                var seen = new System.Collections.Concurrent.ConcurrentQueue<ChopsTransition>();
+                var config = new ChopsClientConfig().setEnv(ChopsEnvironment.LIVE).setInstallDir(new java.io.File(install)).setTimeoutSeconds(10).addStateListener(listener)
+                    .setProductVersionKey(new com.minotec.arielle.model.types.ProductVersionKey(com.minotec.arielle.model.types.Product.PcMark10Product, new Version(2, 0, 0, 0)));
+                config.setOverrideDlcDefinitions(ImmutableList.of(new com.minotec.arielle.productdb.DlcDefinition("demo")));
+                config.setClientFlags(ImmutableSet.of(ChopsClientFlags.SEND_CHOPS_STATE_IN_SAME_THREAD));
+                var key = new ChopsDlcToProductBindingKey("demo");
+                var client = new ChopsClientImpl(config, new com.minotec.chops.engine.impl.ChopsEngineImpl(config, content.Config()));
+                client.addListener(new Recorder(seen));
                 try
                 {
-                    var rnd = new Random(7);
-                    byte[] data = new byte[2500];
-                    rnd.NextBytes(data);
-                    var product = com.minotec.arielle.model.types.Product.PcMark10Product;
-                    var version = new Version(2, 0, 0, 0);
-                    var dlcKey = new ChopsDlcKey("demo", new Version(1, 0, 0, 0));
-                    var dlc = new ChopsDlcManifest(dlcKey, ImmutableList.of(content.PublishFile("data/demo.bin", data)));
-                    var productManifest = new ChopsProductManifest(product, version);
-                    productManifest.addDlc(dlc);
-                    var versions = new ChopsVersions(new ChopsVersionsKey(product));
-                    versions.putManifest(productManifest);
-                    content.PublishManifest(versions.getKey(), versions);
-                    content.PublishManifest(dlcKey, dlc);
+                    Assert.Throws<java.lang.IllegalStateException>(() => client.fireCommand(key, DlcCommand.INSTALL));
+                    Run(client, listener, () => client.fireCommand(OverallCommand.START_DISCOVERY), key, InstallState.INSTALL_AVAILABLE);
+                    Run(client, listener, () => client.fireCommand(key, DlcCommand.INSTALL), key, InstallState.INSTALLED);
+                    Assert.Equal(v1, File.ReadAllBytes(file));
+                    Assert.Contains(seen, t => t.getDlcInstallState(key) == InstallState.INSTALLING && t.getDlcProgress(key) is CombinedProgress);
 
-                    var clientConfig = new com.minotec.chops.clientmodel.ChopsClientConfig()
-                        .setEnv(ChopsEnvironment.TEST)
-                        .setProductVersionKey(new com.minotec.arielle.model.types.ProductVersionKey(product, version))
-                        .setInstallDir(new java.io.File(install))
-                        .setTimeoutSeconds(10);
-                    var engine = new com.minotec.chops.engine.impl.ChopsEngineImpl(clientConfig, content.Config());
-                    try
-                    {
-                        var discovery = new Discovery();
-                        engine.startDiscovery(discovery);
-                        Assert.True(discovery.Done.Wait(30000), "discovery did not finish");
-                        Assert.False(discovery.Failed);
-                        Assert.Equal(dlc.getChopsFiles().size(), discovery.Found.getManifest(dlcKey).getChopsFiles().size());
+                    Publish(content, new ChopsDlcManifest(new ChopsDlcKey("demo", new Version(2, 0, 0, 0)), ImmutableList.of(content.PublishFile("data/demo.bin", v2))));
+                    Run(client, listener, () => client.fireCommand(OverallCommand.START_DISCOVERY), key, InstallState.UPDATE_REQUIRED);
+                    Run(client, listener, () => client.fireCommand(key, DlcCommand.INSTALL), key, InstallState.INSTALLED);
+                    Assert.Equal(v2, File.ReadAllBytes(file));
+                    Assert.Equal(new Version(2, 0, 0, 0), client.getState().getCurrentDlcVersion(key));
 
-                        var update = new Update();
-                        engine.startUpdate(discovery.Found, ImmutableList.of(dlcKey), update);
-                        Assert.True(update.Done.Wait(30000), "update did not finish: " + string.Join(", ", update.Seen));
-                        Assert.Null(update.Error);
-                        Assert.Equal(com.minotec.chops.engine.UpdateCallback.UpdateState.COMPLETED, update.Final);
-                        Assert.Equal(data, File.ReadAllBytes(Path.Combine(install, "dlc", "demo", "data", "demo.bin")));
-                    }
-                    finally
-                    {
-                        engine.shutdown();
-                    }
+                    Run(client, listener, () => client.fireCommand(key, DlcCommand.UNINSTALL), key, InstallState.NOT_DISCOVERED);
+                    Assert.False(File.Exists(file));
+                    Assert.Null(client.getState().getCurrentDlcVersion(key));
+                    Assert.Contains(seen, t => t.getDlcInstallState(key) == InstallState.UNINSTALLING && t.getDlcProgress(key).getPercentage() > 0);
+                    Assert.Contains(seen, t => t.isFromTo(OverallState.IdleDiscoveryDoneState, OverallState.WorkingOnDlcsState));
+                    Run(client, listener, () => client.fireCommand(OverallCommand.START_DISCOVERY), key, InstallState.INSTALL_AVAILABLE);
                 }
                 finally
                 {
+                    client.shutdown();
                     try { Directory.Delete(install, true); } catch (IOException) { }
                 }
             }
+        }
+
+        private sealed class Recorder : java.lang.Object, ChopsStateListener
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<ChopsTransition> seen;
+
+            public Recorder(System.Collections.Concurrent.ConcurrentQueue<ChopsTransition> seen) { this.seen = seen; }
+
+            public void onTransition(ChopsTransition transition) { seen.Enqueue(transition); }
         }
     }
 

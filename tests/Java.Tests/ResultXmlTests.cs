@@ -106,6 +106,70 @@ namespace Java.Tests
     }
 
     /// <summary>
+    /// Results as 013 writes them, fixed by the quirk chain and scored from 013's product database.
+    /// </summary>
+    public class Pcm8ResultTests
+    {
+        public Pcm8ResultTests()
+        {
+            TestDbData.Load();
+        }
+
+        private static string Set(string set, string workload, string results, string outputs = "")
+        {
+            return "<set><name>" + set + "</name><workloads><workload><name>" + workload + "</name><results>" + results + "</results>" + outputs + "</workload></workloads></set>";
+        }
+
+        private static string Result(int pass, double seconds)
+        {
+            return "<result pass_index=\"" + pass + "\"><status code=\"0\">OK</status><primary_result unit=\"s\">" + seconds + "</primary_result></result>";
+        }
+
+        [Fact]
+        public void ALegacyResultIsFixedByTheQuirkChain()
+        {
+            // No product tag or execution state, outputs on the workload, the LibreOffice set without its compute
+            // mode letter, and the battery values of a test that did not run.
+            string xml = "<benchmark><application_info><info><name>usersetting_compute_mode</name><value>conventional</value></info></application_info><sets>"
+                + Set("Pcm8TheWebJunglePin", "Pcm8TheWebJunglePin", Result(1, 2))
+                + Set("Pcm85LibreOfficeCalc", "Pcm85LibreOfficeCalc", Result(1, 3), "<outputs><output><name>opencl_device</name><value>0.0</value></output></outputs>")
+                + "</sets><test_info><benchmark_tests><benchmark_test name=\"Pcm8Work\" version=\"1.0.0\" test_run_type=\"EXPLICIT\" /><benchmark_test name=\"Pcm8WorkBattery\" version=\"1.0.0\" test_run_type=\"NONE\" /></benchmark_tests>"
+                + "<workload_sets><workload_set name=\"Pcm8TheWebJunglePin\" /><workload_set name=\"Pcm85LibreOfficeCalcO\" /></workload_sets></test_info>"
+                + "<results><result><name>Pcm8WorkScore</name><status>OK</status><value unit=\"\">650</value></result><result><name>Pcm8BatteryChargeAtBegin</name><status>N/A</status><value unit=\"%\">0</value></result></results></benchmark>";
+
+            // As UIController.ExportPdf reads a result.
+            BenchmarkRunState state = new ResultPackageFactoryImpl().getPackage("<System_Info/>", xml, Product.PCMARK_8).getBenchmarkRunState();
+
+            Assert.Same(Product.PCMARK_8, state.getProduct());
+            Assert.Equal("BENCHMARK_COMPLETED_AND_FINISHED", state.getFsmState().name());
+            Assert.Equal("PCM8_WORK_SCORE", ((BenchmarkResult)state.getResults().get(0)).getResultType().getJavaConstantName());
+            Assert.Equal(1, state.getResults().size());
+            var libreOffice = (WorkloadSet)state.getSets().get(1);
+            Assert.Equal("Pcm85LibreOfficeCalcO", libreOffice.getType().getName());
+            var output = (WorkloadOutput)((WorkloadResult)((Workload)libreOffice.getWorkloads().get(0)).getResults().get(0)).getOutputs().get(0);
+            Assert.Equal("0.0", output.getValue());
+        }
+
+        [Fact]
+        public void AScoreIsEvaluatedFromTheProductDatabase()
+        {
+            // Two passes: the means 2, 4 and 8 give 2600 / 4 = 650, as 013's ScoreCalculator computes the Work score.
+            string xml = "<benchmark><product>pcm8</product><test_info /><sets>"
+                + Set("Pcm8TheWebJunglePin", "Pcm8TheWebJunglePin", Result(0, 1) + Result(1, 3))
+                + Set("Pcm8TheWebAmazonia", "Pcm8TheWebAmazonia", Result(0, 4) + Result(1, 4))
+                + Set("Pcm8Writing", "Pcm8Writing", Result(0, 8)) + "</sets></benchmark>";
+            BenchmarkRunState state = new JavaxDomResultXmlSerializerImpl().deserializeDocumentInvalid(XmlUtil.stringToDocument(xml));
+            var key = new BenchmarkTestKey(Product.PCMARK_8, new Version("8.5.0"), TestDb.getTestByJavaConstantName("PCM8_WORK"));
+
+            new com.minotec.arielle.productdb.ClasspathBenchmarkTestDefRepository().findScoreFormulas(key).applyFormulas(state, null);
+
+            var score = (BenchmarkResult)state.getResults().get(0);
+            Assert.Equal("PCM8_WORK_SCORE", score.getResultType().getJavaConstantName());
+            Assert.Equal(650.0, score.getValue());
+        }
+    }
+
+    /// <summary>
     /// The HTML report's template and support files are class resources of the export service that are not in
     /// the sources; the test gives it a one-line template and empty support files beside the assembly.
     /// </summary>

@@ -1,6 +1,7 @@
 using System.Text;
 using com.minotec.arielle.model.device;
 using com.minotec.arielle.model.systeminfo;
+using com.minotec.arielle.model.systeminfoservermark;
 using com.minotec.arielle.serialization.json.impl;
 using Xunit;
 
@@ -33,6 +34,26 @@ namespace Java.Tests
             // The core count is ignored in JSON (its getter carries @JsonIgnore).
             Assert.Equal(0, systemData.getCpuLogicalCoreCount());
             Assert.Same(PowerSourceType.PLUGGED_AC, systemData.getPowerSource().getType());
+        }
+
+        [Fact]
+        public void ReadsAServermarkSystemInfo()
+        {
+            const string json = @"{ ""servers"": [ { ""id"": 1, ""name"": ""host1"", ""datastores"": [ 7 ],
+                ""cpus"": { ""totalcorecount"": 16, ""cpusockets"": [ { ""name"": ""Xeon"" } ] },
+                ""operationSystem"": { ""name"": ""ESXi"", ""version"": ""6.5"" }, ""memory"": { ""totalRam_GB"": ""128"" } } ],
+              ""datastores"": [ { ""id"": 7, ""name"": ""ssd"" } ], ""virtualmachines"": [] }";
+
+            SystemInfoServermark info = new SystemInfoSerializerImpl().deserializeServermarkSysteminfo(Encoding.UTF8.GetBytes(json));
+
+            var server = (ServerServermark)info.getServers().get(0);
+            Assert.Equal("host1", server.getName());
+            Assert.Equal(16, server.getCpus().getTotalcorecount().intValue());
+            Assert.Equal("Xeon", ((CpuSocketServermark)server.getCpus().getCpusockets().get(0)).getName());
+            Assert.Equal("128", server.getMemory().getTotalRam_GB());
+            Assert.Equal(7, server.getDatastores()[0].intValue());
+            Assert.Equal("ssd", ((DatastoreServermark)info.getDatastores().get(0)).getName());
+            Assert.Null(new SystemInfoSerializerImpl().deserializeServermarkSysteminfo("{ \"servers\": "));
         }
 
         [Theory]

@@ -7,7 +7,8 @@ namespace Java.Tests
 {
     /// <summary>
     /// The product's test database is not in the sources: the tests ship the Unknown, Test and SlingShot families
-    /// (testdb/ beside the tests) and give every other family an empty definition, so loading all tests works.
+    /// (testdb/ beside the tests), take 013's (pcm8) families from its test database and give every other family an
+    /// empty definition, so loading all tests works.
     /// </summary>
     internal static class TestDbData
     {

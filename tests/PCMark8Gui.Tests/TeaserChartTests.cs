@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Minotec.BenchmarkUtility;
 using Minotec.BenchmarkUtility.Monitoring;
 using Minotec.PCMark8.PCMark8Gui;
+using OxyPlot;
+using OxyPlot.Annotations;
 using Xunit;
 
 namespace PCMark8Gui.Tests
@@ -15,17 +18,21 @@ namespace PCMark8Gui.Tests
     /// </summary>
     public class TeaserChartTests
     {
-        [Fact]
-        public void TeaserResource_HasTheDataOfTheTeaserCharts()
+        private static MonitoringData ReadTeaserData()
         {
             Stream stream = typeof(LocaleHolder).Assembly.GetManifestResourceStream(
                 "Minotec.PCMark8.PCMark8Gui.Resources.TeaserMonitoringData_basic_edition.csv");
             Assert.NotNull(stream);
-            MonitoringData data;
             using (stream)
             {
-                data = new CsvParser(stream).Read().Data;
+                return new CsvParser(stream).Read().Data;
             }
+        }
+
+        [Fact]
+        public void TeaserResource_HasTheDataOfTheTeaserCharts()
+        {
+            MonitoringData data = ReadTeaserData();
 
             var parameters = new UiDataParameters
             {
@@ -57,6 +64,29 @@ namespace PCMark8Gui.Tests
                 return true;
             });
             Assert.Equal(parameters.WorkloadSets.Count, marked.Count);
+        }
+
+        /// <summary>
+        /// The chart draws a labelled line where each set's work begins, from the set-work events ResultTab keeps,
+        /// and no line where it ends.
+        /// </summary>
+        [Fact]
+        public void Chart_LabelsTheStartOfEachSetsWork()
+        {
+            MonitoringData data = ReadTeaserData();
+            var parameters = new UiDataParameters
+            {
+                EventTypeKeepStart = BenchmarkRunEventArgs.Type.BeginSetWork,
+                EventTypeKeepEnd = BenchmarkRunEventArgs.Type.EndSetWork,
+                EventTypesKeep = new List<BenchmarkRunEventArgs.Type> { BenchmarkRunEventArgs.Type.BeginSetWork, BenchmarkRunEventArgs.Type.EndSetWork },
+                WorkloadSets = new List<IWorkloadSetType> { WorkloadSetTypeEnum.Pcm8Writing, WorkloadSetTypeEnum.Pcm8VideoChat }
+            };
+            // createChart's axis titles come from WPF's resources, which Mono lacks: its event lines are drawn alone.
+            var model = new PlotModel();
+            typeof(MainPlotModel).GetMethod("AddAnnotations", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new MainPlotModel(), new object[] { model, new UiEventsBuilder(parameters, data) });
+
+            Assert.Equal(new[] { "Writing", "Video Chat" }, model.Annotations.Cast<LineAnnotation>().Select(line => line.Text));
         }
     }
 }

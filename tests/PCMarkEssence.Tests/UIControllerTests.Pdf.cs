@@ -1,6 +1,9 @@
+using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
+using Minotec.BenchmarkUtility;
 using Xunit;
 
 namespace PCMarkEssence.Tests
@@ -44,6 +47,11 @@ namespace PCMarkEssence.Tests
             string text = PdfText(pdf);
             Assert.Contains("Work 1.0", text);
             Assert.Contains("650", text);
+            // This machine's operating system and memory, and the run's date.
+            Assert.Contains(m_Controller.SystemInfo.GetOperatingSystem(), text);
+            Assert.Contains(m_Controller.SystemInfo.GetMemory() / (1024 * 1024) + " MB", text);
+            DateTimeOffset finished = DateTimeOffset.Parse(m_Controller.ResultParser.ApplicationInfo.GetInfo(ApplicationInfoName.BenchmarkFinishTime), CultureInfo.InvariantCulture);
+            Assert.Contains(finished.ToString("MMMM d yyyy", CultureInfo.InvariantCulture), text);
         }
     }
 }

@@ -71,6 +71,8 @@ namespace PCMarkEssence.Tests
         private BenchmarkPlanner RunWork()
         {
             m_Controller = new UIController(BenchmarkUtilityFactory.Instance);
+            // As MainWindow does on start.
+            m_Controller.SystemInfo.Init();
             var planner = new BenchmarkPlanner(m_Controller);
             planner.Clear();
             planner.DefaultSavePath = m_Controller.Options.DefaultSavePath;

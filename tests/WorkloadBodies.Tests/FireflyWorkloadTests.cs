@@ -19,7 +19,7 @@ namespace WorkloadBodies.Tests
             using (var files = new TestFiles())
             {
                 string scene = files.WriteFile("scene.bin", "firefly scene data");
-                var run = files.RunThroughBroker("firefly",
+                var run = files.RunThroughBroker(typeof(FireflyWorkloadContent),
                     ("source_file", scene), ("run_time", 200), ("target_time", 0.05),
                     ("workload_file_log", 1), ("log_path", files.PathOf("firefly.log")));
 

@@ -16,7 +16,7 @@ namespace WorkloadBodies.Tests
             using (var files = new TestFiles())
             {
                 string clip = files.WriteClip("clip.y4m", 32, 32, 10, 25);
-                var run = files.RunThroughBroker("mffxc",
+                var run = files.RunThroughBroker(typeof(MFFXCWorkloadContent),
                     ("source_file", clip), ("source_count", 3), ("thread_count", 2), ("run_time", 0),
                     ("base_temp_path", files.Folder), ("leave_files", 1));
 

@@ -26,7 +26,7 @@ namespace WorkloadBodies.Tests
         {
             using (var files = new TestFiles())
             {
-                var run = files.RunThroughBroker("mfvc", ClipSettings(files, ("opencl_11_device", "0.0")));
+                var run = files.RunThroughBroker(typeof(MFVCWorkloadContent), ClipSettings(files, ("opencl_11_device", "0.0")));
 
                 Assert.False(run.WorkExtra);
                 Assert.Equal("ms", (string)run.Result.Element("primary_result").Attribute("unit"));

@@ -17,8 +17,8 @@ using Minotec.BenchmarkUtility;
 namespace WorkloadBodies.Tests
 {
     /// <summary>
-    /// A temp folder per test with the clips and scenes the bodies read, and the runs of the host
-    /// process.
+    /// A temp folder per test with the clips and scenes the bodies read, and the runs of the
+    /// workload processes.
     /// </summary>
     public sealed class TestFiles : IDisposable
     {
@@ -76,20 +76,20 @@ namespace WorkloadBodies.Tests
         }
 
         /// <summary>
-        /// Runs a body in the host process, served by 003's WorkloadBrokerServer and driven by its
-        /// WorkloadBrokerClient as a benchmark run drives a workload: single init, init, work
+        /// Runs a body in its part's workload process (the assembly of the content type), driven by
+        /// 003's WorkloadBrokerClient as a benchmark run drives a workload: single init, init, work
         /// (answering the extra phase with finish), results and deinit, each awaited and checked.
         /// Returns the result XML and whether the work entered its extra phase.
         /// </summary>
-        public (XElement Result, bool WorkExtra) RunThroughBroker(string body, params (string Name, object Value)[] settings)
+        public (XElement Result, bool WorkExtra) RunThroughBroker(Type body, params (string Name, object Value)[] settings)
         {
-            string host = new Uri(typeof(WorkloadHost).Assembly.CodeBase).LocalPath;
+            string host = new Uri(body.Assembly.CodeBase).LocalPath;
             IWorkload workload = BenchmarkUtilityFactory.Instance.CreateWorkload();
             var log = new List<string>();
             workload.LogEntry += (sender, e) => { lock (log) log.Add(e.Message); };
             workload.Settings = SettingsXml(settings.Concat(new (string, object)[]
             {
-                ("binary", host), ("workload_wrapper_binary", "mono"), ("workload_wrapper_arguments", "\"%PCMARK_WORKLOAD_BIN%\" " + body),
+                ("binary", host), ("workload_wrapper_binary", "mono"), ("workload_wrapper_arguments", "\"%PCMARK_WORKLOAD_BIN%\""),
             }).ToArray());
             try
             {

@@ -268,7 +268,8 @@ namespace org.joda.time.format
                     case FieldKind.Minute: minute = int.Parse(value, CultureInfo.InvariantCulture); break;
                     case FieldKind.Second: second = int.Parse(value, CultureInfo.InvariantCulture); break;
                     case FieldKind.Millis:
-                        millis = value.Length == 0 ? 0 : (int)Math.Round(double.Parse("0." + value, CultureInfo.InvariantCulture) * 1000);
+                        // Digits past the milliseconds are dropped, as Joda does.
+                        millis = value.Length == 0 ? 0 : int.Parse(value.PadRight(3, '0').Substring(0, 3), CultureInfo.InvariantCulture);
                         break;
                     case FieldKind.Offset:
                         if (value.Length > 0)
@@ -472,9 +473,12 @@ namespace org.joda.time.format
             return new DateTimeFormatter(fields, null, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>As dateTime, with 1 to 9 fraction digits, as Joda's parser takes.</summary>
         internal static DateTimeFormatter dateTimeParser()
         {
-            return dateTime();
+            DateTimeFormatter formatter = dateTime();
+            formatter.fields.Find(f => f.kind == DateTimeFormatter.FieldKind.Millis).maxDigits = 9;
+            return formatter;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace com.minotec.fileformats
                         com.google.common.io.CountingOutputStream countingOutputStream = new com.google.common.io.CountingOutputStream((java.io.OutputStream)outputStream);
                         try
                         {
-                            java.io.BufferedOutputStream bufferedOutputStream = new java.io.BufferedOutputStream((java.io.OutputStream)countingOutputStream);
+                            java.io.BufferedOutputStream bufferedOutputStream = new java.io.BufferedOutputStream(new EncryptingOutputStream((java.io.OutputStream)countingOutputStream));
                             try
                             {
                                 int num2 = 0;

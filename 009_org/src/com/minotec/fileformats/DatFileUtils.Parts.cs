@@ -1,7 +1,7 @@
 // Written for the build: the parts of DatFileUtils that are missing from the sources (its nested FileInfo
 // classes, the header encryption streams, the builder's listener, data copy and file list). The format is the
 // one DatFileUtils reads and writes: an encrypted header (signature, version, packed entry list), then the
-// entries' data back to back, deflated (zlib) in version 43 archives.
+// entries' data back to back, deflated (zlib) in version 43 archives and encrypted like the header.
 using System.Runtime.CompilerServices;
 using com.google.common.collect;
 using com.google.common.io;
@@ -43,7 +43,7 @@ namespace com.minotec.fileformats
 			}
 
 			/// <summary>
-			/// The entry's bytes: the stored slice of the archive, inflated when the entry was stored compressed.
+			/// The entry's bytes: the stored slice of the archive, decrypted, and inflated when the entry was stored compressed.
 			/// </summary>
 			public override InputStream getInputStream()
 			{
@@ -59,9 +59,9 @@ namespace com.minotec.fileformats
 				}
 				if (compressedSize > 0L)
 				{
-					return new java.util.zip.InflaterInputStream(ByteStreams.limit(input, compressedSize));
+					return new java.util.zip.InflaterInputStream(new DecryptingInputStream(ByteStreams.limit(input, compressedSize)));
 				}
-				return ByteStreams.limit(input, size);
+				return new DecryptingInputStream(ByteStreams.limit(input, size));
 			}
 		}
 

@@ -171,6 +171,12 @@ namespace com.github.oxo42.stateless4j
             return machine.State;
         }
 
+        /// <summary>Whether the current state accepts the trigger (its guards included).</summary>
+        public virtual bool canFire(object trigger)
+        {
+            return machine.CanFire(trigger);
+        }
+
         /// <summary>The action gets the state and the trigger of a trigger the current state does not accept.</summary>
         public virtual void onUnhandledTrigger(Action2 unhandledTriggerAction)
         {

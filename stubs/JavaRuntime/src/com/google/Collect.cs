@@ -359,6 +359,15 @@ namespace com.google.common.collect
             return distinct(ImmutableCollection.elements(elements));
         }
 
+        /// <summary>Guava's of(e1, ..., e6, E... others): the elements after the sixth come in an array.</summary>
+        public static ImmutableSet of(object e1, object e2, object e3, object e4, object e5, object e6, params object[] others)
+        {
+            var all = new object[6 + others.Length];
+            new[] { e1, e2, e3, e4, e5, e6 }.CopyTo(all, 0);
+            others.CopyTo(all, 6);
+            return of(all);
+        }
+
         public static ImmutableSet copyOf(Collection elements)
         {
             if (elements is ImmutableSet set)

@@ -16,8 +16,8 @@ namespace java.lang.reflect
         }
 
         /// <summary>
-        /// Calls the method; an exception thrown by the method itself arrives wrapped in
-        /// InvocationTargetException, as in Java.
+        /// Calls the method; a wrapper (Double, Integer...) given for a primitive parameter is unboxed, and an
+        /// exception thrown by the method itself arrives wrapped in InvocationTargetException, as in Java.
         /// </summary>
         public object invoke(object obj, object[] args, ikvm.@internal.CallerID callerId)
         {
@@ -25,8 +25,16 @@ namespace java.lang.reflect
                 throw new NullPointerException();
             if (!method.IsStatic && !method.DeclaringType.IsInstanceOfType(obj))
                 throw new IllegalArgumentException("object is not an instance of declaring class");
-            if ((args == null ? 0 : args.Length) != method.GetParameters().Length)
+            ParameterInfo[] parameters = method.GetParameters();
+            if ((args == null ? 0 : args.Length) != parameters.Length)
                 throw new IllegalArgumentException("wrong number of arguments");
+            args = args == null ? null : (object[])args.Clone();
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                global::System.Type type = parameters[i].ParameterType;
+                if (args[i] is Number n)
+                    args[i] = type == typeof(double) ? n.doubleValue() : type == typeof(float) ? n.floatValue() : type == typeof(long) ? n.longValue() : type == typeof(int) ? (object)n.intValue() : args[i];
+            }
             try
             {
                 return method.Invoke(obj, args);

@@ -1,24 +1,36 @@
 // Stand-in for IKVM's java.lang.Object: the root of converted Java classes, plus the static instancehelper_*
 // methods IKVM calls when the receiver is typed as a plain .NET object.
+using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 
 namespace java.lang
 {
     public class Object
     {
+        /// <summary>
+        /// IKVM maps toString/equals/hashCode onto ToString/Equals/GetHashCode, so a class that overrides the .NET
+        /// member is reached through the Java one too (and the other way round, below).
+        /// </summary>
+        private static readonly ConcurrentDictionary<(global::System.Type, string), bool> netOverrides = new ConcurrentDictionary<(global::System.Type, string), bool>();
+
+        private bool OverridesNet(string name, params global::System.Type[] parameters)
+        {
+            return netOverrides.GetOrAdd((GetType(), name), key => key.Item1.GetMethod(name, parameters).DeclaringType != typeof(Object));
+        }
+
         public virtual string toString()
         {
-            return getClass().getName() + "@" + Integer.toHexString(hashCode());
+            return OverridesNet("ToString") ? ToString() : getClass().getName() + "@" + Integer.toHexString(hashCode());
         }
 
         public virtual bool equals(object obj)
         {
-            return ReferenceEquals(this, obj);
+            return OverridesNet("Equals", typeof(object)) ? Equals(obj) : ReferenceEquals(this, obj);
         }
 
         public virtual int hashCode()
         {
-            return RuntimeHelpers.GetHashCode(this);
+            return OverridesNet("GetHashCode") ? GetHashCode() : RuntimeHelpers.GetHashCode(this);
         }
 
         public Class getClass()

@@ -157,6 +157,7 @@ namespace java.lang
     public class AssertionError : Error
     {
         public AssertionError() { }
+        public AssertionError(object detailMessage) : base(String.valueOf(detailMessage)) { }
     }
 
     public class RuntimeException : Exception

@@ -23,6 +23,8 @@ namespace org.w3c.dom
 
         Node getNextSibling();
 
+        Node cloneNode(bool deep);
+
         Document getOwnerDocument();
 
         Node appendChild(Node newChild);
@@ -230,6 +232,11 @@ namespace org.w3c.dom
         public Node getNextSibling()
         {
             return wrap(node.NextSibling);
+        }
+
+        public Node cloneNode(bool deep)
+        {
+            return wrap(node.CloneNode(deep));
         }
 
         public Document getOwnerDocument()

@@ -9,7 +9,7 @@ using java.util;
 namespace com.minotec.chops.progress
 {
 	[Implements(new string[] { "com.minotec.chops.progress.Progress" })]
-	public class WeightedAverageProgress : object, Progress
+	public class WeightedAverageProgress : java.lang.Object, Progress
 	{
 		[Signature("(Lcom/google/common/collect/ImmutableCollection<Lcom/minotec/chops/progress/Progress;>;)V")]
 		public WeightedAverageProgress(ImmutableCollection progressCollection)
@@ -90,7 +90,7 @@ namespace com.minotec.chops.progress
 			return (double)maxSeconds;
 		}
 
-		public string toString()
+		public override string toString()
 		{
 			return ((((new StringBuilder().append("combined progress ")).append(getPercentage()).append("% bps: ")).append(getEstimatedBytesPerSecond()).append(" secs: ")).append(getSecondsRemaining())).toString();
 		}

@@ -1,6 +1,7 @@
 // Written for the build: InfoItemType is missing from the sources. A Java enum class as IKVM converts one, holding the
-// constants the code uses, under the names the code uses (most are obfuscated in this copy; their Java names are
-// not known, so a constant's name() is its field name). Constants are in the order of their names.
+// constants the code uses, under the names the code uses. A constant's info name is the name results carry in
+// application_info (003's ApplicationInfoName); the obfuscated constants and those whose name no result carries keep
+// their field name. Constants are in the order of their names.
 using System;
 using IKVM.Attributes;
 
@@ -39,14 +40,17 @@ namespace com.minotec.arielle.model.types
 
 		private static InfoItemType[] enumConstants;
 
-		private InfoItemType(string name, int ordinal)
+		private readonly string infoName;
+
+		private InfoItemType(string name, int ordinal, string infoName = null)
 			: base(name, ordinal)
 		{
+			this.infoName = infoName ?? name;
 		}
 
 		public string getName()
 		{
-			return name();
+			return infoName;
 		}
 
 		/// <summary>The info item type of a name, null for names of no info item type.</summary>
@@ -54,7 +58,7 @@ namespace com.minotec.arielle.model.types
 		{
 			foreach (InfoItemType type in enumConstants)
 			{
-				if (type.name() == name)
+				if (type.getName() == name)
 					return type;
 			}
 			return null;
@@ -70,10 +74,10 @@ namespace com.minotec.arielle.model.types
 			mqq = new InfoItemType("mqq", 5);
 			mqr = new InfoItemType("mqr", 6);
 			AlternateBenchmarkRunId = new InfoItemType("AlternateBenchmarkRunId", 7);
-			BenchmarkEndTime = new InfoItemType("BenchmarkEndTime", 8);
-			BenchmarkRunId = new InfoItemType("BenchmarkRunId", 9);
+			BenchmarkEndTime = new InfoItemType("BenchmarkEndTime", 8, "benchmark_finish_time");
+			BenchmarkRunId = new InfoItemType("BenchmarkRunId", 9, "benchmark_run_id");
 			BenchmarkStartTime = new InfoItemType("BenchmarkStartTime", 10);
-			DefaultSettings = new InfoItemType("DefaultSettings", 11);
+			DefaultSettings = new InfoItemType("DefaultSettings", 11, "default_settings");
 			OpenclDevice1 = new InfoItemType("OpenclDevice1", 12);
 			OpenclDevice2 = new InfoItemType("OpenclDevice2", 13);
 			OpenclDevice3 = new InfoItemType("OpenclDevice3", 14);
@@ -83,10 +87,10 @@ namespace com.minotec.arielle.model.types
 			OpenclDevice7 = new InfoItemType("OpenclDevice7", 18);
 			OpenclDevice8 = new InfoItemType("OpenclDevice8", 19);
 			ProductVersion = new InfoItemType("ProductVersion", 20);
-			RegistrationKey = new InfoItemType("RegistrationKey", 21);
-			ResultDescription = new InfoItemType("ResultDescription", 22);
-			ResultName = new InfoItemType("ResultName", 23);
-			UiVersion = new InfoItemType("UiVersion", 24);
+			RegistrationKey = new InfoItemType("RegistrationKey", 21, "upgrade_key");
+			ResultDescription = new InfoItemType("ResultDescription", 22, "usersetting_description");
+			ResultName = new InfoItemType("ResultName", 23, "usersetting_name");
+			UiVersion = new InfoItemType("UiVersion", 24, "application_version");
 			enumConstants = new InfoItemType[] { mmo, mms, mqb, mqd, mqm, mqq, mqr, AlternateBenchmarkRunId, BenchmarkEndTime, BenchmarkRunId, BenchmarkStartTime, DefaultSettings, OpenclDevice1, OpenclDevice2, OpenclDevice3, OpenclDevice4, OpenclDevice5, OpenclDevice6, OpenclDevice7, OpenclDevice8, ProductVersion, RegistrationKey, ResultDescription, ResultName, UiVersion };
 		}
 	}

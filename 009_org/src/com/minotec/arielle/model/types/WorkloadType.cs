@@ -1,6 +1,7 @@
 // Written for the build: WorkloadType is missing from the sources. A Java enum class as IKVM converts one, holding the
 // constants the code uses, under the names the code uses (most are obfuscated in this copy; their Java names are
-// not known, so a constant's name() is its field name). Constants are in the order of their names.
+// not known, so a constant's name() is its field name). Constants are in the order of their names. After them come
+// the pcm8 workload names that 013's results carry (003's WorkloadType), which findByName looks up.
 using System;
 using IKVM.Attributes;
 
@@ -212,7 +213,31 @@ namespace com.minotec.arielle.model.types
 			pcz = new WorkloadType("pcz", 68);
 			pda = new WorkloadType("pda", 69);
 			pdb = new WorkloadType("pdb", 70);
+			string[] pcm8 = { "Pcm8TheWebJunglePin", "Pcm8TheWebAmazonia", "Pcm8Writing", "Pcm8VideoToGo720p", "Pcm8VideoToGo1080p", "Pcm8MusicToGo",
+				"Pcm8CasualGaming", "Pcm8InteractivePhotoEditing", "Pcm8BatchPhotoEditing", "Pcm8BatchVideoEditing1", "Pcm8BatchVideoEditing2",
+				"Pcm8MainstreamGaming1", "Pcm8MainstreamGaming2", "Pcm8VideoChatVideoPlayback1", "Pcm8VideoChatVideoEncoding",
+				"Pcm8VideoGroupChatVideoPlayback1", "Pcm8VideoGroupChatVideoPlayback2", "Pcm8VideoGroupChatVideoPlayback3", "Pcm8VideoGroupChatVideoEncoding",
+				"Pcm85VideoChatVideoPlayback1", "Pcm85VideoChatVideoEncoding", "Pcm85VideoGroupChatVideoPlayback1", "Pcm85VideoGroupChatVideoPlayback2",
+				"Pcm85VideoGroupChatVideoPlayback3", "Pcm85VideoGroupChatVideoEncoding", "Pcm8OpenCLVideoChatVideoPlayback1", "Pcm8OpenCLVideoChatVideoEncoding",
+				"Pcm8OpenCLVideoGroupChatVideoPlayback1", "Pcm8OpenCLVideoGroupChatVideoPlayback2", "Pcm8OpenCLVideoGroupChatVideoPlayback3",
+				"Pcm8OpenCLVideoGroupChatVideoEncoding", "Pcm8OpenCLBatchVideoEditing2", "Pcm85OpenCLVideoChatVideoPlayback1", "Pcm85OpenCLVideoChatVideoEncoding",
+				"Pcm85OpenCLVideoGroupChatVideoPlayback1", "Pcm85OpenCLVideoGroupChatVideoPlayback2", "Pcm85OpenCLVideoGroupChatVideoPlayback3",
+				"Pcm85OpenCLVideoGroupChatVideoEncoding", "Pcm85OpenCLPhotoEditing", "Pcm85OpenCLVideoEditing4k1", "Pcm85OpenCLVideoEditing4k2",
+				"Pcm8StorageWorldOfWarcraft", "Pcm8StorageBattlefield3", "Pcm8StorageAdobePhotoshopLight", "Pcm8StorageAdobePhotoshopHeavy",
+				"Pcm8StorageAdobeInDesign", "Pcm8StorageAdobeAfterEffects", "Pcm8StorageAdobeIllustrator", "Pcm8StorageMicrosoftWord",
+				"Pcm8StorageMicrosoftExcel", "Pcm8StorageMicrosoftPowerPoint", "Pcm8ExpandedStorageConsistency", "Pcm8ExpandedStorageAdaptivity",
+				"Pcm85StorageConsistency", "Pcm85StorageAdaptivity", "Pcm85StorageWorldOfWarcraftv2", "Pcm85StorageBattlefield3v2",
+				"Pcm85StorageAdobePhotoshopLightv2", "Pcm85StorageAdobePhotoshopHeavyv2", "Pcm85StorageAdobeInDesignv2", "Pcm85StorageAdobeAfterEffectsv2",
+				"Pcm85StorageAdobeIllustratorv2", "Pcm85StorageMicrosoftWordv2", "Pcm85StorageMicrosoftExcelv2", "Pcm85StorageMicrosoftPowerPointv2",
+				"Pcm85ExpandedStorageConsistencyv2", "Pcm85ExpandedStorageAdaptivityv2", "Pcm85StorageConsistencyv2", "Pcm85StorageAdaptivityv2",
+				"Pcm8AdobePhotoshopLight", "Pcm8AdobePhotoshopHeavy", "Pcm8AdobeInDesign", "Pcm8AdobeAfterEffects", "Pcm85AdobeAfterEffectsv2",
+				"Pcm8AdobeIllustrator", "Pcm8MicrosoftWord", "Pcm8MicrosoftExcel", "Pcm8MicrosoftPowerPoint", "Pcm85LibreOfficeCalc", "Pcm85Tesseract",
+				"Pcm85AdvancedPhotoEditing1", "Pcm85AdvancedPhotoEditing2", "Pcm85VideoEditing4k1", "Pcm85VideoEditing4k2" };
 			enumConstants = new WorkloadType[] { Unknown, onw, osu, osv, osw, osz, ota, otb, otd, ote, otf, ott, otv, otw, oui, ouk, oul, ova, ovb, ovc, ove, ovf, ovg, ovi, ovj, ovk, ovm, ovn, ovo, oxg, oxx, oxz, oyb, oyd, oyf, oyk, oyl, oym, oyn, oyo, oyp, oyq, oyr, oyw, oza, ozd, oze, ozf, ozi, pbm, pbo, pbu, pbw, pca, pcb, pci, pcj, pck, pcm, pcn, pco, pcp, pcq, pcu, pcv, pcw, pcx, pcy, pcz, pda, pdb };
+			int named = enumConstants.Length;
+			System.Array.Resize(ref enumConstants, named + pcm8.Length);
+			for (int i = 0; i < pcm8.Length; i++)
+				enumConstants[named + i] = new WorkloadType(pcm8[i], named + i);
 		}
 	}
 }

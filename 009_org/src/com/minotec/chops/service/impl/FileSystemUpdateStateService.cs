@@ -1,10 +1,10 @@
 // Written for the build (not in the decompiled sources): the file-system store of the local install state,
 // from its callers (ChopsEngineImpl, DiscoveryPhase, UpdatePhase, SideLoadingUpdatePhase) and the
 // UpdateStateService interface. The layout of the store is this stand-in's own (the original's is not in
-// the sources):
+// the sources), with the installed manifest where UninstallPhase removes it:
 //   ROOT/dlc/NAME/...                 installed content (as UpdatePhase and SideLoadingUpdatePhase write it)
+//   ROOT/dlc/NAME.manifest            the manifest of the installed content NAME
 //   ROOT/manifests/product.json       the last product manifest found by discovery
-//   ROOT/manifests/dlc/NAME.json      the manifest of the installed content NAME
 //   ROOT/state/NAME.properties        the progress of the last update of content NAME
 // A sideload package is a .zip in the sideload folder holding "product.json" (a product manifest) and, for
 // each content package "X.zip" inside it, the content manifest "X.json".
@@ -54,7 +54,7 @@ namespace com.minotec.chops.service.impl
 
         private File dlcManifestFile(string dlcName)
         {
-            return new File(new File(manifestFolder(), "dlc"), dlcName + ".json");
+            return new File(new File(filestorePath, "dlc"), dlcName + ".manifest");
         }
 
         private File productManifestFile()
@@ -152,7 +152,7 @@ namespace com.minotec.chops.service.impl
 
         /// <summary>
         /// The stored manifest of the installed content NAME, or null. With checkInstalled the content folder is
-        /// scanned and the manifest describes the chunks actually found there.
+        /// scanned and the manifest keeps only the files found there unchanged (same whole-file hash).
         /// </summary>
         public virtual ChopsDlcManifest getInstalledManifest(string dlcName, bool checkInstalled, File sourceDirectory)
         {
@@ -177,7 +177,16 @@ namespace com.minotec.chops.service.impl
             File folder = sourceDirectory ?? new File(new File(filestorePath, "dlc"), dlcName);
             if (!folder.isDirectory())
                 return null;
-            return new ChunkServiceImpl(chunkHashService).populateChunksFromFolder(stored, folder);
+            ChopsDlcManifest found = new ChunkServiceImpl(chunkHashService).populateChunksFromFolder(new ChopsDlcManifest(stored), folder);
+            ChopsDlcManifest unchanged = new ChopsDlcManifest(stored);
+            for (int i = 0; i < stored.getChopsFiles().size(); i++)
+            {
+                ChopsFile installed = (ChopsFile)stored.getChopsFiles().get(i);
+                ChopsFile onDisk = found.getChopsFile(installed.getPath());
+                if (onDisk != null && onDisk.getHash().equals(installed.getHash()))
+                    unchanged.addFile(installed);
+            }
+            return unchanged;
         }
 
         public virtual ImmutableMap getInstalledManifests()
@@ -185,14 +194,14 @@ namespace com.minotec.chops.service.impl
             lock (gate)
             {
                 var result = new java.util.LinkedHashMap();
-                File folder = new File(manifestFolder(), "dlc");
+                File folder = new File(filestorePath, "dlc");
                 File[] files = folder.listFiles();
                 if (files != null)
                 {
                     System.Array.Sort(files, (a, b) => string.CompareOrdinal(a.getName(), b.getName()));
                     foreach (File file in files)
                     {
-                        if (!file.getName().EndsWith(".json"))
+                        if (!file.getName().EndsWith(".manifest"))
                             continue;
                         try
                         {

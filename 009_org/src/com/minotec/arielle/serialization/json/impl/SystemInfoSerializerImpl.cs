@@ -63,7 +63,20 @@ namespace com.minotec.arielle.serialization.json.impl
 
 		public virtual SystemInfoServermark deserializeServermarkSysteminfo(string jsonString)
 		{
-			return null;
+			SystemInfoServermark result = null;
+			try
+			{
+				result = (SystemInfoServermark)this.objectMapper.readValue(jsonString, ClassLiteral<SystemInfoServermark>.Value);
+			}
+			catch (JsonParseException ex)
+			{
+				SystemInfoSerializerImpl.log.trace(new java.lang.StringBuilder().append("Systeminfo deserializing failed: ").append(((JsonProcessingException)ByteCodeHelper.MapException<JsonParseException>(ex, ByteCodeHelper.MapFlags.NoRemapping)).getMessage()).toString());
+			}
+			catch (IOException ex2)
+			{
+				SystemInfoSerializerImpl.log.trace(new java.lang.StringBuilder().append("Systeminfo deserializing failed: ").append(java.lang.Throwable.instancehelper_getMessage(ByteCodeHelper.MapException<IOException>(ex2, ByteCodeHelper.MapFlags.NoRemapping))).toString());
+			}
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
