@@ -1,8 +1,7 @@
 // Stand-in for the chops content server: serves a folder of gzipped files over HTTP on 127.0.0.1 as the
 // content store does (see ChopsContentServer.csproj). Query strings (the engine's cache-control time stamp)
-// are ignored. The server counts the requests it has answered per path, for tests.
+// are ignored.
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -15,10 +14,6 @@ namespace ChopsContentServer
         private readonly HttpListener listener = new HttpListener();
 
         private readonly string root;
-
-        private readonly ConcurrentDictionary<string, int> requests = new ConcurrentDictionary<string, int>();
-
-        private Thread thread;
 
         /// <summary>The base URL the server answers on, ending in "/".</summary>
         public string BaseUrl { get; }
@@ -43,8 +38,7 @@ namespace ChopsContentServer
         public void Start()
         {
             listener.Start();
-            thread = new Thread(Serve) { IsBackground = true, Name = "chops-content-server" };
-            thread.Start();
+            new Thread(Serve) { IsBackground = true, Name = "chops-content-server" }.Start();
         }
 
         private void Serve()
@@ -73,7 +67,6 @@ namespace ChopsContentServer
             try
             {
                 string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath);
-                requests.AddOrUpdate(path, 1, (k, n) => n + 1);
                 string file = Path.GetFullPath(Path.Combine(root, path.TrimStart('/')));
                 HttpListenerResponse response = context.Response;
                 if (context.Request.HttpMethod != "GET" || !file.StartsWith(root + Path.DirectorySeparatorChar) || !File.Exists(file))

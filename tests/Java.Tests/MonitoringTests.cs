@@ -17,5 +17,28 @@ namespace Java.Tests
             Assert.Equal(3, data.getSeriesMap().size());
             Assert.Equal(2, data.getSampleCount());
         }
+
+        [Fact]
+        public void AUiDataTypeGivesItsTypedSampleThroughTheInterface()
+        {
+            string csv = "\"BM/RunTimeSeconds:E\";\"CPUID/ProcessorCoreTemperature/0/0:I1000\"\r\n3.000;50\r\n4.000;52\r\n";
+            MonitoringData data = MonitoringData.fromRawData(Encoding.UTF8.GetBytes(csv));
+            Series temperature = null;
+            java.util.Iterator it = data.getSeriesMap().values().iterator();
+            while (it.hasNext())
+            {
+                var series = (Series)it.next();
+                if (series.getName().Contains("ProcessorCoreTemperature"))
+                    temperature = series;
+            }
+            var list = new java.util.ArrayList();
+            list.add(temperature);
+
+            com.minotec.arielle.monitoring.ui.UiDataType type = new com.minotec.arielle.monitoring.ui.UiDataTypeSimple(temperature.getSeriesUnit(), temperature.getVariableType());
+
+            Assert.Equal(52.0, ((java.lang.Double)type.getSample(1, list)).doubleValue());
+            list.add(temperature);
+            Assert.Throws<java.lang.IllegalArgumentException>(() => type.getSample(1, list));
+        }
     }
 }

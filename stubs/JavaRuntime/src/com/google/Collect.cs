@@ -334,7 +334,7 @@ namespace com.google.common.collect
 
         internal static ImmutableSet distinct(object[] elements)
         {
-            var seen = new System.Collections.Generic.HashSet<object>(JavaEquality.Instance);
+            var seen = new System.Collections.Generic.HashSet<object>(JavaCollections.EqualityComparer.Instance);
             var result = new System.Collections.Generic.List<object>();
             foreach (object e in elements)
             {
@@ -412,7 +412,7 @@ namespace com.google.common.collect
         {
             private readonly System.Collections.Generic.List<object> contents = new System.Collections.Generic.List<object>();
 
-            private readonly System.Collections.Generic.HashSet<object> seen = new System.Collections.Generic.HashSet<object>(JavaEquality.Instance);
+            private readonly System.Collections.Generic.HashSet<object> seen = new System.Collections.Generic.HashSet<object>(JavaCollections.EqualityComparer.Instance);
 
             public Builder()
             {
@@ -474,7 +474,7 @@ namespace com.google.common.collect
 
         internal readonly object[] vals;
 
-        private readonly System.Collections.Generic.Dictionary<object, int> index = new System.Collections.Generic.Dictionary<object, int>(JavaEquality.Instance);
+        private readonly System.Collections.Generic.Dictionary<object, int> index = new System.Collections.Generic.Dictionary<object, int>(JavaCollections.EqualityComparer.Instance);
 
         internal ImmutableMap(object[] keys, object[] vals)
         {
@@ -678,7 +678,7 @@ namespace com.google.common.collect
         internal ImmutableBiMap(object[] keys, object[] vals)
             : base(keys, vals)
         {
-            var seen = new System.Collections.Generic.Dictionary<object, int>(JavaEquality.Instance);
+            var seen = new System.Collections.Generic.Dictionary<object, int>(JavaCollections.EqualityComparer.Instance);
             for (int i = 0; i < vals.Length; i++)
             {
                 if (seen.TryGetValue(vals[i], out int first))
@@ -988,7 +988,7 @@ namespace com.google.common.collect
         {
             private readonly System.Collections.Generic.List<object> keys = new System.Collections.Generic.List<object>();
 
-            private readonly System.Collections.Generic.Dictionary<object, System.Collections.Generic.List<object>> values = new System.Collections.Generic.Dictionary<object, System.Collections.Generic.List<object>>(JavaEquality.Instance);
+            private readonly System.Collections.Generic.Dictionary<object, System.Collections.Generic.List<object>> values = new System.Collections.Generic.Dictionary<object, System.Collections.Generic.List<object>>(JavaCollections.EqualityComparer.Instance);
 
             public Builder()
             {
@@ -1175,7 +1175,7 @@ namespace com.google.common.collect
 
             public override bool contains(object o)
             {
-                return current().Exists(e => JavaEquality.Instance.Equals(e, o));
+                return current().Exists(e => JavaCollections.EqualityComparer.Instance.Equals(e, o));
             }
         }
 
@@ -1343,21 +1343,6 @@ namespace com.google.common.collect
             var list = Lists.newArrayList(elements);
             Collections.sort(list, this);
             return ImmutableList.copyOf((Collection)list);
-        }
-    }
-
-    internal sealed class JavaEquality : System.Collections.Generic.IEqualityComparer<object>
-    {
-        internal static readonly JavaEquality Instance = new JavaEquality();
-
-        public new bool Equals(object a, object b)
-        {
-            return a == null ? b == null : java.lang.Object.instancehelper_equals(a, b);
-        }
-
-        public int GetHashCode(object o)
-        {
-            return o == null ? 0 : java.lang.Object.instancehelper_hashCode(o);
         }
     }
 

@@ -3,8 +3,6 @@ namespace java.util
 {
     public abstract class TimerTask : java.lang.Object, java.lang.Runnable
     {
-        internal volatile bool cancelled;
-
         protected TimerTask()
         {
         }
@@ -20,7 +18,7 @@ namespace java.util
         {
         }
 
-        /// <summary>Runs the task after delay ms and then every period ms until the task or the timer is cancelled.</summary>
+        /// <summary>Runs the task after delay ms and then every period ms until the timer is cancelled.</summary>
         public virtual void schedule(TimerTask task, long delay, long period)
         {
             if (delay < 0)
@@ -34,7 +32,7 @@ namespace java.util
             {
                 if (token.WaitHandle.WaitOne((int)delay))
                     return;
-                while (!task.cancelled && !token.IsCancellationRequested)
+                while (!token.IsCancellationRequested)
                 {
                     try
                     {

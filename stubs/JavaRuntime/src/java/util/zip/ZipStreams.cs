@@ -52,7 +52,6 @@ namespace java.util.zip
         public override string toString() { return name; }
     }
 
-    /// <summary>Writes a zip archive entry by entry; STORED entries are kept uncompressed.</summary>
     /// <summary>Compresses what is written to it as a zlib stream, written out when finished or closed.</summary>
     public class DeflaterOutputStream : java.io.FilterOutputStream
     {
@@ -133,6 +132,7 @@ namespace java.util.zip
         }
     }
 
+    /// <summary>Writes a zip archive entry by entry; STORED entries are kept uncompressed.</summary>
     public class ZipOutputStream : DeflaterOutputStream
     {
         private readonly ZipArchive archive;

@@ -137,17 +137,7 @@ namespace com.minotec.arielle.model.scores
 		/// </summary>
 		public virtual FmVariable dereferenceVariable(string name)
 		{
-			object found = locals.get(qualified(name)) ?? locals.get(name);
-			if (found == null)
-			{
-				java.util.Iterator it = globals.entrySet().iterator();
-				while (it.hasNext())
-				{
-					var entry = (java.util.Map.Entry)it.next();
-					if (((ResultType)entry.getKey()).getJavaConstantName() == name)
-						found = entry.getValue();
-				}
-			}
+			object found = locals.get(qualified(name)) ?? locals.get(name) ?? globalNamed(name);
 			if (found != null)
 				return (FmVariable)found;
 			if (vmMode == EvaluationMode.StrictMode)
@@ -208,21 +198,25 @@ namespace com.minotec.arielle.model.scores
 			while (it.hasNext())
 			{
 				var pass = (VirtualMachineState)it.next();
-				object found = pass.locals.get(name);
-				if (found == null)
-				{
-					java.util.Iterator g = pass.globals.entrySet().iterator();
-					while (g.hasNext())
-					{
-						var entry = (java.util.Map.Entry)g.next();
-						if (((ResultType)entry.getKey()).getJavaConstantName() == name)
-							found = entry.getValue();
-					}
-				}
+				object found = pass.locals.get(name) ?? pass.globalNamed(name);
 				if (found != null)
 					result.add(found);
 			}
 			return new FmArrayVariable(result.build());
+		}
+
+		/// <summary>The global whose result type has this Java constant name, or null.</summary>
+		private object globalNamed(string name)
+		{
+			object found = null;
+			java.util.Iterator it = globals.entrySet().iterator();
+			while (it.hasNext())
+			{
+				var entry = (java.util.Map.Entry)it.next();
+				if (((ResultType)entry.getKey()).getJavaConstantName() == name)
+					found = entry.getValue();
+			}
+			return found;
 		}
 
 		private System.Collections.Generic.List<object[]> namedVariables()

@@ -132,12 +132,8 @@ namespace com.minotec.arielle.model.types
 		/// <summary>The setting type of a name, UNKNOWN for names of no setting type.</summary>
 		public static SettingType get(string name)
 		{
-			foreach (SettingType type in enumConstants)
-			{
-				if (type.name() == name)
-					return type;
-			}
-			return UNKNOWN;
+			SettingType found = getByConstantName(name);
+			return found ?? UNKNOWN;
 		}
 
 		/// <summary>The setting type of a Java constant name, null for names of no setting type.</summary>

@@ -36,10 +36,11 @@ namespace com.minotec.arielle.monitoring.ui
 		[global::IKVM.Attributes.HideFromReflectionAttribute]
 		public virtual object getSample(int i, global::java.util.List list)
 		{
-			// Reaches the subclass's typed getSample, as Java's bridge method does.
-			global::System.Reflection.MethodInfo typed = GetType().GetMethod("getSample", new[] { typeof(int), typeof(global::java.util.List) });
-			return typed.DeclaringType == typeof(AbstractDataType) ? null : typed.Invoke(this, new object[] { i, list });
+			// Reaches the subclass's typed getSample through its bridge, as Java's bridge method does.
+			return GetSampleObject(i, list);
 		}
+
+		public abstract object GetSampleObject(int i, global::java.util.List l);
 
 		[global::IKVM.Attributes.SignatureAttribute("(Ljava/util/Map<Lcom/minotec/arielle/monitoring/SeriesKey;Lcom/minotec/arielle/monitoring/Series;>;)Ljava/util/List<Lcom/minotec/arielle/monitoring/Series;>;")]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

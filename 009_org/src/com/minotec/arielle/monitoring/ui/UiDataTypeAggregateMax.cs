@@ -150,7 +150,7 @@ namespace com.minotec.arielle.monitoring.ui
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic)]
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		[global::IKVM.Attributes.LineNumberTable((ushort) 10)]
-		public virtual object GetSampleObject(int i, global::java.util.List l)
+		public override object GetSampleObject(int i, global::java.util.List l)
 		{
 			// Bridge for callers holding the raw type; forwards to the typed getSample.
 			return this.getSample(i, l);
