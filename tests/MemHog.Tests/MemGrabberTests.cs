@@ -48,12 +48,12 @@ namespace MemHog.Tests
         public void CycleGrabsAllButTheReserveKeepsItTouchedAndReleasesIt()
         {
             var grabber = new MemGrabber();
-            // A reserve 16 MB below what is free makes the grabber take about 16 MB (free memory moves a little
-            // between the two readings).
-            string grabbed = Capture(() => grabber.hog(AvailableMb() - 16));
+            // A reserve 256 MB below what is free makes the grabber take about 256 MB; free memory moves between
+            // the two readings, by a lot while other processes build or test beside this one.
+            string grabbed = Capture(() => grabber.hog(AvailableMb() - 256));
 
             int count = Blocks(grabber).Count;
-            Assert.InRange(count, 3, 64);
+            Assert.InRange(count, 3, 1024);
             Assert.Contains("Allocated " + count + " MB", grabbed);
             Assert.All(Blocks(grabber), block => Assert.Equal(1024 * 1024, block.Length));
             // The prowler writes every 512th byte of each block once a second.
@@ -74,15 +74,15 @@ namespace MemHog.Tests
         public void NewGrabReplacesEarlierBlocksAndNoRoomLeavesThemAlone()
         {
             var grabber = new MemGrabber();
-            grabber.hog(AvailableMb() - 32);
+            grabber.hog(AvailableMb() - 512);
             int first = Blocks(grabber).Count;
 
-            Capture(() => grabber.hog(AvailableMb() - 4));
+            Capture(() => grabber.hog(AvailableMb() - 64));
             int second = Blocks(grabber).Count;
             Assert.InRange(second, 1, first - 1);
 
             // With the reserve at or above what is available nothing is allocated and the earlier blocks stay.
-            string output = Capture(() => grabber.hog(AvailableMb() + 16));
+            string output = Capture(() => grabber.hog(AvailableMb() + 1024));
             Assert.DoesNotContain("Allocated", output);
             Assert.Equal(second, Blocks(grabber).Count);
         }

@@ -22,6 +22,7 @@ namespace PCMarkEssence.Tests
 
         public RunTests()
         {
+            TestData.ReleaseArchives();
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "shipped", "suites.dat"), PathManager.GetDataPath("suites.dat"), true);
             Options.Default.AutoSubmit = false;
             m_Controller = new UIController(BenchmarkUtilityFactory.Instance);

@@ -62,7 +62,18 @@ namespace PCMarkEssence.Tests
             }
             byte[] encoded = plain.Select(b => (byte)(b ^ 0xda)).Select(b => (byte)((b >> 4) | (b << 4))).ToArray();
             Directory.CreateDirectory(Path.GetDirectoryName(path));
+            ReleaseArchives();
             File.WriteAllBytes(path, encoded);
+        }
+
+        /// <summary>
+        /// ArchiveReader keeps its archive open until the reader is collected, and Mono refuses to write a file
+        /// that is still open (a sharing violation): an earlier test's readers are collected first.
+        /// </summary>
+        public static void ReleaseArchives()
+        {
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
         }
 
         private static void AddPacked(List<byte> bytes, uint value)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using Minotec.PCMark.PCMarkWorkloadUtility;
 using Xunit;
 
@@ -7,23 +8,25 @@ namespace WorkloadUtility.Tests
 {
     public class FileSystemCacheToolsTests
     {
-        private static string WriteFile(string path)
+        /// <summary>A link to no file: reading it throws, so where one lies tells whether that folder's files are read
+        /// (access times would tell too, but not on a file system mounted noatime).</summary>
+        private static string Dangling(string path)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllBytes(path, new byte[4096]);
-            // An access time two days back is renewed by the next read, also on relatime mounts.
-            File.SetLastAccessTimeUtc(path, DateTime.UtcNow.AddDays(-2));
+            Assert.Equal(0, symlink("/nonexistent", path));
             return path;
         }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int symlink(string target, string linkPath);
 
         [Fact]
         public void FillCacheReadsTheFilesOfEverySubdirectoryButNotTheTopOneBetweenBustraceMarkers()
         {
             string root = Path.Combine(Path.GetTempPath(), "WorkloadUtility.Tests." + Guid.NewGuid().ToString("N"));
-            string top = WriteFile(Path.Combine(root, "top.bin"));
-            string child = WriteFile(Path.Combine(root, "a", "child.bin"));
-            string grandchild = WriteFile(Path.Combine(root, "a", "b", "grandchild.bin"));
-            DateTime before = DateTime.UtcNow.AddDays(-1);
+            Dangling(Path.Combine(root, "top.bin"));
+            Directory.CreateDirectory(Path.Combine(root, "a", "b"));
+            File.WriteAllBytes(Path.Combine(root, "a", "child.bin"), new byte[4096]);
             // The bus-trace device \\.\bustrc10 is the stand-in's file bustrc10 in KERNEL32_DEVICE_DIR.
             string device = Path.Combine(root, "devices", "bustrc10");
             BustraceMarkerInjector.InjectMarker("before the device is installed", true);
@@ -34,10 +37,9 @@ namespace WorkloadUtility.Tests
             BustraceMarkerInjector.InjectMarker("markers off", false);
             FileSystemCacheTools.FillCache(root, true);
 
-            Assert.True(File.GetLastAccessTimeUtc(child) > before);
-            Assert.True(File.GetLastAccessTimeUtc(grandchild) > before);
-            Assert.True(File.GetLastAccessTimeUtc(top) < before);
             Assert.Equal(new[] { "FillCache start", "Fill cache end" }, File.ReadAllLines(device));
+            string grandchild = Dangling(Path.Combine(root, "a", "b", "grandchild.bin"));
+            Assert.Equal(grandchild, Assert.Throws<FileNotFoundException>(() => FileSystemCacheTools.FillCache(root)).FileName);
         }
 
         [Fact]
@@ -46,9 +48,8 @@ namespace WorkloadUtility.Tests
             bool permitted;
             try
             {
-                using (new FileStream("/proc/sys/vm/drop_caches", FileMode.Open, FileAccess.Write))
-                {
-                }
+                // Writing 4 only quiets the kernel's note of later drops; some sandboxes open the file but refuse writes.
+                File.WriteAllText("/proc/sys/vm/drop_caches", "4");
                 permitted = true;
             }
             catch (Exception)
