@@ -31,24 +31,6 @@ namespace Minotec.BenchmarkUtility
 
         private const int DefaultMonitorInterval = 1000;
 
-        /// <summary>
-        /// The OpenCL test whose best device each OpenCL-capable set runs with (as 013's BenchmarkPlanner pairs
-        /// them); the test's OpenClRequiredVersion names the setting that carries the device.
-        /// </summary>
-        private static readonly Dictionary<IWorkloadSetType, WorkloadSetTypeOpenClOff> OpenCLTestBySet =
-            new Dictionary<IWorkloadSetType, WorkloadSetTypeOpenClOff>
-            {
-                { WorkloadSetTypeEnum.Pcm8VideoChat, WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoChatDeviceOff },
-                { WorkloadSetTypeEnum.Pcm8VideoGroupChat, WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoGroupChatDeviceOff },
-                { WorkloadSetTypeEnum.Pcm85VideoChat, WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoChatDeviceOff },
-                { WorkloadSetTypeEnum.Pcm85VideoGroupChat, WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoGroupChatDeviceOff },
-                { WorkloadSetTypeEnum.Pcm8BatchVideoEditing2, WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoEditing2DeviceOff },
-                { WorkloadSetTypeEnum.Pcm85VideoEditing4k1, WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoEditing4k1DeviceOff },
-                { WorkloadSetTypeEnum.Pcm85VideoEditing4k2, WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoEditing4k2DeviceOff },
-                { WorkloadSetTypeEnum.Pcm85AdvancedPhotoEditing1, WorkloadSetTypeOpenClOff.Pcm85OpenCLPhotoEditingDeviceOff },
-                { WorkloadSetTypeEnum.Pcm85AdvancedPhotoEditing2, WorkloadSetTypeOpenClOff.Pcm85OpenCLPhotoEditingDeviceOff }
-            };
-
         private readonly object eventLock = new object();
         private readonly List<IWorkload> activeWorkloads = new List<IWorkload>();
         private XElement benchmarkXml;
@@ -281,9 +263,9 @@ namespace Minotec.BenchmarkUtility
             foreach (XElement set in mainSets)
             {
                 IWorkloadSetType type = GetSetType(set);
-                WorkloadSetTypeOpenClOff openCLTest;
+                WorkloadSetTypeOpenClOff openCLTest = WorkloadSetTypeOpenClOff.GetTestForSet(type);
                 string device;
-                if (type != null && OpenCLTestBySet.TryGetValue(type, out openCLTest) && bestDevices.TryGetValue(type, out device))
+                if (openCLTest != null && bestDevices.TryGetValue(type, out device))
                 {
                     if (set.Element("settings") == null)
                     {

@@ -23,6 +23,24 @@ namespace Minotec.BenchmarkUtility
         public static readonly WorkloadSetTypeOpenClOff Pcm8OpenCLVideoEditing2DeviceOff = new WorkloadSetTypeOpenClOff("Pcm8OpenCLVideoEditing2", "OpenCL test - Video Editing part 2", "1.2", "K.jpg", 60, 120);
         public static readonly WorkloadSetTypeOpenClOff Pcm8OpenCLVideoGroupChatDeviceOff = new WorkloadSetTypeOpenClOff("Pcm8OpenCLVideoGroupChat", "OpenCL test - Video Group Chat", "1.1", "P.jpg", 60, 120);
 
+        /// <summary>
+        /// The OpenCL test whose best device each OpenCL-capable set runs with; the test's
+        /// OpenClRequiredVersion names the setting that carries the device.
+        /// </summary>
+        private static readonly Dictionary<IWorkloadSetType, WorkloadSetTypeOpenClOff> TestBySet =
+            new Dictionary<IWorkloadSetType, WorkloadSetTypeOpenClOff>
+            {
+                { WorkloadSetTypeEnum.Pcm8VideoChat, Pcm8OpenCLVideoChatDeviceOff },
+                { WorkloadSetTypeEnum.Pcm8VideoGroupChat, Pcm8OpenCLVideoGroupChatDeviceOff },
+                { WorkloadSetTypeEnum.Pcm85VideoChat, Pcm85OpenCLVideoChatDeviceOff },
+                { WorkloadSetTypeEnum.Pcm85VideoGroupChat, Pcm85OpenCLVideoGroupChatDeviceOff },
+                { WorkloadSetTypeEnum.Pcm8BatchVideoEditing2, Pcm8OpenCLVideoEditing2DeviceOff },
+                { WorkloadSetTypeEnum.Pcm85VideoEditing4k1, Pcm85OpenCLVideoEditing4k1DeviceOff },
+                { WorkloadSetTypeEnum.Pcm85VideoEditing4k2, Pcm85OpenCLVideoEditing4k2DeviceOff },
+                { WorkloadSetTypeEnum.Pcm85AdvancedPhotoEditing1, Pcm85OpenCLPhotoEditingDeviceOff },
+                { WorkloadSetTypeEnum.Pcm85AdvancedPhotoEditing2, Pcm85OpenCLPhotoEditingDeviceOff }
+            };
+
 
 		private readonly int maxRunTimeEstimate;
 		private readonly int minRunTimeEstimate;
@@ -177,6 +195,15 @@ namespace Minotec.BenchmarkUtility
 			}
 
 			return result;
+		}
+
+		/// <summary>
+		/// The OpenCL test that chooses the device of the given set, or null for a set no test chooses for.
+		/// </summary>
+		public static WorkloadSetTypeOpenClOff GetTestForSet(IWorkloadSetType set)
+		{
+			WorkloadSetTypeOpenClOff test;
+			return set != null && TestBySet.TryGetValue(set, out test) ? test : null;
 		}
 
 		public override string ToString()

@@ -49,34 +49,25 @@ namespace Minotec.PCMark8.PCMarkEssence
         }
 
         /// <summary>
-        /// One OpenCL test: its "device off" type, the suite that defines it and the workload sets
-        /// whose device it chooses.
+        /// One OpenCL test: its "device off" type and the suite that defines it (the workload sets
+        /// whose device it chooses are given by WorkloadSetTypeOpenClOff.GetTestForSet).
         /// </summary>
         private class OpenCLTestPlan
         {
             public WorkloadSetTypeOpenClOff OpenCLTest;
             public Func<IBaseXmlLoader, XElement> LoadSuite;
-            public IWorkloadSetType[] WorkloadSets;
         }
 
         private static readonly OpenCLTestPlan[] m_OpenCLTests =
         {
-            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoChatDeviceOff, LoadSuite = loader => loader.GetOpenCLVideoChatSuite(),
-                WorkloadSets = new IWorkloadSetType[] { WorkloadSetTypeEnum.Pcm8VideoChat } },
-            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoGroupChatDeviceOff, LoadSuite = loader => loader.GetOpenCLVideoGroupChatSuite(),
-                WorkloadSets = new IWorkloadSetType[] { WorkloadSetTypeEnum.Pcm8VideoGroupChat } },
-            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoChatDeviceOff, LoadSuite = loader => loader.GetOpenCLVideoChat2Suite(),
-                WorkloadSets = new IWorkloadSetType[] { WorkloadSetTypeEnum.Pcm85VideoChat } },
-            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoGroupChatDeviceOff, LoadSuite = loader => loader.GetOpenCLVideoGroupChat2Suite(),
-                WorkloadSets = new IWorkloadSetType[] { WorkloadSetTypeEnum.Pcm85VideoGroupChat } },
-            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoEditing2DeviceOff, LoadSuite = loader => loader.GetOpenCLVideoEditingSuite(),
-                WorkloadSets = new IWorkloadSetType[] { WorkloadSetTypeEnum.Pcm8BatchVideoEditing2 } },
-            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoEditing4k1DeviceOff, LoadSuite = loader => loader.GetOpenCLVideoEditing4k1Suite(),
-                WorkloadSets = new IWorkloadSetType[] { WorkloadSetTypeEnum.Pcm85VideoEditing4k1 } },
-            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoEditing4k2DeviceOff, LoadSuite = loader => loader.GetOpenCLVideoEditing4k2Suite(),
-                WorkloadSets = new IWorkloadSetType[] { WorkloadSetTypeEnum.Pcm85VideoEditing4k2 } },
-            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLPhotoEditingDeviceOff, LoadSuite = loader => loader.GetOpenCLPhotoEditingSuite(),
-                WorkloadSets = new IWorkloadSetType[] { WorkloadSetTypeEnum.Pcm85AdvancedPhotoEditing1, WorkloadSetTypeEnum.Pcm85AdvancedPhotoEditing2 } },
+            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoChatDeviceOff, LoadSuite = loader => loader.GetOpenCLVideoChatSuite() },
+            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoGroupChatDeviceOff, LoadSuite = loader => loader.GetOpenCLVideoGroupChatSuite() },
+            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoChatDeviceOff, LoadSuite = loader => loader.GetOpenCLVideoChat2Suite() },
+            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoGroupChatDeviceOff, LoadSuite = loader => loader.GetOpenCLVideoGroupChat2Suite() },
+            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm8OpenCLVideoEditing2DeviceOff, LoadSuite = loader => loader.GetOpenCLVideoEditingSuite() },
+            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoEditing4k1DeviceOff, LoadSuite = loader => loader.GetOpenCLVideoEditing4k1Suite() },
+            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLVideoEditing4k2DeviceOff, LoadSuite = loader => loader.GetOpenCLVideoEditing4k2Suite() },
+            new OpenCLTestPlan { OpenCLTest = WorkloadSetTypeOpenClOff.Pcm85OpenCLPhotoEditingDeviceOff, LoadSuite = loader => loader.GetOpenCLPhotoEditingSuite() },
         };
 
         private readonly IBaseXmlLoader m_BaseXmlLoader = new ProductionBaseXmlLoader();
@@ -446,7 +437,7 @@ namespace Minotec.PCMark8.PCMarkEssence
             {
                 foreach (OpenCLTestPlan openCLTest in m_OpenCLTests)
                 {
-                    if (openCLTest.WorkloadSets.Any(plannedSets.Contains))
+                    if (plannedSets.Any(set => WorkloadSetTypeOpenClOff.GetTestForSet(set) == openCLTest.OpenCLTest))
                     {
                         AddOpenCLTestSets(sets, openCLTest);
                     }
