@@ -106,7 +106,7 @@ namespace LegacyCleaner {
 
     private static int Remove(string junk, string guid) {
       try {
-        int index = junk.LastIndexOf(Path.DirectorySeparatorChar) + 1;
+        int index = junk.LastIndexOfAny(new char[] { '\\', '/' }) + 1;
         string path = junk.Substring(0, index);
         // Keeps the leading quote from the path and cuts the file name at the last quote, dropping
         // any trailing switches. For example, "C:\App\setup.exe" -l0x9 becomes "C:\App\setup.exe",

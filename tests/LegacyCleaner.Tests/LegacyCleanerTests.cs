@@ -41,28 +41,32 @@ namespace LegacyCleaner.Tests
             return Guid.NewGuid().ToString("B").ToUpperInvariant();
         }
 
-        [Fact]
-        public void FoundUninstallEntryGetsAnswerFileAndUninstallerCall()
+        [Theory]
+        [InlineData("/")]
+        [InlineData("\\")] // InstallShield's own form; on Linux the backslash is part of the file's name
+        public void FoundUninstallEntryGetsAnswerFileAndUninstallerCall(string separator)
         {
             string dir = NewDir();
             string guid = NewGuid();
+            // The registry names the folder with the separator given; Mono (MONO_IOMAP=all) reads a backslash as a slash.
+            string folder = Path.Combine(dir, "Legacy App") + separator;
             string uninstaller = Path.Combine(dir, "Legacy App", "setup.exe");
             Directory.CreateDirectory(Path.GetDirectoryName(uninstaller));
-            File.WriteAllText(uninstaller, "#!/bin/sh\necho \"$@\" > \"$0.args\"\nexit 7\n");
+            File.WriteAllText(uninstaller, "#!/bin/sh\necho \"$@\" > '" + uninstaller + ".args'\nexit 7\n");
             Process.Start("chmod", "+x \"" + uninstaller + "\"").WaitForExit();
-            WriteEntry(Uninstall + guid, "\"" + uninstaller + "\" -l0x9 -removeonly");
+            WriteEntry(Uninstall + guid, "\"" + folder + "setup.exe\" -l0x9 -removeonly");
 
             var run = ProgramRunner.Run(Exe, guid + " /verbose", dir);
 
             Assert.Equal(0, run.ExitCode);
             Assert.Contains("x86 Legacy Installer Found", run.Output);
             Assert.Contains("Macro Written", run.Output);
-            string[] answers = File.ReadAllLines(Path.Combine(dir, "Legacy App", "setup.iss"));
+            string[] answers = File.ReadAllLines(folder + "setup.iss");
             Assert.Equal("[InstallShield Silent]", answers[0]);
             Assert.Contains("[" + guid + "-DlgOrder]", answers);
             Assert.Contains("Dlg0=" + guid + "-SdWelcomeMaint-0", answers);
             // The uninstaller runs silently on that answer file; its exit code is logged, the program still exits 0.
-            Assert.Equal("/s /f1" + Path.Combine(dir, "Legacy App", "setup.iss") + "\n", File.ReadAllText(uninstaller + ".args"));
+            Assert.Equal("/s /f1" + folder + "setup.iss\n", File.ReadAllText(uninstaller + ".args"));
             Assert.Contains("Process Returned: 7", run.Output);
             Assert.Contains("Exit Code: 7", run.Output);
         }

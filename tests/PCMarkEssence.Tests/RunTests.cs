@@ -40,6 +40,11 @@ namespace PCMarkEssence.Tests
         private ResultParser Run(IWorkloadSetType set)
         {
             m_Planner.EnableSets(new Dictionary<IWorkloadSetType, bool> { { set, true } });
+            return Run();
+        }
+
+        private ResultParser Run()
+        {
             m_Controller.BeginBenchmark();
             m_Controller.Run(m_Planner);
             Assert.True(SpinWait.SpinUntil(() => !m_Controller.BenchmarkRun.Running, TimeSpan.FromMinutes(3)), "The run did not end.");
@@ -49,9 +54,11 @@ namespace PCMarkEssence.Tests
         }
 
         [Fact]
-        public void AWorkSetRunsOnItsWorkloadProcessAndIsScoredFromItsResult()
+        public void WorkTwoEnabledAsAWholeRunsItsDefinedSetsOnTheirWorkloadProcesses()
         {
-            ResultParser result = Run(WorkloadSetTypeEnum.Pcm85VideoChat);
+            // Of Work 2.0's sets only Video Chat is defined; the others are skipped, the run goes to its end.
+            m_Planner.EnableSuite(BenchmarkTestType.Pcm85Work, true);
+            ResultParser result = Run();
 
             var encoding = new WorkloadKey(WorkloadType.Pcm85VideoChatVideoEncoding);
             double frameTime = Assert.Single(result.QueryWorkloadResults(encoding)).PrimaryResult.Value;
