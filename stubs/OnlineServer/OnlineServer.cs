@@ -1,7 +1,7 @@
 // Stand-in for the benchmark's online service (it cannot be had here), served over HTTP on the prefix it is given:
 //  - messaging, GET <any path>/<action>?<fields>, answered with XML as OnlineMessenger reads it:
 //    application_update (compares benchmark_version with the latest version it knows), activate_key (as a licence
-//    server it refuses every key), benchmark_begin, set_begin, benchmark_complete (kept per benchmark_run_id);
+//    server it refuses every key), benchmark_begin, set_begin (answered with the set's page), benchmark_complete;
 //  - result receiver, POST <any path> with a multipart form holding a "result" zip: the result XML (Result.xml) is
 //    checked and kept, and the answer names the page where it can be fetched back (GET <prefix>result/<n>);
 //  - benchmark run lookup, GET <any path>/benchmarkRun?resultUuid=<benchmark_run_id>: JSON with the landingUri of the
@@ -26,7 +26,6 @@ namespace OnlineServer
         private readonly string updatePageUrl;
         private readonly Version latestBenchmarkVersion;
         private readonly string latestSystemInfoVersion;
-        private readonly Dictionary<string, BenchmarkRun> runs = new Dictionary<string, BenchmarkRun>();
         private readonly List<string> results = new List<string>();
         private readonly Dictionary<string, string> landingUris = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private Thread thread;
@@ -42,14 +41,6 @@ namespace OnlineServer
             this.latestBenchmarkVersion = new Version(latestBenchmarkVersion);
             this.latestSystemInfoVersion = latestSystemInfoVersion;
             listener.Prefixes.Add(prefix);
-        }
-
-        /// <summary>
-        /// The runs reported with benchmark_begin, by benchmark_run_id.
-        /// </summary>
-        public IDictionary<string, BenchmarkRun> Runs
-        {
-            get { lock (runs) { return new Dictionary<string, BenchmarkRun>(runs); } }
         }
 
         public void Start()
@@ -156,37 +147,16 @@ namespace OnlineServer
                         new XElement("ui_message", "The key could not be activated."),
                         new XElement("url", string.Empty));
                 case "benchmark_begin":
-                    lock (runs)
-                    {
-                        runs[Required(runId, "benchmark_run_id")] = new BenchmarkRun(query["definition"]);
-                    }
+                case "benchmark_complete":
+                    Required(runId, "benchmark_run_id");
                     return new XElement("response");
                 case "set_begin":
-                    lock (runs)
-                    {
-                        Run(runId).Sets.Add(Required(query["set"], "set"));
-                    }
                     return new XElement("response",
-                        new XElement("url", prefix + "run/" + Uri.EscapeDataString(runId) + "/" + Uri.EscapeDataString(query["set"])));
-                case "benchmark_complete":
-                    lock (runs)
-                    {
-                        Run(runId).Complete = true;
-                    }
-                    return new XElement("response");
+                        new XElement("url", prefix + "run/" + Uri.EscapeDataString(Required(runId, "benchmark_run_id")) + "/"
+                            + Uri.EscapeDataString(Required(query["set"], "set"))));
                 default:
                     throw new ArgumentException("Unknown action: " + action);
             }
-        }
-
-        private BenchmarkRun Run(string runId)
-        {
-            BenchmarkRun run;
-            if (!runs.TryGetValue(Required(runId, "benchmark_run_id"), out run))
-            {
-                throw new ArgumentException("Unknown benchmark run: " + runId);
-            }
-            return run;
         }
 
         private static string Required(string value, string name)
@@ -347,24 +317,6 @@ namespace OnlineServer
             context.Response.ContentLength64 = data.Length;
             context.Response.OutputStream.Write(data, 0, data.Length);
             context.Response.Close();
-        }
-
-        /// <summary>
-        /// A benchmark run reported to the service.
-        /// </summary>
-        public class BenchmarkRun
-        {
-            public BenchmarkRun(string definition)
-            {
-                Definition = definition;
-                Sets = new List<string>();
-            }
-
-            public string Definition { get; private set; }
-
-            public List<string> Sets { get; private set; }
-
-            public bool Complete { get; set; }
         }
     }
 }

@@ -1,60 +1,39 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
+using System.IO.Compression;
 using System.Text;
+using com.minotec.fileformats;
 using Minotec.BenchmarkUtility;
 using Xunit;
 
 namespace BenchmarkUtility.Tests
 {
     /// <summary>
-    /// Archives (.fmop / suites.dat) read through ArchiveReader. The test writes archives in the file format:
-    /// header "CRAE", version 42, a packed file count, the index (packed name length, name, size) and the data, every
-    /// byte XORed with 0xDA and then nibble-swapped.
+    /// Archives (.fmop / suites.dat) read through ArchiveReader, written with 009's .dat writer as SuitesPacker writes
+    /// suites.dat.
     /// </summary>
     public class ArchiveReaderTests
     {
-        private static void WritePacked(List<byte> output, uint value)
+        private static string WriteArchive(params KeyValuePair<string, string>[] files)
         {
-            do
-            {
-                byte b = (byte)(value & 0x7f);
-                value >>= 7;
-                output.Add(value != 0 ? (byte)(b | 0x80) : b);
-            }
-            while (value != 0);
-        }
-
-        private static string WriteArchive(uint header, params KeyValuePair<string, string>[] files)
-        {
-            var plain = new List<byte>();
-            plain.AddRange(BitConverter.GetBytes(header));
-            plain.AddRange(BitConverter.GetBytes(42u));
-            WritePacked(plain, (uint)files.Length);
+            string directory = TestSupport.NewTempDirectory();
+            string path = Path.Combine(directory, "suites.dat");
+            DatFileUtils.Builder builder = DatFileUtils.builder(java.nio.file.Paths.get(path));
             foreach (var file in files)
             {
-                byte[] name = Encoding.UTF8.GetBytes(file.Key);
-                WritePacked(plain, (uint)name.Length);
-                plain.AddRange(name);
-                plain.AddRange(BitConverter.GetBytes((uint)Encoding.UTF8.GetByteCount(file.Value)));
+                string source = Path.Combine(directory, file.Key);
+                File.WriteAllText(source, file.Value);
+                builder = builder.addFile(java.nio.file.Paths.get(source), java.nio.file.Paths.get(file.Key));
             }
-            foreach (var file in files)
-            {
-                plain.AddRange(Encoding.UTF8.GetBytes(file.Value));
-            }
-            byte[] encoded = plain.Select(b => (byte)(b ^ 0xda)).Select(b => (byte)((b >> 4) | (b << 4))).ToArray();
-            string path = Path.Combine(TestSupport.NewTempDirectory(), "suites.dat");
-            File.WriteAllBytes(path, encoded);
+            builder.build();
             return path;
         }
-
-        private const uint Header = 0x45415243;
 
         [Fact]
         public void ReadsAndExtractsArchivedFiles()
         {
-            string archive = WriteArchive(Header,
+            string archive = WriteArchive(
                 new KeyValuePair<string, string>("all_sets.xml", "<benchmark/>"),
                 new KeyValuePair<string, string>("Readme.txt", new string('x', 1000)));
             IArchiveReader reader = TestSupport.Factory.CreateArchiveReader();
@@ -75,7 +54,7 @@ namespace BenchmarkUtility.Tests
         public void MissingEntryIsReported()
         {
             IArchiveReader reader = TestSupport.Factory.CreateArchiveReader();
-            reader.AddArchiveFile(WriteArchive(Header, new KeyValuePair<string, string>("a.xml", "<a/>")));
+            reader.AddArchiveFile(WriteArchive(new KeyValuePair<string, string>("a.xml", "<a/>")));
 
             var e = Assert.Throws<Exception>(() => reader.ReadFileBytes("b.xml"));
             Assert.Equal("File b.xml not found in archive", e.Message);
@@ -84,7 +63,13 @@ namespace BenchmarkUtility.Tests
         [Fact]
         public void ForeignFileIsNotTakenForAnArchive()
         {
-            var e = Assert.Throws<Exception>(() => TestSupport.Factory.CreateArchiveReader().AddArchiveFile(WriteArchive(0x04034b50)));
+            string zip = Path.Combine(TestSupport.NewTempDirectory(), "suites.dat");
+            using (ZipArchive archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+            {
+                archive.CreateEntry("all_sets.xml");
+            }
+
+            var e = Assert.Throws<Exception>(() => TestSupport.Factory.CreateArchiveReader().AddArchiveFile(zip));
             Assert.Equal("Invalid archive header", e.Message);
         }
     }

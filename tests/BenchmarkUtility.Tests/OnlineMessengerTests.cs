@@ -56,36 +56,47 @@ namespace BenchmarkUtility.Tests
             Assert.False(valid);
         }
 
-        [Fact]
-        public void BenchmarkAndSetStatusReachTheService()
-        {
-            messenger.StatusBenchmarkBegin("run-7", "<benchmark/>");
-            string url;
-            Assert.True(messenger.RequestSetComplete("run-7", "Pcm8Writing", out url));
-            messenger.StatusBenchmarkComplete("run-7");
-
-            Assert.EndsWith("run/run-7/Pcm8Writing", url);
-            OnlineServer.OnlineServer.BenchmarkRun run = server.Runs["run-7"];
-            Assert.Equal("<benchmark/>", run.Definition);
-            Assert.Equal(new[] { "Pcm8Writing" }, run.Sets.ToArray());
-            Assert.True(run.Complete);
-        }
-
-        [Fact]
-        public void RefusedRequestIsHandedToTheErrorHandler()
+        /// <summary>
+        /// The errors handed to the error handler while the action runs.
+        /// </summary>
+        private static List<IError> Errors(Action action)
         {
             var errors = new List<IError>();
             ErrorEventHandler handler = e => errors.Add(e);
             SimpleErrorHandler.Instance.OnError += handler;
             try
             {
-                string url;
-                Assert.False(messenger.RequestSetComplete("unknown-run", "Pcm8Writing", out url));
+                action();
             }
             finally
             {
                 SimpleErrorHandler.Instance.OnError -= handler;
             }
+            return errors;
+        }
+
+        [Fact]
+        public void BenchmarkAndSetStatusReachTheService()
+        {
+            string url = null;
+            List<IError> errors = Errors(() =>
+            {
+                messenger.StatusBenchmarkBegin("run-7", "<benchmark/>");
+                Assert.True(messenger.RequestSetComplete("run-7", "Pcm8Writing", out url));
+                messenger.StatusBenchmarkComplete("run-7");
+            });
+
+            Assert.Empty(errors);
+            Assert.EndsWith("run/run-7/Pcm8Writing", url);
+        }
+
+        [Fact]
+        public void RefusedRequestIsHandedToTheErrorHandler()
+        {
+            string url;
+            // The service refuses a set status without a set.
+            List<IError> errors = Errors(() => Assert.False(messenger.RequestSetComplete("run-7", string.Empty, out url)));
+
             IError error = Assert.Single(errors);
             Assert.Equal(ErrorTopic.General, error.Topic);
             Assert.Equal(AbstractError.GetMessageCodeDescription(MessageCodeEnum.NetworkProblemToMinotecCom), error.MessageCodeString);

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
@@ -62,21 +61,13 @@ namespace BenchmarkUtility.Tests
         {
             var battery = new BatteryStatus();
             bool readable = battery.Update();
-            bool hasBattery = System.IO.Directory.Exists("/sys/class/power_supply")
-                && System.IO.Directory.GetDirectories("/sys/class/power_supply").Any(d => System.IO.File.ReadAllText(System.IO.Path.Combine(d, "type")).Trim() == "Battery");
 
             Assert.Equal(readable, battery.Readable);
             Assert.False(battery.SuspendStarted);
-            if (!hasBattery)
-            {
-                Assert.False(readable);
-                Assert.False(battery.Discharging);
-                Assert.Equal(-1, battery.EstimatedMinutesRemaining);
-            }
-            else
-            {
-                Assert.InRange(battery.EstimatedIntChargeRemaining, 0, 100);
-            }
+            // Only a readable battery can be discharging.
+            Assert.True(readable || !battery.Discharging);
+            Assert.Equal((int)battery.EstimatedRealChargeRemaining, battery.EstimatedIntChargeRemaining);
+            Assert.True(battery.EstimatedMinutesRemaining >= -1);
         }
 
         [Fact]

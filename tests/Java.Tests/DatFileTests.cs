@@ -27,31 +27,28 @@ namespace Java.Tests
             return java.nio.file.Paths.get(path);
         }
 
-        [Theory]
-        [InlineData(false, 42)]
-        [InlineData(true, 43)]
-        public void WritesAndReadsBackAnArchive(bool compressed, int version)
+        [Fact]
+        public void WritesAndReadsBackAnArchive()
         {
             java.nio.file.Path archive = java.nio.file.Paths.get(Path.Combine(dir, "suites.dat"));
             DatFileUtils.builder(archive)
                 .addFile(Write("a.xml", "<suite name=\"a\"/>"), java.nio.file.Paths.get("tests/a.xml"))
                 .addFile(Write("b.txt", new string('x', 5000)), java.nio.file.Paths.get("b.txt"))
-                .withCompression(compressed)
                 .build();
 
             DatFile dat = DatFileUtils.readDatFile(archive.toString());
 
-            Assert.Equal(version, dat.getVersion());
+            Assert.Equal(42, dat.getVersion());
             Assert.Equal(2, dat.getFiles().size());
             Assert.True(dat.containsFile(java.nio.file.Paths.get("tests/a.xml")));
             Assert.Equal("<suite name=\"a\"/>", Encoding.UTF8.GetString(dat.readData(java.nio.file.Paths.get("tests/a.xml"))));
             Assert.Equal(new string('x', 5000), Encoding.UTF8.GetString(dat.readData(java.nio.file.Paths.get("b.txt"))));
-            // Data follows the header back to back; compressed entries take less room than their size.
+            // Data follows the header back to back, each entry taking its size.
             var first = dat.getFileRange(java.nio.file.Paths.get("tests/a.xml"));
             var second = dat.getFileRange(java.nio.file.Paths.get("b.txt"));
             Assert.Equal(first.upperEndpoint(), second.lowerEndpoint());
             long secondLength = ((java.lang.Long)second.upperEndpoint()).longValue() - ((java.lang.Long)second.lowerEndpoint()).longValue();
-            Assert.Equal(compressed, secondLength < 5000);
+            Assert.Equal(5000, secondLength);
             Assert.Equal(new FileInfo(archive.toString()).Length, ((java.lang.Long)second.upperEndpoint()).longValue());
         }
 

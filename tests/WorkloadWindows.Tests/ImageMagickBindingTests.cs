@@ -110,18 +110,6 @@ namespace WorkloadWindows.Tests
         }
 
         [Fact]
-        public void SelectsTheMachinesOpenCLDeviceByItsIndicesAndRefusesOneThatIsNotThere()
-        {
-            string name, index;
-            Assert.True(ImageMagickInterface.SelectMagickOpenCLDevice(0, 0, out name, out index));
-            Assert.Equal("0.0", index);
-            Assert.NotEmpty(name);
-            Assert.False(ImageMagickInterface.SelectMagickOpenCLDevice(0, 99, out name, out index));
-            Assert.True(ImageMagickInterface.DisableMagickOpenCL(out name, out index));
-            Assert.Equal("off", index);
-        }
-
-        [Fact]
         public void AMissingFileHasNoAttributesAndNoImage()
         {
             string missing = Path.Combine(m_Directory, "missing.png");

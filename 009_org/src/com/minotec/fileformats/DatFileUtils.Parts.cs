@@ -113,14 +113,6 @@ namespace com.minotec.fileformats
 				return new Builder(ImmutableList.builder().addAll(fileInfos).add(sourceFileInfo).build(), targetPath, compressionEnabled);
 			}
 
-			/// <summary>
-			/// A builder with the same files that writes a compressed (version 43) or a plain (version 42) archive.
-			/// </summary>
-			public virtual Builder withCompression(bool compressionEnabled)
-			{
-				return new Builder(fileInfos, targetPath, compressionEnabled);
-			}
-
 			public virtual void build()
 			{
 				build(NOP_LISTENER);
