@@ -9,6 +9,7 @@ namespace com.minotec.arielle.monitoring {
     using java.lang;
     using java.util;
     using org.slf4j;
+    using System = global::System;
 
     public partial class MonitoringData : java.lang.Object {
         
@@ -29,7 +30,7 @@ namespace com.minotec.arielle.monitoring {
         
         public virtual void addSample(int sampleIndex, com.minotec.arielle.monitoring.SeriesKey seriesKey, string sample) {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 // For a new key, this throws IllegalStateException once keys are locked.
                 this.addSeries(seriesKey);
@@ -60,7 +61,7 @@ namespace com.minotec.arielle.monitoring {
                 }
                 samples.@add(sample);
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
@@ -90,22 +91,22 @@ namespace com.minotec.arielle.monitoring {
         private MonitoringData(com.google.common.collect.ImmutableMap seriesMap, bool seriesKeysLocked) {
             this.seriesKeysLocked = seriesKeysLocked;
             this.seriesMap = seriesMap;
-            global::System.Threading.Thread.MemoryBarrier();
+            System.Threading.Thread.MemoryBarrier();
         }
         
         public virtual void addSeries(com.minotec.arielle.monitoring.SeriesKey seriesKey) {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 if (!this.seriesMap.containsKey(seriesKey)) {
                     com.google.common.@base.Preconditions.checkState(!this.seriesKeysLocked, (object)new java.lang.StringBuilder().append("Series keys are locked and trying to add ").append((object)seriesKey).toString());
                     // This is copy-on-write, so readers holding the old map keep a fixed key set.
                     // Series objects are carried over, not copied.
                     this.seriesMap = com.google.common.collect.ImmutableMap.builder().putAll(this.seriesMap).put(seriesKey, new com.minotec.arielle.monitoring.Series(seriesKey)).build();
-                    global::System.Threading.Thread.MemoryBarrier();
+                    System.Threading.Thread.MemoryBarrier();
                 }
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
@@ -123,7 +124,7 @@ namespace com.minotec.arielle.monitoring {
         
         public virtual int getSampleCount() {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 int value = 0;
                 com.google.common.collect.UnmodifiableIterator it = this.seriesMap.values().iterator();
@@ -137,13 +138,13 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return value;
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual int findLastMatchingSampleId(com.minotec.arielle.monitoring.keys.EventSeriesKey key, com.google.common.@base.Predicate pred) {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 if (!this.seriesMap.containsKey(key)) {
                     return -1;
@@ -159,13 +160,13 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return -1;
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual int findFirstMatchingSampleId(com.minotec.arielle.monitoring.keys.EventSeriesKey key, com.google.common.@base.Predicate pred) {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 if (!this.seriesMap.containsKey(key)) {
                     return -1;
@@ -179,13 +180,13 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return -1;
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual string getValue(com.minotec.arielle.monitoring.keys.RunTimeSeriesKey key, int sampleId, string defaultValue) {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 if (!this.seriesMap.containsKey(key)) {
                     return defaultValue;
@@ -202,19 +203,19 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return s;
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual com.google.common.collect.ImmutableCollection getSeriesKeys() {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 // Returns the key set of the current immutable map; series added later do not show
                 // in it.
                 return this.seriesMap.keySet();
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
@@ -234,7 +235,7 @@ namespace com.minotec.arielle.monitoring {
             // unlocked original.
             if (this.seriesKeysLocked != that.seriesKeysLocked) return false;
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 if (this.seriesMap != null) {
                     if (!this.seriesMap.equals(that.seriesMap)) {
@@ -245,20 +246,20 @@ namespace com.minotec.arielle.monitoring {
                 }
                 return true;
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public override int hashCode() {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 int value = this.seriesMap == null ? 0 : this.seriesMap.hashCode();
                 // Example: map hash 7 with keys locked gives 31 * 7 + 1 = 218.
                 value = 31 * value + (!this.seriesKeysLocked ? 0 : 1);
                 return value;
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
@@ -296,7 +297,7 @@ namespace com.minotec.arielle.monitoring {
         
         public virtual void fixEventTime(string @event, string workloadName, double timeDelta) {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 com.minotec.arielle.monitoring.SeriesKey timeKey = null;
                 com.minotec.arielle.monitoring.SeriesKey seriesKey = null;
@@ -345,7 +346,7 @@ namespace com.minotec.arielle.monitoring {
                 // timeDelta itself.
                 try {
                     eventTime = java.lang.Double.parseDouble(strTime);
-                } catch (global::System.Exception ex) {
+                } catch (System.Exception ex) {
                     if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null) {
                         throw;
                     }
@@ -360,7 +361,7 @@ namespace com.minotec.arielle.monitoring {
                     double time = -1d;
                     try {
                         time = java.lang.Double.parseDouble(sample);
-                    } catch (global::System.Exception ex) {
+                    } catch (System.Exception ex) {
                         if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null) {
                             throw;
                         }
@@ -419,15 +420,15 @@ namespace com.minotec.arielle.monitoring {
                 // New Series objects replace the old ones, so a copy from lockSeriesKeys keeps the
                 // old samples from here on.
                 this.seriesMap = builder.build();
-                global::System.Threading.Thread.MemoryBarrier();
+                System.Threading.Thread.MemoryBarrier();
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         
         public virtual void updateSeries(com.minotec.arielle.monitoring.SeriesKey newSeriesKey, java.util.List times, java.util.List samples) {
             object l_lock = @lock;
-            global::System.Threading.Monitor.Enter(l_lock);
+            System.Threading.Monitor.Enter(l_lock);
             try {
                 // The map must hold a RunTimeSecondsValue series, because timeEntry and
                 // newTimeSeries are dereferenced without a null check. With several, the last in
@@ -456,7 +457,7 @@ namespace com.minotec.arielle.monitoring {
                     int index = 0;
                     try {
                         dataTime = java.lang.Double.parseDouble(dataTimeStr);
-                    } catch (global::System.Exception ex) {
+                    } catch (System.Exception ex) {
                         if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null) {
                             throw;
                         }
@@ -470,7 +471,7 @@ namespace com.minotec.arielle.monitoring {
                             string tsSampleTimeStr = (string)timeSeriesIt.next();
                             try {
                                 foundSampleTime = java.lang.Double.parseDouble(tsSampleTimeStr);
-                            } catch (global::System.Exception ex) {
+                            } catch (System.Exception ex) {
                                 if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null) {
                                     throw;
                                 }
@@ -589,9 +590,9 @@ namespace com.minotec.arielle.monitoring {
                 }
                 builder.put(newSeriesKey, newValueSeries);
                 this.seriesMap = builder.build();
-                global::System.Threading.Thread.MemoryBarrier();
+                System.Threading.Thread.MemoryBarrier();
             } finally {
-                global::System.Threading.Monitor.Exit(l_lock);
+                System.Threading.Monitor.Exit(l_lock);
             }
         }
         

@@ -4,6 +4,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
     using IKVM.Attributes;
     using global::java.lang;
     using global::java.util;
+    using System = global::System;
 
     #pragma warning disable 1591
 
@@ -15,7 +16,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
     public class SystemInfoXmlExportSerializer : global::com.fasterxml.jackson.databind.JsonSerializer
     {
         [LineNumberTable(28)]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private global::System.String sanitize(global::System.String a)
         {
             // Only space characters are removed. "Duty Cycle (%)" becomes "DutyCycle(%)", and
@@ -39,7 +40,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
             "com.fasterxml.jackson.core.JsonProcessingException"
         })]
         [Signature("(Ljava/util/List<Lcom/minotec/arielle/benchmarkresult/impl/FormattedNameValue;>;Lcom/fasterxml/jackson/core/JsonGenerator;Lcom/fasterxml/jackson/databind/SerializerProvider;)V")]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual void serialize(global::java.util.List formattedNameValues, global::com.fasterxml.jackson.core.JsonGenerator jsonGenerator, global::com.fasterxml.jackson.databind.SerializerProvider serializerProvider)
         {
             // A HashMap does not keep list order. Two names that are equal once spaces are removed
@@ -64,9 +65,9 @@ namespace com.minotec.arielle.benchmarkresult.impl
             "java.io.IOException",
             "com.fasterxml.jackson.core.JsonProcessingException"
         })]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Synthetic | Modifiers.Bridge | Modifiers.Public)]
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         [LineNumberTable(16)]
         public override void serialize(global::System.Object obj, global::com.fasterxml.jackson.core.JsonGenerator jg, global::com.fasterxml.jackson.databind.SerializerProvider sp)
         {

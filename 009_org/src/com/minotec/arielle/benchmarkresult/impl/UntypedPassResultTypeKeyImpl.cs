@@ -1,12 +1,13 @@
 #nullable enable
 namespace com.minotec.arielle.benchmarkresult.impl
 {
-    using global::System.Runtime.CompilerServices;
+    using System.Runtime.CompilerServices;
     using global::com.minotec.arielle.model;
     using global::com.minotec.arielle.model.testdbloaders;
     using global::com.minotec.arielle.model.types;
     using IKVM.Attributes;
     using global::java.lang;
+    using System = global::System;
 
     #pragma warning disable 1591
 
@@ -20,7 +21,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
         [LineNumberTable(new byte[] {
             159, 160, 104, 103, 103
         })]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public UntypedPassResultTypeKeyImpl(int pass, string name)
         {
             this.pass = pass;
@@ -49,7 +50,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
 
         // Always reports UnknownResultType.CachedResult, whatever the pass or name.
         [LineNumberTable(41)]
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual ResultType getResultType()
         {
             return UnknownResultType.CachedResult;

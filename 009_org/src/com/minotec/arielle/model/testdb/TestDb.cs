@@ -1,11 +1,11 @@
-using global::System.Threading;
+using System.Threading;
 using com.minotec.arielle.model.types;
 using com.google.common.collect;
 using java.lang;
 using java.util;
 using org.slf4j;
 using Exception = java.lang.Exception;
-using Thread = global::System.Threading.Thread;
+using Thread = System.Threading.Thread;
 
 namespace com.minotec.arielle.model.testdb {
 

@@ -1,4 +1,4 @@
-using global::System.Threading;
+using System.Threading;
 using com.minotec.arielle.model.testdb;
 using com.google.common.collect;
 using ikvm.@internal;
