@@ -12,11 +12,11 @@ namespace com.minotec.arielle.bmrun
 /// </summary>
 public abstract class AbstractBmRunFsm : Object, BmRunFsm
 {
-		// Written for the build: callers invoke this to make sure the class is initialised before use;
-		// the method itself is missing from the sources.
-		public static void InitializeStatics()
-		{
-		}
+    // Written for the build: callers invoke this to make sure the class is initialised before use;
+    // the method itself is missing from the sources.
+    public static void InitializeStatics()
+    {
+    }
 
     public AbstractBmRunFsm()
     {

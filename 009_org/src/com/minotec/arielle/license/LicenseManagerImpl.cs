@@ -16,11 +16,11 @@ namespace com.minotec.arielle.license
 
 	public class LicenseManagerImpl : LicenseManager
 	{
-		// Written for the build: callers invoke this to make sure the class is initialised before use;
-		// the method itself is missing from the sources.
-		public static void RunStaticInitManager()
-		{
-		}
+	  // Written for the build: callers invoke this to make sure the class is initialised before use;
+	  // the method itself is missing from the sources.
+	  public static void RunStaticInitManager()
+	  {
+	  }
 
 
 	  private static readonly Logger logger = LoggerFactory.getLogger(typeof(LicenseManagerImpl));

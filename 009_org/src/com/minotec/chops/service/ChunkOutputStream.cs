@@ -3,20 +3,20 @@
 // (ChunkFetcherServiceImpl, ChunkFetcher).
 namespace com.minotec.chops.service
 {
-    public interface ChunkOutputStream
-    {
-        /// <summary>
-        /// Takes one downloaded chunk: its bytes, the bytes downloaded for it, its hash, its index among count
-        /// chunks and the current download speed. Returns false to stop the download.
-        /// </summary>
-        bool write(byte[] data, int downloadedBytes, global::com.minotec.chops.values.ChunkHash hash, int index, int count, double bytesPerSecond);
+	public interface ChunkOutputStream
+	{
+		/// <summary>
+		/// Takes one downloaded chunk: its bytes, the bytes downloaded for it, its hash, its index among count
+		/// chunks and the current download speed. Returns false to stop the download.
+		/// </summary>
+		bool write(byte[] data, int downloadedBytes, global::com.minotec.chops.values.ChunkHash hash, int index, int count, double bytesPerSecond);
 
-        void registerHashFailure();
+		void registerHashFailure();
 
-        void registerFetchFailure(global::java.io.IOException e);
+		void registerFetchFailure(global::java.io.IOException e);
 
-        void registerLengthFailure();
+		void registerLengthFailure();
 
-        void registerInterrupt(global::java.lang.InterruptedException e);
-    }
+		void registerInterrupt(global::java.lang.InterruptedException e);
+	}
 }

@@ -2,17 +2,17 @@
 // its callers (DiscoveryPhase, UpdatePhase).
 namespace com.minotec.chops.service
 {
-    public interface ManifestFetcherService
-    {
-        /// <summary>The manifest of the key from the content server; null when the server has none.</summary>
-        global::com.minotec.chops.model.ChopsProductManifest findManifest(global::com.minotec.chops.values.ChopsProductManifestKey key);
+	public interface ManifestFetcherService
+	{
+		/// <summary>The manifest of the key from the content server; null when the server has none.</summary>
+		global::com.minotec.chops.model.ChopsProductManifest findManifest(global::com.minotec.chops.values.ChopsProductManifestKey key);
 
-        global::com.minotec.chops.model.ChopsDlcManifest findManifest(global::com.minotec.chops.values.ChopsDlcKey key);
+		global::com.minotec.chops.model.ChopsDlcManifest findManifest(global::com.minotec.chops.values.ChopsDlcKey key);
 
-        global::com.minotec.chops.model.ChopsVersions findManifest(global::com.minotec.chops.values.ChopsVersionsKey key);
+		global::com.minotec.chops.model.ChopsVersions findManifest(global::com.minotec.chops.values.ChopsVersionsKey key);
 
-        global::com.minotec.chops.model.ChopsManifest findManifest(global::com.minotec.chops.values.ChopsManifestKey key);
+		global::com.minotec.chops.model.ChopsManifest findManifest(global::com.minotec.chops.values.ChopsManifestKey key);
 
-        ChopsServiceConfig getChopsServiceConfig();
-    }
+		ChopsServiceConfig getChopsServiceConfig();
+	}
 }
