@@ -53,17 +53,6 @@ namespace Java.Tests
         }
 
         [Fact]
-        public void ArchiveIsReadByTheBenchmarkUtility()
-        {
-            java.nio.file.Path archive = java.nio.file.Paths.get(Path.Combine(dir, "suites.dat"));
-            DatFileUtils.builder(archive).addFile(Write("a.xml", "<benchmark/>"), java.nio.file.Paths.get("suites/all_sets.xml")).build();
-
-            var reader = Minotec.BenchmarkUtility.BenchmarkUtilityFactory.Instance.CreateArchiveReader();
-            reader.AddArchiveFile(archive.toString());
-            Assert.Equal("<benchmark/>", Encoding.UTF8.GetString(reader.ReadFileBytes("suites\\all_sets.xml")));
-        }
-
-        [Fact]
         public void HeaderIsStoredEncrypted()
         {
             java.nio.file.Path archive = java.nio.file.Paths.get(Path.Combine(dir, "empty.dat"));

@@ -305,12 +305,12 @@ namespace com.minotec.chops.values
 			return compareTo((ChopsDlcKey)obj);
 		}
 
-		[LineNumberTable(new byte[] { 159, 162, 106 })]
 		// Called before constructing keys so the class's statics are set up (IKVM's static-init trigger).
 		public static void InitializeTypes()
 		{
 		}
 
+		[LineNumberTable(new byte[] { 159, 162, 106 })]
 		static ChopsDlcKey()
 		{
 			// This uses the private constructor, which skips validation, so the placeholder name
