@@ -112,6 +112,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 			m_Controller.ClearTempFiles();
 
 			helpTabContent.labelHelpProductVersion.Text = VersionNumbers.Instance.UiVersionForGUI;
+			helpTabContent.CopyRightTextBlock.Text = VersionNumbers.Instance.CopyRight;
 			helpTabContent.labelHelpSystemInfoVersion.Text = m_Controller.SystemInfo.GetBinaryVersion();
 			
 			CheckRegistration();
