@@ -288,6 +288,7 @@ namespace AdvancedPhotoEditing
                 IntPtr resizedImage = ImageMagickInterface.ResizeImage(finalImage1, m_PreviewImageWidth, m_PreviewImageHeight);
 
                 ImageMagickInterface.DestroyImageSafe(finalImage1);
+                ImageMagickInterface.DestroyImageSafe(croppedImage);
 
                 ImageMagickInterface.CopyToWriteableBitmap(resizedImage, ref m_DisplayedImage);
                 FailIf(resizedImage == IntPtr.Zero);
