@@ -94,6 +94,7 @@ public unsafe partial class FireflyWorkloadContent : IWorkloadContent, IDisposab
 			// destination instead of being lost with the memory.
 			NativeMethods.FlushLogSpool(spool);
 			NativeMethods.Delete(spool);
+			m_log_spool = null;
 		}
 	}
 
