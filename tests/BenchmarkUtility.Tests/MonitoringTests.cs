@@ -55,7 +55,7 @@ namespace BenchmarkUtility.Tests
         }
 
         [Theory]
-        [InlineData("\"a;b\"\r\n", "Ending quote")]
+        [InlineData("\"a;b\r\n", "Ending quote")]
         [InlineData("\"BM/FramesPerSecond:I500\"\r\na\"b\r\n", "Data contains quotes")]
         public void MalformedCsvIsRejected(string csv, string messageStart)
         {

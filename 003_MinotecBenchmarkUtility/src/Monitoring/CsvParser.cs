@@ -78,11 +78,31 @@ namespace Minotec.BenchmarkUtility.Monitoring
 			if (line.Length == 0)
 				return new string[] { };
 
-			// Splitting ignores quotes, so a quoted field containing ';' is cut into pieces and
-			// then fails the quote checks.
-			string[] split = line.Split(CsvConstants.SeparatorChar);
+			// Separators inside a quoted field belong to that field and do not split it.
+			string[] split = SplitOutsideQuotes(line);
 			string[] escapeFixed = split.Select((piece) => RemoveQuotes(piece, lineNumer)).ToArray();
 			return escapeFixed;
+		}
+
+		private static string[] SplitOutsideQuotes(string line)
+		{
+			var pieces = new System.Collections.Generic.List<string>();
+			bool inQuotes = false;
+			int start = 0;
+			for (int i = 0; i < line.Length; i++)
+			{
+				if (line[i] == CsvConstants.QuoteChar)
+				{
+					inQuotes = !inQuotes;
+				}
+				else if (!inQuotes && line[i] == CsvConstants.SeparatorChar)
+				{
+					pieces.Add(line.Substring(start, i - start));
+					start = i + 1;
+				}
+			}
+			pieces.Add(line.Substring(start));
+			return pieces.ToArray();
 		}
 
 		public CsvParser Read()
