@@ -37,8 +37,7 @@ namespace Minotec.BenchmarkUtility.Monitoring
             {
                 this.MonitoringSeries[seriesKey] = new Series(seriesKey);
             }
-            // A slot holding null counts as empty, yet a null sample there is still not
-            // overwritten, because Add appends at the end.
+            // A slot holding null counts as empty and is filled in place.
             if (this.MonitoringSeries[seriesKey].Samples.Count > sampleIndex
                 && this.MonitoringSeries[seriesKey].Samples[sampleIndex] != null)
             {
@@ -53,10 +52,16 @@ namespace Minotec.BenchmarkUtility.Monitoring
                 list.Add(null);
             }
 
-            // This appends rather than inserting at sampleIndex; it is correct only when
-            // sampleIndex >= Count. A smaller index whose slot is null puts the value in the wrong
-            // position.
-            list.Add(sample);
+            // A smaller index fills its empty slot in place; otherwise the sample is appended at
+            // sampleIndex.
+            if (sampleIndex < list.Count)
+            {
+                list[sampleIndex] = sample;
+            }
+            else
+            {
+                list.Add(sample);
+            }
         }
     }
 }
