@@ -45,10 +45,10 @@ namespace Minotec.BenchmarkUtility.Monitoring
         {
             var self = this;
             var result = seriesMap.Values.Where(series => series.VariableType == self.variableType).ToList();
-            // With several GPUs, one series per device matches, which causes this exception.
+            // With several GPUs, one series per device matches; only the first one is used.
             if (result.Count > 1)
             {
-                throw new ArgumentException("More than one series matching " + variableType);
+                result.RemoveRange(1, result.Count - 1);
             }
             return result;
         }
