@@ -66,6 +66,8 @@ namespace Minotec.BenchmarkUtility.Monitoring
         {
             get
             {
+                yield return CpuFrequency;
+                yield return CpuPowerConsumption;
                 yield return CpuTemperature;
                 yield return Events;
                 yield return FramesPerSecond;
