@@ -520,9 +520,19 @@ namespace Minotec.BenchmarkUtility
 			lock (this.fmsi)
 			{
 				Trace.Assert(this.minotecSystemInfo != null, "SystemInfo is null");
-				this.minotecSystemInfo.collect(string.Empty);
-				this.collected = true;
-				this.collecting = false;
+				try
+				{
+					this.minotecSystemInfo.collect(string.Empty);
+					this.collected = true;
+				}
+				catch (Exception)
+				{
+					this.collected = false;
+				}
+				finally
+				{
+					this.collecting = false;
+				}
 			}
 		}
 		private ulong ThreadCPUIdleClock()
