@@ -78,6 +78,7 @@ namespace Minotec.BenchmarkUtility
             {
                 if (state != StateEnum.STOPPED)
                 {
+                    state = StateEnum.STOP_REQUESTED;
                     EndThread();
                     state = StateEnum.STOPPED;
                 }
