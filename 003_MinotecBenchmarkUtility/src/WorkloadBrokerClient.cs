@@ -625,6 +625,7 @@ namespace Minotec.BenchmarkUtility
                 // Reading begins only after the optional debug sleep. Replies sent earlier stay
                 // buffered in the pipe rather than being lost.
                 process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
                 WorkloadResponseCode responseCode = ReadResponse();
                 if (responseCode == WorkloadResponseCode.Ready)
                 {
@@ -692,7 +693,10 @@ namespace Minotec.BenchmarkUtility
 
         private void OnReadError(object sendingProcess, DataReceivedEventArgs outLine)
         {
-            LogVerbose(outLine.Data);
+            if (outLine.Data != null)
+            {
+                LogVerbose(outLine.Data);
+            }
         }
 
 
