@@ -57,15 +57,18 @@ namespace Minotec.BenchmarkUtility
             // Results are written after Deinit has finished, so they come after every progress
             // line.
             string results = workload.Results;
-            output.WriteLine(results);
-            output.Flush();
+            lock (output)
+            {
+                output.WriteLine(results);
+                output.Flush();
+            }
 
             workload.CleanUp();
         }
 
         /// <summary>
-        /// Runs on whichever thread raises StateChanged and shares output with Start, so response
-        /// lines may interleave with the results.
+        /// Runs on whichever thread raises StateChanged and shares output with Start, so both write
+        /// under a lock on it.
         /// </summary>
         public void WorkloadStateChanged(object sender, WorkloadStateChangedArgs args)
         {
@@ -156,8 +159,11 @@ namespace Minotec.BenchmarkUtility
         { 
             // Each line is the enum value as a number, a space, then the message, for example
             // "<code> Begin Work"; it is flushed at once so the reader sees it immediately.
-            output.WriteLine("{0} {1}", (long)code, msg);
-            output.Flush();
+            lock (output)
+            {
+                output.WriteLine("{0} {1}", (long)code, msg);
+                output.Flush();
+            }
         }
     }
 }
