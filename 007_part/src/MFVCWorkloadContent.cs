@@ -51,11 +51,13 @@ public partial class MFVCWorkloadContent : IWorkloadContent, IDisposable
     unsafe
     {
       Module1.free(this.m_video_chat_obj);
+      this.m_video_chat_obj = null;
       // The log is null until one is created, so it is only released if it exists.
       if (this.m_log != null)
       {
         Module1.bbv(this.m_log);
         Module1.delete(this.m_log);
+        this.m_log = null;
       }
       unloadFaceDetectMFT(false);
     }
