@@ -64,6 +64,7 @@ namespace Minotec.BenchmarkUtility
 			if(disposing)
 			{
 				free((void*)videoObj);
+				videoObj = null;
 			}
 		
 		}
