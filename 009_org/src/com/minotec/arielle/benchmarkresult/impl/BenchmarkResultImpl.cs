@@ -127,6 +127,8 @@ namespace com.minotec.arielle.benchmarkresult.impl
             this.nameNotes = other.nameNotes;
             this.descriptionNotes = other.descriptionNotes;
             this.storageInfo = other.storageInfo;
+            this.systemInfo = other.systemInfo;
+            this.runDate = other.runDate;
         }
 
         [LineNumberTable(new byte[] { 
@@ -365,7 +367,7 @@ namespace com.minotec.arielle.benchmarkresult.impl
 
         public bool hasError()
         {
-            return this.error != null;
+            return (this.error != null) && !java.lang.String.instancehelper_isEmpty(this.error);
         }
 
         [Signature("(Ljava/util/List<Lcom/minotec/arielle/benchmarkresult/impl/FormattedNameValue;>;)V")]
