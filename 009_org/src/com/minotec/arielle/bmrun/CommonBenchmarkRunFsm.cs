@@ -181,8 +181,8 @@ namespace com.minotec.arielle.bmrun
 		protected internal override com.minotec.arielle.model.BmRunExecutionState stateWorkloadResultAvailable(com.minotec.arielle.bmrun.BmRunFsmEvent fsmEvent)
 		{
 			// This state is reached only from stateWaitServicesAfterWorkload. That state also
-			// forwards on a run error, so this check can fail if the info was not refreshed.
-			Preconditions.checkState(fsmEvent.isSystemInfoRefreshed(), (object)"Assume stateWaitServicesAfterWorkload did its job");
+			// forwards on a run error, so this check also accepts a run error without refreshed info.
+			Preconditions.checkState(fsmEvent.isSystemInfoRefreshed() || fsmEvent.isRunError(), (object)"Assume stateWaitServicesAfterWorkload did its job");
 			if (fsmEvent.isRunError())
 			{
 				return fsmEvent.getExecutionState().stateTransition(BmRunExecutionFsmState.FinalizeBenchmarkResultState);
