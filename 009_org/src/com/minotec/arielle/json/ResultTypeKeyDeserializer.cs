@@ -42,7 +42,7 @@ namespace com.minotec.arielle.json
                 return TestDb.findResultTypeByJavaConstantName(key);
             }
 
-            return TestDb.findResultTypeByJavaConstantName(key);
+            return TestDb.getResultTypeByJavaConstantName(key);
         }
     }
 }
