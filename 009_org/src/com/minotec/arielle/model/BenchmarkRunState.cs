@@ -731,7 +731,7 @@ public class BenchmarkRunState : AbstractWorkloadSettingSource {
 	[Obsolete]
 	[JsonIgnore]
 	public virtual global::com.google.common.collect.ImmutableMap getScoresPcm8Legacy() { // <com.minotec.arielle.model.types.ResultType, com.minotec.arielle.model.scores.Score>
-		global::com.google.common.collect.ImmutableMap.Builder builder = global::com.google.common.collect.ImmutableMap.builder();
+		global::java.util.LinkedHashMap builder = new global::java.util.LinkedHashMap();
 
 		// copy all score references
 		builder.putAll(getScoresForPassIndex(-1));
@@ -760,7 +760,7 @@ public class BenchmarkRunState : AbstractWorkloadSettingSource {
 			}
 		}
 
-		return builder.build();
+		return global::com.google.common.collect.ImmutableMap.copyOf(builder);
 	}
 
 	/// <summary>
@@ -892,10 +892,9 @@ public class BenchmarkRunState : AbstractWorkloadSettingSource {
 		bool value = false;
 		global::com.google.common.collect.ImmutableList errors_unresolved = getRunErrors();
 		foreach (global::com.minotec.arielle.model.BenchmarkRunError item in errors_unresolved) {
-			// The status argument is not consulted. The answer is whether any run error has a
-			// cancel status.
-			if (item.getStatus().isCancel()) {
-				value = item.getStatus().isCancel();
+			// The answer is whether any run error has the given status.
+			if (item.getStatus() == status) {
+				value = true;
 				break;
 			}
 		}
