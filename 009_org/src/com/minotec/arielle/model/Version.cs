@@ -25,7 +25,7 @@ namespace com.minotec.arielle.model
 		/// run spills into the flavor group: "1234567" leaves "7" there, and parseCode then rejects
 		/// it.
 		/// </summary>
-		public const global::System.String ONLY_DIGITS_VERSION_NUMBER_REGEX = @"\s*([0-9]{0,6})?(?:\.([0-9]{0,6}))?(?:\.([0-9]{0,6}))?(?:\.([0-9]{0,6}))?(?:\s*([0-9a-z]{0,6}))?\s*";
+		public const global::System.String ONLY_DIGITS_VERSION_NUMBER_REGEX = @"\s*([0-9]{0,6})?(?:\.([0-9]{0,6}))?(?:\.([0-9]{0,6}))?(?:\.([0-9]{0,6}))?(?:\s*([0-9a-zA-Z]{0,6}))?\s*";
 		public const global::System.Int32 FLAVOR_POSITION = 4;
 		internal static global::java.util.regex.Pattern VersionPattern;
 		/// <summary>
@@ -129,9 +129,8 @@ namespace com.minotec.arielle.model
 		/// </summary>
 		internal static void parseVersion(com.minotec.arielle.model.Version v, global::System.String version)
 		{
-			// Only the component count is reset here. The numbers and the flavor keep their
-			// earlier values for every group the new string leaves empty, and a null string
-			// changes nothing else.
+			// The component count is reset here. A matching string also resets the numbers and
+			// the flavor before its groups are read, and a null string changes nothing else.
 			v.numericComponents = 1;
 			if (version == null)
 			{
@@ -140,6 +139,11 @@ namespace com.minotec.arielle.model
 			global::java.util.regex.Matcher matcher = VersionPattern.matcher(global::java.lang.CharSequence.Cast(version));
 			if (matcher.matches())
 			{
+				for (global::System.Int32 i = 0; i < 4; i++)
+				{
+					v.numbers[i] = global::java.lang.Integer.valueOf(0);
+				}
+				v.flavor = com.minotec.arielle.model.Version.Flavor.DEFAULT;
 				parseRegexMatches(v, matcher);
 				return;
 			}
