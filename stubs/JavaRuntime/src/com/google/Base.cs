@@ -164,4 +164,12 @@ namespace com.google.common.primitives
             return result;
         }
     }
+
+    public static class Longs
+    {
+        public static int hashCode(long value)
+        {
+            return (int)(value ^ (long)((ulong)value >> 32));
+        }
+    }
 }

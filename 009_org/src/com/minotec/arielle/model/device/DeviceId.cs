@@ -56,9 +56,8 @@ namespace com.minotec.arielle.model.device
 		[LineNumberTable(39)]
 		public override int hashCode()
 		{
-            // Throws when id lies outside the int range, so hashing such an id fails instead of
-            // truncating.
-            return Ints.checkedCast(id);
+            // Hash is derived from the full long id.
+            return Longs.hashCode(id);
 		}
 
 		[LineNumberTable(44)]
