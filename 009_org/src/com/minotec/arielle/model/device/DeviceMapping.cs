@@ -33,9 +33,8 @@ namespace com.minotec.arielle.model.device
 		}
 
 		public override int hashCode() {
-			// checkedCast throws if either id falls outside int range, so hashing fails for ids
-			// above 2147483647.
-			return Ints.checkedCast(deviceId) + 31 * Ints.checkedCast(mappingId);
+			// Each long id is folded into an int hash before the two are combined.
+			return Longs.hashCode(deviceId) + 31 * Longs.hashCode(mappingId);
 		}
 
 		public override string toString() {
