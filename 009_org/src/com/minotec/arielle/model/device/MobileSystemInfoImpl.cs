@@ -55,10 +55,10 @@ namespace com.minotec.arielle.model.device
 			return systemData;
 		}
 
-		// Throws when the classifier or OS is null, as with the no-argument constructor; a null
+		// A null classifier or OS prints as "null", as with the no-argument constructor; a null
 		// identifier prints as "null".
 		public override string toString() {
-			return "MobileSystemInfoImpl [" + deviceClassifier.toString() + ", " + deviceIdentifier + ", " + deviceOs.toString() + "]";
+			return "MobileSystemInfoImpl [" + (deviceClassifier != null ? deviceClassifier.toString() : "null") + ", " + deviceIdentifier + ", " + (deviceOs != null ? deviceOs.toString() : "null") + "]";
 		}
 
 		// Requires the exact same runtime type, so a subclass never equals a base instance.
