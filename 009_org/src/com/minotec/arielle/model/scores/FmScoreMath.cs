@@ -881,7 +881,7 @@ namespace com.minotec.arielle.model.scores
         {
             for (int index = 0; index < values.Length; ++index)
             {
-                int isGreater = v0 + 1E-05 >= values[index] ? 0 : 1;
+                int isGreater = values[index] + 1E-05 >= v0 ? 1 : 0;
                 if (isGreater == 0)
                     return new FmTemporaryVariable(Integer.valueOf(0));
             }
