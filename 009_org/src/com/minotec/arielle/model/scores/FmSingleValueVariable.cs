@@ -110,11 +110,10 @@ namespace com.minotec.arielle.model.scores
          })]
         public override FmVariable subtract(FmVariable right)
         {
-            // The array is asked to subtract this scalar, so the operands' order is reversed
-            // compared with the scalar path.
+            // The array is negated and this scalar added to it, giving scalar minus each element.
             if (right.isArray())
             {
-                return right.subtract(this);
+                return right.multiply(new FmSingleValueVariable(Integer.valueOf(-1))).add(this);
             }
             FmVariable result = new FmTemporaryVariable(!this.isInteger() || !right.isInteger() ? ((Number) Double.valueOf(base.doubleValue() - right.doubleValue())) : ((Number) Integer.valueOf(base.intValue() - right.intValue())));
             result.addDependency(new FmVariable[] { this, right });
