@@ -129,8 +129,8 @@ namespace com.minotec.arielle.model.scores
         }
 
         /// <summary>
-        /// Hashes the Number as is, so Integer 2 and Double 2.0 are equal under equals yet usually
-        /// hash differently, and values within tolerance can hash differently too.
+        /// Gives every non-null value the same hash, since equality within tolerance cannot be
+        /// matched by any finer hash; a null value hashes to 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(new byte[] { 
@@ -138,7 +138,7 @@ namespace com.minotec.arielle.model.scores
          })]
         public override int hashCode()
         {
-            int num = (this.value != null) ? this.value.hashCode() : 0;
+            int num = (this.value != null) ? 1 : 0;
             return num;
         }
 
