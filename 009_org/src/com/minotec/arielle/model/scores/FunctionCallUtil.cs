@@ -28,11 +28,20 @@ public class FunctionCallUtil : java.lang.Object {
 	}
 	
 	/// <summary>
-	/// The result is always a primitive array, even when the parameter type is a boxed array.
+	/// The result is a primitive array for a primitive array type and a boxed array for a boxed array type.
 	/// </summary>
 	private static object conformArray(java.lang.Class a, java.lang.Number[] b)
 	{
-		if ((object)a == (object)ikvm.@internal.ClassLiteral<int[]>.Value || (object)a == (object)ikvm.@internal.ClassLiteral<java.lang.Integer[]>.Value)
+		if ((object)a == (object)ikvm.@internal.ClassLiteral<java.lang.Integer[]>.Value || (object)a == (object)ikvm.@internal.ClassLiteral<java.lang.Double[]>.Value || (object)a == (object)ikvm.@internal.ClassLiteral<java.lang.Float[]>.Value)
+		{
+			object boxed = java.lang.reflect.Array.newInstance(a.getComponentType(), b.Length);
+			for (int n = 0; n < b.Length; n++)
+			{
+				java.lang.reflect.Array.set(boxed, n, conform(a.getComponentType(), b[n]));
+			}
+			return boxed;
+		}
+		if ((object)a == (object)ikvm.@internal.ClassLiteral<int[]>.Value)
 		{
 			int[] array = new int[b.Length];
 			for (int i = 0; i < b.Length; i++)
@@ -41,7 +50,7 @@ public class FunctionCallUtil : java.lang.Object {
 			}
 			return array;
 		}
-		if ((object)a == (object)ikvm.@internal.ClassLiteral<double[]>.Value || (object)a == (object)ikvm.@internal.ClassLiteral<java.lang.Double[]>.Value)
+		if ((object)a == (object)ikvm.@internal.ClassLiteral<double[]>.Value)
 		{
 			double[] array2 = new double[b.Length];
 			for (int j = 0; j < b.Length; j++)
@@ -50,7 +59,7 @@ public class FunctionCallUtil : java.lang.Object {
 			}
 			return array2;
 		}
-		if ((object)a == (object)ikvm.@internal.ClassLiteral<float[]>.Value || (object)a == (object)ikvm.@internal.ClassLiteral<java.lang.Float[]>.Value)
+		if ((object)a == (object)ikvm.@internal.ClassLiteral<float[]>.Value)
 		{
 			float[] array3 = new float[b.Length];
 			for (int k = 0; k < b.Length; k++)
