@@ -57,8 +57,7 @@ namespace com.minotec.arielle.model.si
 
         /// <summary>
         /// Default has empty strings, not null. toString parses moduleType as an integer, and
-        /// Integer.parseInt throws NumberFormatException on an empty string, so printing a default
-        /// module fails.
+        /// an empty or non-numeric string is labelled "UNKNOWN", so a default module prints.
         /// </summary>
         public CpuIdSpdModuleXmlModel()
           : this("", "", "", "", "", "")
@@ -70,6 +69,18 @@ namespace com.minotec.arielle.model.si
             return moduleSpecification;
         }
 
+        private static int parseTypeCode(string value)
+        {
+            try
+            {
+                return Integer.parseInt(value);
+            }
+            catch (NumberFormatException)
+            {
+                return -1;
+            }
+        }
+
         /// <summary>
         /// Builds a one-line summary, e.g. manufacturer "X", size "4096", type "9", specification
         /// "PC3-12800", frequency "800", rate "12800" gives "X 4096MB DDR3 (PC3-12800) 800MHz
@@ -78,11 +89,11 @@ namespace com.minotec.arielle.model.si
         public override string toString()
         {
             string str = "";
-            // A null type skips the lookup and leaves the label empty; a non-numeric string still
-            // throws at the parse.
+            // A null type skips the lookup and leaves the label empty; a non-numeric string gets
+            // the label "UNKNOWN".
             if (moduleType != null)
             {
-                switch (Integer.parseInt(moduleType))
+                switch (parseTypeCode(moduleType))
                 {
                     case 1:
                         str = "SPM";
