@@ -27,6 +27,17 @@ namespace java.util
             return copy;
         }
 
+        /// <summary>The elements as "[a, b]", or "null" for a null array.</summary>
+        public static string toString(object[] a)
+        {
+            if (a == null)
+                return "null";
+            var text = new System.Text.StringBuilder("[");
+            for (int i = 0; i < a.Length; i++)
+                text.Append(i == 0 ? "" : ", ").Append(String.valueOf(a[i]));
+            return text.Append(']').ToString();
+        }
+
         public static int hashCode(object[] a)
         {
             if (a == null)

@@ -192,7 +192,7 @@ namespace com.minotec.arielle.model.structure
         [global::com.fasterxml.jackson.annotation.JsonValue(null)]
         public virtual string toEncodedValue()
         {
-            return new global::java.lang.StringBuilder().append(this.getValue()).append(",").append(this.isImmutable()).append(",").append(this.min).append(",").append(this.max).toString();
+            return new global::java.lang.StringBuilder().append(global::java.util.Arrays.toString((object[])this.getValue())).append(",").append(this.isImmutable()).append(",").append(this.min).append(",").append(this.max).toString();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
