@@ -53,8 +53,8 @@ namespace com.minotec.arielle.model.structure
         {
             // An immutable value accepts only its current value, compared with Double.equals, and
             // the bounds are ignored. A mutable value accepts the closed range [min, max], so both
-            // bounds themselves pass.
-            return isImmutable() ? val.equals(getValue()) : !(val.doubleValue() < min || val.doubleValue() > max);
+            // bounds themselves pass. A min equal to the default sentinel sets no lower bound.
+            return isImmutable() ? val.equals(getValue()) : !((min != double.Epsilon && val.doubleValue() < min) || val.doubleValue() > max);
         }
 
         [LineNumberTable(61)]
