@@ -10,8 +10,8 @@ using com.minotec.arielle.model.types;
 namespace com.minotec.arielle.model.structure
 {
 	/// <summary>
-	/// Runs the "then" source when the environment or override value equals the incoming value, and
-	/// the "else" source otherwise. Both branches must be non-null.
+	/// Runs the "then" source when the incoming value, or its environment override, equals the
+	/// configured value, and the "else" source otherwise. Both branches must be non-null.
 	/// </summary>
 	public class IfValueSource : ValueSource
 	{
@@ -48,9 +48,9 @@ namespace com.minotec.arielle.model.structure
 		}), MethodImpl(MethodImplOptions.NoInlining), Signature("(Ljava/lang/Object;Ljava/util/Map<Lcom/minotec/arielle/model/types/SettingType;Ljava/lang/String;>;)Ljava/lang/Object;")]
 		public override object valueFor(object value, Map env)
 		{
-			// The incoming value is the receiver of equals, so a null input throws here and never
-			// reaches the comparison. The stored value field is not consulted at all.
-			return Object.instancehelper_equals(valueOrOverride(value, env), value) ? doThen.valueFor(value, env) : doElse.valueFor(value, env);
+			// The incoming value, or its environment override, is the receiver of equals, so a null
+			// one throws here. It is compared with the configured value field.
+			return Object.instancehelper_equals(valueOrOverride(value, env), this.value) ? doThen.valueFor(value, env) : doElse.valueFor(value, env);
 		}
 
 		/// <summary>
