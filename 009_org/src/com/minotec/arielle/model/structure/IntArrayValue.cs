@@ -157,7 +157,7 @@ namespace com.minotec.arielle.model.structure
 		{
 			// This is the JSON form of the setting: the value, the immutable flag, min and max, in
 			// that order, joined by commas.
-			return ((((new global::java.lang.StringBuilder().append(getValue()).append(",").append(isImmutable()).append(",").append(min)).append(",").append(max)).toString()));
+			return ((((new global::java.lang.StringBuilder().append(global::java.util.Arrays.toString((global::java.lang.Integer[])getValue())).append(",").append(isImmutable()).append(",").append(min)).append(",").append(max)).toString()));
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
