@@ -85,7 +85,7 @@ namespace com.minotec.arielle.model.structure
 			{
 				return false;
 			}
-			if (disabledValue != null && ((java.lang.Integer)value).intValue() == ((java.lang.Integer)disabledValue).intValue())
+			if (disabledValue != null && val.intValue() == ((java.lang.Integer)disabledValue).intValue())
 			{
 				return true;
 			}
@@ -156,7 +156,7 @@ namespace com.minotec.arielle.model.structure
 			{
 				return false;
 			}
-			if (disabledValue != null && ((java.lang.Integer)value).intValue() == ((java.lang.Integer)disabledValue).intValue())
+			if (disabledValue != null && val.intValue() == ((java.lang.Integer)disabledValue).intValue())
 			{
 				return true;
 			}
