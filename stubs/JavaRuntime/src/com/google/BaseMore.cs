@@ -49,10 +49,13 @@ namespace com.google.common.@base
 
         private readonly bool skip;
 
-        private Joiner(string separator, bool skip)
+        private readonly string nullText;
+
+        private Joiner(string separator, bool skip, string nullText = null)
         {
             this.separator = separator;
             this.skip = skip;
+            this.nullText = nullText;
         }
 
         public static Joiner on(string separator)
@@ -63,6 +66,12 @@ namespace com.google.common.@base
         public static Joiner on(char separator)
         {
             return new Joiner(separator.ToString(), false);
+        }
+
+        /// <summary>A joiner that writes nullText for each null part.</summary>
+        public virtual Joiner useForNull(string nullText)
+        {
+            return new Joiner(separator, false, nullText);
         }
 
         public virtual string join(Iterable parts)
@@ -76,7 +85,7 @@ namespace com.google.common.@base
             bool first = true;
             while (parts.hasNext())
             {
-                object part = parts.next();
+                object part = parts.next() ?? nullText;
                 if (part == null)
                 {
                     if (skip)

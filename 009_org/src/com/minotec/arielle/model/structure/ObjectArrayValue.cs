@@ -139,10 +139,9 @@ namespace com.minotec.arielle.model.structure
 		{
 			try
 			{
-				// Any exception from deserialisation becomes false. The result of trySet is not
-				// passed on.
-				trySet((object[])com.minotec.arielle.util.JsonUtil.deserialize(value, ClassLiteral<object[]>.Value));
-				return true;
+				// Any exception from deserialisation becomes false; otherwise trySet's result is
+				// returned.
+				return trySet((object[])com.minotec.arielle.util.JsonUtil.deserialize(value, ClassLiteral<object[]>.Value));
 			}
 			catch (Exception)
 			{
@@ -160,7 +159,7 @@ namespace com.minotec.arielle.model.structure
 		{
 			// Elements are joined with ',' and no escaping, so an element containing a comma
 			// cannot be told apart from two elements.
-			string text = com.google.common.@base.Joiner.on(',').join((object[])value);
+			string text = (value == null) ? "null" : com.google.common.@base.Joiner.on(',').useForNull("null").join((object[])value);
 			return new StringBuilder().append(java.lang.Object.instancehelper_getClass(this).getSimpleName()).append(" [value=").append(text)
 				.append(", immutable=")
 				.append(isImmutable())
