@@ -110,8 +110,8 @@ namespace com.minotec.arielle.model.structure
         [global::IKVM.Attributes.Throws(new string[] { "java.io.IOException" })]
         protected internal override void writeArrayField(object o, global::com.fasterxml.jackson.core.JsonGenerator jgen)
         {
-            // Each array element is written as a Jackson object id rather than as a full object.
-            jgen.writeObjectId(o);
+            // Each array element is written as a full object.
+            jgen.writeObject(o);
         }
 
         [global::IKVM.Attributes.Throws(new string[] { "java.io.IOException" })]
