@@ -112,8 +112,8 @@ namespace com.minotec.arielle.model.structure {
 				// flag.
 				string1 = string1.Replace(",", "\\,");
 			}
-			// Joiner throws on a null part, so an unset value cannot be encoded this way.
-			return Joiner.on(",").join(string1, Boolean.valueOf(isImmutable()), new object[0]);
+			// An unset value is written as empty text before the comma.
+			return Joiner.on(",").useForNull("").join(string1, Boolean.valueOf(isImmutable()), new object[0]);
 		}
 
 		[LineNumberTable(51)]
