@@ -176,8 +176,8 @@ namespace com.minotec.arielle.model.testdb {
             // Check this first, so a catalogue whose load failed refuses new loads instead of
             // building on broken state.
             checkFatalError();
-            // A single read of the volatile field for the fast-path check. This instance is also
-            // handed to the loader as the base to extend.
+            // A single read of the volatile field for the fast-path check. The field is read again
+            // under the lock, and that instance is handed to the loader as the base to extend.
             var implStatus = testDbImpl;
             // Fast path without the lock: if every requested family is already loaded, return. An
             // empty request also returns here once any catalogue exists, because containsAll of an
@@ -191,6 +191,7 @@ namespace com.minotec.arielle.model.testdb {
 
             //Ok lets be lock mode
             lock (typeof(TestDb)) {
+                implStatus = testDbImpl;
                 try {
                     long timerBegins = java.lang.System.nanoTime();
 
