@@ -108,10 +108,10 @@ namespace com.minotec.arielle.model.types
 					{
 						ResultType resultType2 = (ResultType)iterator2.next();
 						ResultBaseType resultBaseType2 = resultType2.getResultBaseType();
-						// Two result types count as the same test only when they share at least
-						// one test. Matching base types alone is not enough, because many result
+						// Two result types count as the same test only when they have exactly
+						// the same tests. Matching base types alone is not enough, because many result
 						// types can share one base type.
-						bool contentsEqual = Sets.intersection(ImmutableSet.copyOf((Collection)TestDb.getTests(resultType)), ImmutableSet.copyOf((Collection)TestDb.getTests(resultType2))).size() > 0;
+						bool contentsEqual = ImmutableSet.copyOf((Collection)TestDb.getTests(resultType)).equals(ImmutableSet.copyOf((Collection)TestDb.getTests(resultType2)));
 						if (resultBaseType2 == unknownPresetVariant && contentsEqual)
 						{
 							builder.put(resultType, resultType2);
@@ -245,8 +245,8 @@ namespace com.minotec.arielle.model.types
 		[Signature("(Lcom/minotec/arielle/model/types/ResultType;)Lcom/google/common/collect/ImmutableSet<Lcom/minotec/arielle/model/types/ResultType;>;")]
 		public static ImmutableSet withSpecificPresets(ResultType resultType)
 		{
-			// The inverse maps each preset-less type to every superficial type that shares a test
-			// with it. One plain type can therefore yield several preset types.
+			// The inverse maps each preset-less type to every superficial type that has the same
+			// tests as it. One plain type can therefore yield several preset types.
 			ImmutableMultimap presetVariantToUnknownPreset = getFromSuperficialPresetToUnknownPreset().inverse();
 			ImmutableCollection specificPresets = presetVariantToUnknownPreset.get(resultType);
 			if (specificPresets.size() == 0)
