@@ -30,11 +30,11 @@ namespace com.minotec.arielle.model.types.@internal
 		}
 		
 		/// <summary>
-		/// Calls format, not formatNoUnit, so its output is the same as formatToString.
+		/// Calls formatNoUnit, so its output omits the unit.
 		/// </summary>
 		public string formatNoUnitToString(double value)
 		{
-			java.lang.CharSequence charSequence = this.format(value, false);
+			java.lang.CharSequence charSequence = this.formatNoUnit(value, false);
 			return charSequence.toString();
 		}
 		
