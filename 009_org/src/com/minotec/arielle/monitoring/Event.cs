@@ -189,10 +189,9 @@ namespace com.minotec.arielle.monitoring
 			{
 				return false;
 			}
-			// A null name on either side counts as a match, so equality is looser than hashCode,
-			// which includes the name. Two equal events, one named and one unnamed, can hash
-			// differently and be missed by hash lookups.
-			return this.EventName == null || other.getName() == null || java.lang.String.instancehelper_equals(this.EventName, other.getName());
+			// Names must match, with null matching only null, in step with hashCode, which
+			// includes the name.
+			return (this.EventName == null) ? (other.getName() == null) : java.lang.String.instancehelper_equals(this.EventName, other.getName());
 		}
 
 		[LineNumberTable(new byte[]
