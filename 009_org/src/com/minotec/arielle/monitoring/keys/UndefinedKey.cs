@@ -26,8 +26,7 @@ namespace com.minotec.arielle.monitoring.keys
 		public UndefinedKey(string key)
 		{
 			    this.key = key;
-			    // The sampling info is set to unknown here, yet getSamplingInfo returns null, so
-			    // callers cannot count on either value.
+			    // The sampling info is set to unknown here and is what getSamplingInfo returns.
 			    samplingInfo = new SamplingInfo(SamplingInfoTypeEnum.UNKNOWN);
 		}
 
@@ -60,7 +59,7 @@ namespace com.minotec.arielle.monitoring.keys
 
 		public virtual global::com.minotec.arielle.monitoring.SamplingInfo getSamplingInfo()
 		{
-			return null;
+			return samplingInfo;
 		}
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
