@@ -86,9 +86,9 @@ namespace com.minotec.arielle.productdb
 			Preconditions.checkNotNull(dlcName);
 			this.size = size;
 			this.dlcName = dlcName;
-			// Flags are kept as given and may be null, which would make equals, hashCode and
-			// toString fail later.
-			this.flags = flags;
+			// A missing flag set from JSON becomes an empty set, so equals, hashCode and
+			// toString never see null here.
+			this.flags = (flags == null) ? ImmutableSet.of() : flags;
 			// A missing test list from JSON becomes an empty list, so getBenchmarkTests and equals
 			// never see null here.
 			if (providedBenchmarkTests == null)
