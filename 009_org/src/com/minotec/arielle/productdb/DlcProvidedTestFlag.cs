@@ -170,15 +170,15 @@ namespace com.minotec.arielle.productdb
 			})]
 		public double getGBCount()
 		{
-			// The limit of 3 makes at most three parts, so the first two underscores split the
-			// name and the rest stays whole. "VRAM_10_GB" splits into "VRAM", "10" and "GB".
-			string[] strings = String.instancehelper_split(name(), "_", 3);
+			// The limit of 2 makes at most two parts, so the first underscore splits the name and
+			// the rest stays whole. "VRAM_1_5_GB" splits into "VRAM" and "1_5_GB".
+			string[] strings = String.instancehelper_split(name(), "_", 2);
 			string obj;
 			// A name with no underscore, such as "BENCHMARK", gives a single part. That case falls
 			// through to "0", so the method returns 0.0 and does not throw.
 			if (strings.Length > 1)
 			{
-				obj = String.instancehelper_replaceAll(strings[1], "_", ".");
+				obj = String.instancehelper_replaceAll(String.instancehelper_replaceAll(strings[1], "_GB$", ""), "_", ".");
 			}
 			else
 			{
