@@ -203,9 +203,9 @@ namespace com.minotec.arielle.resultpackage.impl
 		[LineNumberTable(119)]
 		public virtual Product getProduct()
 		{
-			// Reads the cached field directly, so it is null until getBenchmarkRunState has run
-			// and again after evictCaches.
-			return bmRunModel.getProduct();
+			// Reads the product from the benchmark run state, deserializing it first if it is
+			// not cached yet or was cleared by evictCaches.
+			return getBenchmarkRunState().getProduct();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
