@@ -54,12 +54,14 @@ namespace com.minotec.arielle.resultpackage.impl
         /// </summary>
         private byte[] getZipEntry(ResultPackageAsRawFilesFromZip.EntryType entryType, bool failIfMissing, string fileName)
         {
+            InputStream inputStream = null;
+            ZipInputStream zipInputStream = null;
             try
             {
                 // Every call reopens the source and reads the zip from the start, because no entry
                 // bytes are kept between calls.
-                InputStream inputStream = zipFileBytes.openBufferedStream();
-                ZipInputStream zipInputStream = new ZipInputStream(inputStream);
+                inputStream = zipFileBytes.openBufferedStream();
+                zipInputStream = new ZipInputStream(inputStream);
                 ZipEntry nextEntry;
                 while ((nextEntry = zipInputStream.getNextEntry()) != null)
                 {
@@ -147,6 +149,17 @@ namespace com.minotec.arielle.resultpackage.impl
             {
                 string message = new java.lang.StringBuilder().append("Opening result zip ").append(getSourceId()).toString();
                 throw new java.lang.RuntimeException(message, ex);
+            }
+            finally
+            {
+                if (zipInputStream != null)
+                {
+                    zipInputStream.close();
+                }
+                else if (inputStream != null)
+                {
+                    inputStream.close();
+                }
             }
             // Reached only when the whole zip was read without a match.
             string text2 = new java.lang.StringBuilder().append("Failed to read item ").append((object)entryType).append(" from zip ").append(getSourceId())
