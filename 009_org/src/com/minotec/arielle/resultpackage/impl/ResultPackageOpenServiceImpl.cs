@@ -123,10 +123,13 @@ namespace com.minotec.arielle.resultpackage.impl {
 					// Everything up to and including the last colon becomes the key, so "cpu:0"
 					// and "cpu:1" both map to "cpu:". Names without a colon are kept whole.
 					string seriesBasename = 0 <= lastColonIndex ? global::java.lang.String.instancehelper_substring(seriesKey, 0, lastColonIndex + 1) : seriesKey;
-					global::com.google.common.collect.ImmutableList.Builder series = global::com.google.common.collect.ImmutableList.builder();
-					// A later entry with the same basename replaces the earlier builder, so only
-					// the last series read for that basename survives in the result.
-					seriesListMap.put((object)seriesBasename, (object)series);
+					global::com.google.common.collect.ImmutableList.Builder series = (global::com.google.common.collect.ImmutableList.Builder)seriesListMap.get((object)seriesBasename);
+					// A later entry with the same basename appends to the earlier builder, so all
+					// series read for that basename are kept in the result.
+					if (series == null) {
+						series = global::com.google.common.collect.ImmutableList.builder();
+						seriesListMap.put((object)seriesBasename, (object)series);
+					}
 					global::com.minotec.arielle.monitoring.Series srcSeries = (global::com.minotec.arielle.monitoring.Series)seriesEntry.getValue();
 					for (int i = 0; i < srcSeries.size(); i++) {
 						try {
