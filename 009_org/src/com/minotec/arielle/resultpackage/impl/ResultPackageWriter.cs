@@ -301,12 +301,12 @@ namespace com.minotec.arielle.resultpackage.impl
 							if (isExtraFile)
 							{
 								string path = new java.lang.StringBuilder().append(this.runState.getTempDirectory()).append(java.io.File.separator).append(workloadOutput.getValue()).toString();
-								// The stream is opened outside the try block, so a missing extra
-								// file throws out of this method and ends the remaining extra-file
-								// copying and the zip finishing.
-								java.io.FileInputStream fileInputStream = new java.io.FileInputStream(path);
+								// The stream is opened inside the try block, so a missing extra
+								// file is logged and skipped like any other failed entry.
+								java.io.FileInputStream fileInputStream = null;
 								try
 								{
+									fileInputStream = new java.io.FileInputStream(path);
 									com.minotec.arielle.resultpackage.impl.ResultPackageWriter.writeEntry(zip, workloadOutput.getValue(), fileInputStream);
 								}
 								catch (System.Exception exception)
@@ -315,7 +315,7 @@ namespace com.minotec.arielle.resultpackage.impl
 								}
 								finally
 								{
-									fileInputStream.close();
+									if (fileInputStream != null) fileInputStream.close();
 								}
 							}
 						}
