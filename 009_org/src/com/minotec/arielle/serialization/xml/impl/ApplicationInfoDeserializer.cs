@@ -195,13 +195,13 @@ namespace com.minotec.arielle.serialization.xml.impl
 		private static FileInfoItem deserializeFileInfo(global::org.w3c.dom.Element fileInfoNode)
 		{
 			com.minotec.arielle.model.impl.FileInfoItemImpl fileInfoItemImpl = new FileInfoItemImpl();
-			global::org.w3c.dom.Element singleChildElement = XmlUtil.getSingleChildElement(fileInfoNode, "name");
-			if (XmlUtil.elementIsNotEmpty(singleChildElement))
+			global::org.w3c.dom.Element singleChildElement = XmlUtil.findSingleChildElement(fileInfoNode, "name");
+			if (singleChildElement != null && XmlUtil.elementIsNotEmpty(singleChildElement))
 			{
 				fileInfoItemImpl.setName(((global::org.w3c.dom.Node)singleChildElement).getTextContent());
 			}
-			global::org.w3c.dom.Element singleChildElement2 = XmlUtil.getSingleChildElement(fileInfoNode, "checksum");
-			if (XmlUtil.elementIsNotEmpty(singleChildElement2))
+			global::org.w3c.dom.Element singleChildElement2 = XmlUtil.findSingleChildElement(fileInfoNode, "checksum");
+			if (singleChildElement2 != null && XmlUtil.elementIsNotEmpty(singleChildElement2))
 			{
 				fileInfoItemImpl.setChecksum(((global::org.w3c.dom.Node)singleChildElement2).getTextContent());
 			}
