@@ -43,9 +43,9 @@ namespace com.minotec.arielle.serialization.xml.impl
       }
       else
       {
-        // A result with no status element, or an empty one, is rejected, although the writer omits
-        // status whenever it is null.
-        throw new SerializationException(BmRunXmlConstants.ERROR_DESERIALIZATION + ": Status not found for BenchmarkResult.");
+        // A result with no status element, or an empty one, reads back with a null status, since
+        // the writer omits status whenever it is null.
+        status = null;
       }
       org.w3c.dom.Element valueElement = com.minotec.arielle.util.XmlUtil.findSingleChildElement(resultElement, "value");
       // A missing or empty value element reads back as 0, not as an error.
