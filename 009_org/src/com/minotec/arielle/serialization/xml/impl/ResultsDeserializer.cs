@@ -77,7 +77,7 @@ namespace com.minotec.arielle.serialization.xml.impl
             if (element2 != null)
             {
                 string attribute3 = element2.getAttribute("code");
-                if (attribute3 != null)
+                if (StringUtils.isNotEmpty(attribute3))
                 {
                     try
                     {
