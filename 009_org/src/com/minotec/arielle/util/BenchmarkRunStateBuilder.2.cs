@@ -89,10 +89,10 @@ namespace com.minotec.arielle.util {
                 }
                 else
                 {
-                    // A run-level nvo or ntv is copied onto each workload. Without one, the
-                    // workload gets the temp directory, so both settings are always present on a
-                    // selected workload.
-                    if (benchmarkRunState.getSettingByType(SettingType.nvo) != null)
+                    // A non-empty run-level nvo, or a run-level ntv, is copied onto each workload.
+                    // Without one, the workload gets the temp directory, so both settings are
+                    // always present on a selected workload.
+                    if (benchmarkRunState.getSettingByType(SettingType.nvo) != null && benchmarkRunState.getSettingByType(SettingType.nvo).getStringValue().Length > 0)
                     {
                         workload.setSetting(benchmarkRunState.getSettingByType(SettingType.nvo));
                     }
