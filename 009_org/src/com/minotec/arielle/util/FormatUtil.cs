@@ -175,7 +175,7 @@ namespace com.minotec.arielle.util
 				.appendLiteral(':')
 				.appendSecondOfMinute(2)
 				.appendLiteral('.')
-				.appendFixedDecimal(DateTimeFieldType.millisOfSecond(), 1)
+				.appendFixedDecimal(DateTimeFieldType.millisOfSecond(), 3)
 				.toFormatter();
 			global::com.minotec.arielle.util.FormatUtil.plainDoubleFormat = global::com.minotec.arielle.util.FormatUtil.decimalFormat(1, 6);
 			global::com.minotec.arielle.util.FormatUtil.oneDecimalFormat = global::com.minotec.arielle.util.FormatUtil.decimalFormat(1, 1);
