@@ -122,9 +122,8 @@ namespace com.minotec.arielle.util
 						File file = array2[num3];
 						if (file.isDirectory())
 						{
-							// Nested moves always overwrite, whatever overwriteAllowed was for the
-							// top call.
-							RecursiveFileUtil.moveWithOverwrite(file, new File(to, file.getName()));
+							// Nested moves carry the overwriteAllowed setting of the top call.
+							RecursiveFileUtil.move(file, new File(to, file.getName()), overwriteAllowed);
 							// Safe to delete only because the recursive move has emptied it; a
 							// leftover entry makes this fail and throw.
 							if (!file.delete())
@@ -135,9 +134,23 @@ namespace com.minotec.arielle.util
 						}
 						else
 						{
+							File file2 = new File(to, file.getName());
+							if (file2.exists() && file2.isFile())
+							{
+								if (!overwriteAllowed)
+								{
+									string text6 = "Overwrite not allowed and there is matching file in the target directory";
+									throw new RuntimeException(text6);
+								}
+								if (!file2.delete())
+								{
+									string text7 = "Failed to remove the previous file " + file2.getPath();
+									throw new RuntimeException(text7);
+								}
+							}
 							// renameTo can fail across file systems or when the target name
 							// already exists as a directory.
-							if (!file.renameTo(new File(to, file.getName())))
+							if (!file.renameTo(file2))
 							{
 								string text5 = "Failed to move file from " + file.getPath() + " to " + to.getPath() + File.separator + file.getName();
 								throw new RuntimeException(text5);
