@@ -268,15 +268,16 @@ namespace com.minotec.arielle.util
 							{
 								Files.delete(global::java.nio.file.Paths.@get(text, new string[0]));
 							}
-							// Names ending in "/" mark directory entries. File entries assume
-							// their parent folder already exists, so an archive with no directory
-							// entries fails here with an IOException.
+							// Names ending in "/" mark directory entries. File entries have
+							// their parent folder created first, so archives without directory
+							// entries also extract.
 							if (zipEntry.getName().EndsWith("/"))
 							{
 								Files.createDirectories(global::java.nio.file.Paths.@get(text, new string[0]), new FileAttribute[0]);
 							}
 							else
 							{
+								new global::java.io.File(text).getAbsoluteFile().getParentFile().mkdirs();
 								global::java.io.FileOutputStream fileOutputStream = null;
 								try
 								{
