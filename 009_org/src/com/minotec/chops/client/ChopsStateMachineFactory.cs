@@ -320,10 +320,10 @@ namespace com.minotec.chops.client
 				.permit(DlcCommand.RepairCommand, InstallState.RepairAboutToStartState);
 			config.configure(InstallState.InstalledChainedState)
 				.permit(DlcCommand.RepairCommand, InstallState.RepairChainedAboutToStartState);
-			// A chained installed DLC that the engine starts updating moves to the plain
-			// InstallingState, not InstallingChainedState.
+			// A chained installed DLC that the engine starts updating moves to
+			// InstallingChainedState, so it keeps its chained status.
 			config.configure(InstallState.InstalledChainedState)
-				.permit(UpdateState.UpdateAboutToStartValue, InstallState.InstallingState);
+				.permit(UpdateState.UpdateAboutToStartValue, InstallState.InstallingChainedState);
 			config.configure(InstallState.RepairAboutToStartState)
 				.permit(UpdateState.UpdateAboutToStartValue, InstallState.RepairingState);
 			config.configure(InstallState.RepairingState)
