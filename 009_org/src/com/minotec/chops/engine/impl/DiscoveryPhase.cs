@@ -121,6 +121,7 @@ namespace com.minotec.chops.engine.impl
                 java.lang.RuntimeException runtimeException = ikvm.runtime.Util.mapException(exception) as java.lang.RuntimeException;
                 if (runtimeException == null)
                 {
+                    timer.cancel();
                     throw;
                 }
                 timer.cancel();
