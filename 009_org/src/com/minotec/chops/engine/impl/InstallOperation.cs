@@ -66,12 +66,13 @@ namespace com.minotec.chops.engine.impl
             // listed in file order.
             long position = InstallOperation.RemoteDownloadOperation.GetWriteStart(Operation);
             Iterator results = futures.iterator();
+            try
+            {
             while (results.hasNext())
             {
                 Future future = (Future)results.next();
                 // Blocks until this chunk's fetch is done; a failed fetch surfaces here and stops
-                // the loop before any later chunk is written, leaving the executor without a
-                // shutdown call.
+                // the loop before any later chunk is written.
                 FetchResult fetchResult = (FetchResult)future.get();
                 Chunk chunk = fetchResult.getChunk();
                 // Compressed progress counts a chunk as soon as its fetch result is in hand,
@@ -93,17 +94,16 @@ namespace com.minotec.chops.engine.impl
                         position += count;
                         remaining -= count;
                         transferred += count;
-                        // A zero count means the source had nothing ready yet; the short sleep
-                        // keeps the loop from spinning. A stream that ends early keeps returning
-                        // zero, so this loop never exits in that case.
+                        // A zero count means the stream ended before the chunk's full length
+                        // arrived, so the loop stops and the length check below reports it.
                         if (count == 0L)
                         {
-                            java.lang.Thread.sleep(10L);
+                            break;
                         }
                     }
 
-                    // The loop can only end with remaining at zero, so in this loop transferred
-                    // always equals the chunk length when it gets here.
+                    // The loop also stops when the stream ends early, so transferred can fall
+                    // short of the chunk length here.
                     if (transferred != chunk.getLength())
                     {
                         throw new java.lang.RuntimeException(new java.lang.StringBuilder().append("transferred wrong amount of data (").append(transferred).append(" != ").append(chunk.getLength()).append(")").toString());
@@ -120,8 +120,12 @@ namespace com.minotec.chops.engine.impl
                 }
             }
 
-            // Every future has been waited on by now, so shutdown only releases the idle workers.
-            executor.shutdown();
+            }
+            finally
+            {
+                // Runs on success and on failure, so the pool's workers are always released.
+                executor.shutdown();
+            }
             // Counted only when every chunk has been written without an exception.
             Statistics.successfulUpdateOperations++;
         }
