@@ -57,10 +57,9 @@ namespace com.minotec.chops.engine.impl
 				ChopsDlcManifest chopsDlcManifest = (ChopsDlcManifest)iterator.next();
 				File fileForDlcContents = new File(dlcContentDirectory, chopsDlcManifest.getDlcName());
 				File fileForDlcManifestCache = new File(dlcContentDirectory, chopsDlcManifest.getDlcName() + ".manifest");
-				// Assigned, not added, so the total keeps only the last package's files plus every
-				// manifest cache seen. With two packages of 5 and 3 files and two caches, the
-				// total is 3 + 2 = 5.
-				num = countFiles(fileForDlcContents);
+				// Added, so the total covers every package's files plus every manifest cache seen.
+				// With two packages of 5 and 3 files and two caches, the total is 5 + 3 + 2 = 10.
+				num += countFiles(fileForDlcContents);
 				flag = isShutdown();
 				if (flag)
 				{
@@ -184,7 +183,12 @@ namespace com.minotec.chops.engine.impl
 
 		private void prematureExit()
 		{
-			callback.onStateChange(this.dlcsToUninstall, UninstallCallback.UninstallState.PrematureExitState);
+			bool flag = finalState == null;
+			if (flag)
+			{
+				finalState = UninstallCallback.UninstallState.PrematureExitState;
+				Thread.MemoryBarrier();
+			}
 		}
 
 		private int recursiveDelete(File file, int filesDeleted, int totalFiles)
