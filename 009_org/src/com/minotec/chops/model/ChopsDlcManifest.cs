@@ -237,7 +237,7 @@ namespace com.minotec.chops.model
 			this.chopsFiles = new ArrayList(chopsFiles);
 		}
 
-		// Combines files, localizations and key with the usual multiplier 31. With all three null
+		// Combines files, flags and key with the usual multiplier 31. With all three null
 		// the result is 31*(31*(31*1+0)+0)+0 = 29791. A null field counts as 0.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {47, 99, 98, 124, 124, 124})]
@@ -246,7 +246,7 @@ namespace com.minotec.chops.model
 			int prime = 31;
 			int result = 1;
 			result = prime * result + ((chopsFiles == null) ? 0 : chopsFiles.GetHashCode());
-			result = prime * result + ((localizations == null) ? 0 : localizations.GetHashCode());
+			result = prime * result + ((flags == null) ? 0 : flags.GetHashCode());
 			result = prime * result + ((key == null) ? 0 : key.GetHashCode());
 			return result;
 		}
