@@ -87,9 +87,9 @@ namespace com.minotec.chops.progress
 		})]
 		public virtual void completeRemaining()
 		{
-			// Reports the rest of the bytes as processed in one step, using the last published
-			// sample's count; bytes not yet published may be counted twice.
-			this.onProcessedBytes(this.readySample.getRemainingBytes());
+			// Reports the rest of the bytes as processed in one step, using the ongoing
+			// sample's count so bytes not yet published are included.
+			this.onProcessedBytes(this.ongoingSample.getRemainingBytes());
 		}
 	}
 }
