@@ -115,6 +115,7 @@ namespace com.minotec.chops.service.impl
 					string message3 = new StringBuilder().append("Wrong data size ").append(copied).append(" expected ").append(size).toString();
 					throw new IOException(message3);
 				}
+				inputStream.close();
 				return file;
 			}
 			catch (Exception)
