@@ -143,7 +143,7 @@ namespace com.minotec.chops.service.impl
 							Chunk fetchedChunk = fetchResult.getChunk();
 							if (!saver.write(byteArray, fetchedChunk.getCompressedLength(), fetchedChunk.getHash(), fetchResult.getIndex(), chunks.size(), bytesPerSecond))
 							{
-								break;
+								return;
 							}
 						}
 					}
