@@ -32,11 +32,12 @@ namespace com.minotec.chops.util
 			string basePath = baseFile.getAbsolutePath();
 			string subPath = subFile.getAbsolutePath();
 			Preconditions.checkArgument(!String.instancehelper_equals(basePath, subPath), new StringBuilder().append("Base and sub files must not be same. Base file: ").append(baseFile).toString());
-			// A plain prefix test, so C:\data2\x also passes for base C:\data.
+			// A plain prefix test; for an existing base folder the separator check below rejects
+			// C:\data2\x for base C:\data.
 			Preconditions.checkArgument(String.instancehelper_startsWith(subPath, basePath), new StringBuilder().append(subPath).append(" does not start with base path ").append(basePath).toString());
 			string relativePath = String.instancehelper_substring(subPath, String.instancehelper_length(basePath));
 			string normalizedPath = FileUtil.normalizeFileSeparators(relativePath);
-			if (!baseFile.exists() && baseFile.isDirectory())
+			if (baseFile.exists() && baseFile.isDirectory())
 			{
 				Preconditions.checkArgument(String.instancehelper_startsWith(normalizedPath, "/"), new StringBuilder().append("Base file should be a folder. Base file: ").append(baseFile).toString());
 			}
