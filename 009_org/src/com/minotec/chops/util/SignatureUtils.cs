@@ -156,7 +156,23 @@ namespace com.minotec.chops.util
 			{
 				// A failure to open either source is thrown as RuntimeException, while a failure
 				// while reading yields false.
-				return verify(key, dataStream.openStream(), signatureStream.openStream(), null);
+				InputStream data = dataStream.openStream();
+				try
+				{
+					InputStream signature = signatureStream.openStream();
+					try
+					{
+						return verify(key, data, signature, null);
+					}
+					finally
+					{
+						signature.close();
+					}
+				}
+				finally
+				{
+					data.close();
+				}
 			}
 			catch (IOException e)
 			{
