@@ -91,6 +91,10 @@ namespace com.minotec.fileformats
 			while (true)
 			{
 				value = (long)stream.read();
+				if (value < 0L)
+				{
+					throw new EOFException();
+				}
 				// Each byte carries 7 value bits, lowest group first, and any byte above 127 means
 				// another byte follows. Example: bytes 0x96, 0x01 give 22 | (1 << 7) = 150.
 				result |= (value & 127L) << shift;
