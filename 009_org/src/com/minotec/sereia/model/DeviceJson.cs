@@ -232,12 +232,11 @@ namespace com.minotec.sereia.model
 		}
 
 		/// <summary>
-		/// Reads the manufacturer field; setChipsetManufacturer writes a separate field that no
-		/// getter returns.
+		/// Reads the chipsetManufacturer field that setChipsetManufacturer writes.
 		/// </summary>
 		public virtual string getChipsetManufacturer()
 		{
-			return manufacturer != null && (!manufacturer.Equals("")) ? manufacturer : "Unknown";
+			return chipsetManufacturer != null && (!chipsetManufacturer.Equals("")) ? chipsetManufacturer : "Unknown";
 		}
 
 		public virtual float getPopularity()
