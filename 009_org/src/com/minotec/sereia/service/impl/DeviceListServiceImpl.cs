@@ -484,7 +484,10 @@ namespace com.minotec.sereia.service.impl
                 DeviceListMetadata deviceListMetadata = deviceListJson.getDeviceListMetadata();
                 // The total is set to every device in the list. filterDeviceList with a test later
                 // overwrites it on a copy with the per-test count.
-                deviceListMetadata.setTotalResultCount(deviceListJson.getDevices().size());
+                if (deviceListMetadata != null)
+                {
+                    deviceListMetadata.setTotalResultCount(deviceListJson.getDevices().size());
+                }
                 DeviceJson deviceJson = this.identifyMyDevice(deviceListJson);
                 int num = deviceListJson.getDevices().size();
                 DeviceListServiceImpl.log.debug(new StringBuilder().append("parsed {} devices from devicelist json ").append(deviceJson.getChipset()).toString(), Integer.valueOf(num));
