@@ -818,16 +818,16 @@ namespace Minotec.PCMark8.PCMark8Gui
             // item in the Dev and plain lists. For example, 0 selects "Automatic" in the Dev list
             // but the first scanned device in the plain list.
             cb.SelectedIndex = Properties.Settings.Default.OpenCL11Device;
-            openCL11 = cb.SelectedItem as OpenCLItem;
             setOpenCLCombobox(cb);
 
-            // The TwoWay binding to settingName is attached only after the index has been seeded
-            // and openCL11 captured. From then on, selection changes are written back to that
-            // setting.
+            // The TwoWay binding to settingName is attached after the index has been seeded, and
+            // openCL11 is captured once the binding has applied. From then on, selection changes
+            // are written back to that setting.
             Binding binding = new Binding(settingName);
             binding.Source = Properties.Settings.Default;
             binding.Mode = BindingMode.TwoWay;
             cb.SetBinding(Selector.SelectedIndexProperty, binding);
+            openCL11 = cb.SelectedItem as OpenCLItem;
             if (syncSelections)
             {
                 // Without syncSelections, openCL11 keeps the item captured above and ignores later
@@ -847,9 +847,9 @@ namespace Minotec.PCMark8.PCMark8Gui
                 cb.ItemsSource = OpenCL12List;
                 cb.DataContext = OpenCL12List;
             }
-            // The selected index is seeded from the OpenCL11Device setting, and the TwoWay binding
+            // The selected index is seeded from the OpenCL12Device setting, and the TwoWay binding
             // below then keeps settingName in step with the box.
-            cb.SelectedIndex = Properties.Settings.Default.OpenCL11Device;
+            cb.SelectedIndex = Properties.Settings.Default.OpenCL12Device;
             openCL12 = cb.SelectedItem as OpenCLItem;
             setOpenCLCombobox(cb);
 
