@@ -270,6 +270,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 					p.Instructions = instructions;
 
+					if (processor["Cores"] != null)
 					foreach (XmlNode core in processor["Cores"].ChildNodes)
 					{
 						Core c = new Core();
@@ -281,7 +282,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 						p.Cores.Add(c);
 					}
 					// extract internal_clock_maximum when the outcome of Stock_Clock_Frequency was not valid
-					if (p.StockClockFrequency.Contains("-1") == true)
+					if (p.StockClockFrequency.Contains("-1") == true && systemInfoDoc.SelectSingleNode("System_Info/CPU_Info/Central_Processing_Units/Central_Processing_Unit/Internal_Clock_Maximum/DoubleValue") != null)
 					{
 						XmlNode inner_clock_max_val = systemInfoDoc.SelectSingleNode("System_Info/CPU_Info/Central_Processing_Units/Central_Processing_Unit/Internal_Clock_Maximum/DoubleValue");
 						XmlNode inner_clock_max_separated = systemInfoDoc.SelectSingleNode("System_Info/CPU_Info/Central_Processing_Units/Central_Processing_Unit/Internal_Clock_Maximum");
