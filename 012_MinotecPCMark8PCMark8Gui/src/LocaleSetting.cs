@@ -202,7 +202,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 		{
 			// check if it is the same locale as the current locale (unless we need to force a resource refresh)
 			var currentLocale = LocaleHolder.Instance.CurrentLocale;
-			if (!dictionaryInitialized && currentLocale != null && cultureInfo.Name == currentLocale.Name)
+			if (dictionaryInitialized && currentLocale != null && cultureInfo.Name == currentLocale.Name)
 			{
 				// same locale, no need to update
 				return false;
