@@ -1933,13 +1933,14 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 					DriveInfo driveInfo = new DriveInfo(path);
 					// 4L keeps the product in long: 4 * 1024 * 1024 * 1024 = 4,294,967,296, which
-					// overflows int. If free space is below that, the user's answer to the warning
-					// becomes the return value.
+					// overflows int. If free space is below that, declining the warning returns
+					// false.
 					if (driveInfo.TotalFreeSpace < 4L * 1024 * 1024 * 1024) /* 4GB */
 					{
-						return QuestionWindow.ShowDialog(Utils.GetString("advancedBenchmark.warning.secondaryStorageSpaceLow.title"),
+						if (!QuestionWindow.ShowDialog(Utils.GetString("advancedBenchmark.warning.secondaryStorageSpaceLow.title"),
 							Utils.GetString("advancedBenchmark.warning.secondaryStorageSpaceLow.title.short"),
-							Utils.GetString("advancedBenchmark.warning.secondaryStorageSpaceLow.message"));
+							Utils.GetString("advancedBenchmark.warning.secondaryStorageSpaceLow.message")))
+							return false;
 					}
 				}
 			}
