@@ -26,9 +26,9 @@ namespace Minotec.PCMark8.PCMarkEssence
                 DxgiDeviceId = Convert.ToUInt32(adapter.SelectSingleNode("DeviceId").InnerXml);
                 DxgiSubSysId = Convert.ToUInt32(adapter.SelectSingleNode("SubSysId").InnerXml);
                 DxgiRevision = Convert.ToUInt32(adapter.SelectSingleNode("Revision").InnerXml);
-                DxgiDedicatedVideoMemory = Convert.ToUInt32(adapter.SelectSingleNode("DedicatedVideoMemory").InnerXml);
-                DxgiDedicatedSystemMemory = Convert.ToUInt32(adapter.SelectSingleNode("DedicatedSystemMemory").InnerXml);
-                DxgiSharedSystemMemory = Convert.ToUInt32(adapter.SelectSingleNode("SharedSystemMemory").InnerXml);
+                DxgiDedicatedVideoMemory = (uint)Math.Min(Convert.ToUInt64(adapter.SelectSingleNode("DedicatedVideoMemory").InnerXml), uint.MaxValue);
+                DxgiDedicatedSystemMemory = (uint)Math.Min(Convert.ToUInt64(adapter.SelectSingleNode("DedicatedSystemMemory").InnerXml), uint.MaxValue);
+                DxgiSharedSystemMemory = (uint)Math.Min(Convert.ToUInt64(adapter.SelectSingleNode("SharedSystemMemory").InnerXml), uint.MaxValue);
                 string[] adapterLuid = adapter.SelectSingleNode("AdapterLuid").InnerXml.Split(',');
                 // The two LUID halves are ORed together rather than shifted, so "0,5" and "5,0"
                 // give the same value.
@@ -161,8 +161,8 @@ namespace Minotec.PCMark8.PCMarkEssence
         }
 
         /// <summary>
-        /// Sorts a copy by ascending feature level, so this returns the lowest level among the kept
-        /// adapters, not the highest. sm_instances keeps its order.
+        /// Sorts a copy by ascending feature level and returns the last entry, the highest level
+        /// among the kept adapters. sm_instances keeps its order.
         /// </summary>
         public static DetectDirectXSupport BestInstance
         {
@@ -180,7 +180,7 @@ namespace Minotec.PCMark8.PCMarkEssence
                         return x.DxFeatureLevel.MinorVersion < y.DxFeatureLevel.MinorVersion ? -1 : 1;
                     return 0;
                 });
-                return sorted[0];
+                return sorted[sorted.Count - 1];
             }
         }
 
