@@ -261,6 +261,8 @@ namespace Minotec.PCMark8.PCMarkEssence
             {
                 if (Directory.Exists(programDirectory))
                 {
+                    try
+                    {
                     foreach (string dirPath in Directory.EnumerateDirectories(programDirectory, "Support Files", SearchOption.AllDirectories))
                     {
 
@@ -275,6 +277,11 @@ namespace Minotec.PCMark8.PCMarkEssence
                                 return;
                             }
                         }
+                    }
+                    }
+                    catch (Exception)
+                    {
+                        // Do nothing. An unreadable folder or file description leaves the flag false.
                     }
                 }
             }
