@@ -67,8 +67,9 @@ namespace Minotec.PCMark8.PCMarkEssence
 
                     if (listOpenCLDevicesProcess.Start())
                     {
-                        // Start the asynchronous read of the standard output stream.
+                        // Start the asynchronous read of the standard output and error streams.
                         listOpenCLDevicesProcess.BeginOutputReadLine();
+                        listOpenCLDevicesProcess.BeginErrorReadLine();
 
                         // Wait for the redirected reader thread to signal being finished.
                         listOpenCLDevicesProcess.WaitForExit();
