@@ -31,9 +31,8 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility
                     byte[] arr = new byte[messageBytes.Length + 1];
                     messageBytes.CopyTo(arr, 0);
                     arr[arr.Length-1] = 0x0;
-                    // The size passed is one byte more than the array holds, so the driver is told
-                    // about a byte beyond the buffer.
-                    bool result = UnsafeNativeMethods.DeviceIoControl(safeFileHandle, 0x80002024, arr, (uint)(arr.Length + 1), null, 0, out _, IntPtr.Zero);
+                    // The size passed is the full array length, including the zero terminator.
+                    bool result = UnsafeNativeMethods.DeviceIoControl(safeFileHandle, 0x80002024, arr, (uint)arr.Length, null, 0, out _, IntPtr.Zero);
                     if (!result)
                     {
                         // A failed call is not reported; marker injection never throws for driver
