@@ -1,6 +1,7 @@
 using Microsoft.Win32.SafeHandles;
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.ServiceProcess;
 
@@ -76,9 +77,9 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility
             UnsafeMethods.SYSTEM_FILECACHE_INFORMATION fileCacheInformation =
                 default;
             // Setting both working set limits to all ones tells the kernel to trim the file cache.
-            // The mask is 32 bits even on a 64-bit process.
-            fileCacheInformation.MinimumWorkingSet = new UIntPtr(0xffffffff);
-            fileCacheInformation.MaximumWorkingSet = new UIntPtr(0xffffffff);
+            // The mask is pointer-sized, so it matches the process bitness.
+            fileCacheInformation.MinimumWorkingSet = new UIntPtr(UIntPtr.Size == 8 ? ulong.MaxValue : uint.MaxValue);
+            fileCacheInformation.MaximumWorkingSet = new UIntPtr(UIntPtr.Size == 8 ? ulong.MaxValue : uint.MaxValue);
             int NTSetSystemInformationResult = UnsafeMethods.NtSetSystemInformationFileCache(
                     UnsafeMethods.SYSTEM_INFORMATION_CLASS.SystemFileCacheInformation, ref fileCacheInformation, Marshal.SizeOf(fileCacheInformation));
 
@@ -137,8 +138,8 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility
         }
 
         /// <summary>
-        /// Reads every file in each subdirectory so that the file cache holds them. Files directly
-        /// in the top directory are not read, because only subdirectories are listed.
+        /// Reads every file in the top directory and each subdirectory so that the file cache
+        /// holds them.
         /// </summary>
         public static void FillCache(string directory, bool includeBustraceMarkers = false)
         {
@@ -146,7 +147,7 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility
             DateTime start = DateTime.Now;
             int totalFileAmount = 0;
             long totalSizeInBytes = 0;
-            foreach (var dir in Directory.EnumerateDirectories(directory, "*", SearchOption.AllDirectories))
+            foreach (var dir in new[] { directory }.Concat(Directory.EnumerateDirectories(directory, "*", SearchOption.AllDirectories)))
             {
                 int fileAmount = 0;
                 long sumFileSizes = 0;

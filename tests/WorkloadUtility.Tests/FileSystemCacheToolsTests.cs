@@ -21,10 +21,9 @@ namespace WorkloadUtility.Tests
         private static extern int symlink(string target, string linkPath);
 
         [Fact]
-        public void FillCacheReadsTheFilesOfEverySubdirectoryButNotTheTopOneBetweenBustraceMarkers()
+        public void FillCacheReadsTheFilesOfTheTopDirectoryAndEverySubdirectoryBetweenBustraceMarkers()
         {
             string root = Path.Combine(Path.GetTempPath(), "WorkloadUtility.Tests." + Guid.NewGuid().ToString("N"));
-            Dangling(Path.Combine(root, "top.bin"));
             Directory.CreateDirectory(Path.Combine(root, "a", "b"));
             File.WriteAllBytes(Path.Combine(root, "a", "child.bin"), new byte[4096]);
             // The bus-trace device \\.\bustrc10 is the stand-in's file bustrc10 in KERNEL32_DEVICE_DIR.
@@ -40,6 +39,9 @@ namespace WorkloadUtility.Tests
             Assert.Equal(new[] { "FillCache start", "Fill cache end" }, File.ReadAllLines(device));
             string grandchild = Dangling(Path.Combine(root, "a", "b", "grandchild.bin"));
             Assert.Equal(grandchild, Assert.Throws<FileNotFoundException>(() => FileSystemCacheTools.FillCache(root)).FileName);
+            File.Delete(grandchild);
+            string top = Dangling(Path.Combine(root, "top.bin"));
+            Assert.Equal(top, Assert.Throws<FileNotFoundException>(() => FileSystemCacheTools.FillCache(root)).FileName);
         }
 
         [Fact]
