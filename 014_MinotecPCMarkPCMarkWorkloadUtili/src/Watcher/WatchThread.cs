@@ -86,12 +86,15 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
                 }
                 Thread.Sleep(TimeStep);
             }
-            // The loop also ends after a dispose, so this path fails, and with KillOnFail aborts,
-            // even when the thread was not timed out. After a dispose ThreadWatched is null, so
-            // that call would throw.
+            // The loop also ends after a dispose; that path returns without failing or aborting.
+            Thread watched = ThreadWatched;
+            if (watched == null || !IsRunning)
+            {
+                return;
+            }
             if (KillOnFail)
             {
-                ThreadWatched.Abort();
+                watched.Abort();
                 LogEvent(this, "Timeout aborted");
             }
             FailedForward(this, WatcherEventArgs.Empty);
