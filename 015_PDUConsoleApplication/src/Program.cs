@@ -48,10 +48,15 @@ namespace PDUConsoleApplication
             string reboot_command = pdu_command + " " + outlet;
             // For example, arguments "on" and "3" produce the command "on 3", with the action
             // first and the outlet second.
-            send_PDU_command(i_p, reboot_command);
-
-            // Closing flushes the buffered log text to the file.
-            log.Close();
+            try
+            {
+                send_PDU_command(i_p, reboot_command);
+            }
+            finally
+            {
+                // Closing flushes the buffered log text to the file.
+                log.Close();
+            }
         }
 
 
@@ -84,6 +89,9 @@ namespace PDUConsoleApplication
             catch (Exception ex)
             {
                 log.WriteLine("Exception during connection attempt: " + ex.Message);
+                pdu_port.Close();
+                Environment.ExitCode = 1;
+                return "";
             }
 
             log.WriteLine("Connected");
