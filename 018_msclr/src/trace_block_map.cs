@@ -144,13 +144,12 @@ class trace_block_map
 
         while (next_chunk())
         {
-            // A zero here means "not yet set", so a map whose first chunk lies in cluster 0 or at
-            // block 0 sets these again from a later chunk.
-            if (m_first_used_cluster == 0)
+            // These are taken from the first chunk only.
+            if (m_total_chunks == 0)
             {
                 m_first_used_cluster = m_chunk_first_block / m_cluster_size_blocks;
             }
-            if (m_first_used_block == 0)
+            if (m_total_chunks == 0)
             {
                 m_first_used_block = m_chunk_first_block;
             }
