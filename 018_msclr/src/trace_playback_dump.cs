@@ -17,13 +17,13 @@ class trace_playback_dump
     {
         public UInt32 op_type;
         public UInt32 ref_op_type;
-        public UInt32 block;
-        public UInt32 size;
+        public UInt64 block;
+        public UInt64 size;
         public UInt32 elapsed;
         public UInt32 queue;
         public UInt32 timestamp;
 
-        public operation(UInt32 op_type_, UInt32 ref_op_type_, UInt32 block_, UInt32 size_, UInt32 elapsed_, UInt32 queue_, UInt32 timestamp_)
+        public operation(UInt32 op_type_, UInt32 ref_op_type_, UInt64 block_, UInt64 size_, UInt32 elapsed_, UInt32 queue_, UInt32 timestamp_)
         {
             op_type = op_type_;
             ref_op_type = ref_op_type_;
@@ -188,6 +188,6 @@ class trace_playback_dump
     {
         // Block and size arrive in 512-byte sectors and are stored in bytes. The timestamp is the
         // running sum of elapsed values, so elapsed 5, 3, 7 gives timestamps 5, 8, 15.
-        m_ops.Add(new operation(op_type, ref_op_type, block * 512, size * 512, elapsed, queue, m_timestamp += elapsed));
+        m_ops.Add(new operation(op_type, ref_op_type, (UInt64)block * 512, (UInt64)size * 512, elapsed, queue, m_timestamp += elapsed));
     }
 }
