@@ -43,9 +43,10 @@ namespace Minotec.BenchmarkUtility.Monitoring
             // Both the variable and the unit must match, which narrows the selection compared with
             // UiDataTypeGpuVariable.
             var result = seriesMap.Values.Where(series => series.VariableType == self.variableType && series.SeriesUnit == self.seriesUnit).ToList();
+            // With several GPUs, one series per device matches; only the first one is used.
             if (result.Count > 1)
             {
-                throw new ArgumentException("More than one series matching " + seriesUnit + " and " + variableType);
+                result.RemoveRange(1, result.Count - 1);
             }
             return result;
         }
