@@ -54,6 +54,68 @@ namespace BenchmarkUtility.Tests
             Assert.Same(WorkloadType.Pcm8Writing, events[0].Workload);
         }
 
+        [Fact]
+        public void CsvRoundTripKeepsAValueHoldingTheSeparator()
+        {
+            var data = new MonitoringData();
+            data.AddSample(0, SeriesKeyUtil.ParseByName("RootCollector/DriverVersion:S100"), "8.17;beta");
+            var stream = new MemoryStream();
+            new CsvWriter(stream, data).Write();
+            MonitoringData read = new CsvParser(new MemoryStream(stream.ToArray())).Read().Data;
+            Assert.Equal("8.17;beta", read.MonitoringSeries.Values.Single().GetValue(0));
+        }
+
+        [Fact]
+        public void LateDataFillsItsEarlierSample()
+        {
+            var data = new MonitoringData();
+            var manager = new MonitoringDataManager(data);
+            var sampling = new SamplingInfo(SamplingInfoTypeEnum.SLEEP, 100);
+            int first = manager.BeginNewSample();
+            int second = manager.BeginNewSample();
+            manager.AddCsvData(sampling, second, Encoding.UTF8.GetBytes("RootCollector/GpuLoad/0;60\n"));
+            manager.AddCsvData(sampling, first, Encoding.UTF8.GetBytes("RootCollector/GpuLoad/0;50\n"));
+            Assert.Equal(new[] { "50", "60" }, data.MonitoringSeries.Values.Single(s => s.VariableType == VariableType.GpuLoad).Samples.ToArray());
+        }
+
+        [Fact]
+        public void TwoGpusStillGiveGpuAndFrameRateData()
+        {
+            var data = new MonitoringData();
+            var manager = new MonitoringDataManager(data);
+            int row = manager.BeginNewSample();
+            manager.AddCsvData(new SamplingInfo(SamplingInfoTypeEnum.SLEEP, 100), row, Encoding.UTF8.GetBytes(
+                "RootCollector/GpuLoad/0;40\nRootCollector/GpuLoad/1;70\nRootCollector/FramesPerSecond/0;30\nRootCollector/FramesPerSecond/1;60\n"));
+            List<IUiDataType> withData = UiDataUtil.GetDataTypesWithData(data, new UiDataParameters());
+            Assert.Contains(UiDataTypes.GetBy(VariableType.GpuLoad), withData);
+            Assert.Contains(UiDataTypes.GetBy(VariableType.FramesPerSecond), withData);
+        }
+
+        [Fact]
+        public void CpuPowerConsumptionIsCharted()
+        {
+            var data = new MonitoringData();
+            var manager = new MonitoringDataManager(data);
+            int row = manager.BeginNewSample();
+            manager.AddCsvData(new SamplingInfo(SamplingInfoTypeEnum.SLEEP, 100), row, Encoding.UTF8.GetBytes("RootCollector/AllProcessorsPowerConsumption;35\n"));
+            var parameters = new UiDataParameters();
+            parameters.SetUiDataType(VariableType.CpuPowerConsumption);
+            var values = new List<double?>();
+            new UiDataBuilder(parameters, data).Build((builder, index, time, value) => { values.Add(value); return true; });
+            Assert.Equal(new double?[] { 35 }, values.ToArray());
+        }
+
+        [Fact]
+        public void EmergencyClearStopsThePollThreadAtOnce()
+        {
+            var poller = new SystemInfoMonitoringPoller(TestSupport.Factory.CreateSystemInfo(), new SamplingInfo(SamplingInfoTypeEnum.SLEEP, 100), new MonitoringDataManager(new MonitoringData()));
+            poller.Start();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            poller.EmmergencyClear();
+            Assert.True(poller.Stopped);
+            Assert.InRange(watch.ElapsedMilliseconds, 0, 10000);
+        }
+
         [Theory]
         [InlineData("\"a;b\r\n", "Ending quote")]
         [InlineData("\"BM/FramesPerSecond:I500\"\r\na\"b\r\n", "Data contains quotes")]
