@@ -48,6 +48,19 @@ namespace BenchmarkUtility.Tests
             }
         }
 
+        [Fact]
+        public void WorkloadWritingToStandardErrorStillAnswers()
+        {
+            IWorkload workload = TestSupport.Factory.CreateWorkload();
+            workload.LogEntry += (sender, e) => { };
+            workload.Settings = TestSupport.WorkloadSettings("error_lines", "5000").ToString();
+            workload.SingleInit();
+            bool answered = workload.WaitForIdle(30000);
+            workload.CleanUp();
+            Assert.True(answered);
+            Assert.Equal(WorkloadResponseCode.SingleInitOK, workload.GetLastError());
+        }
+
         [Theory]
         [InlineData("singleinit", WorkloadResponseCode.SingleInitError)]
         [InlineData("init", WorkloadResponseCode.InitError)]

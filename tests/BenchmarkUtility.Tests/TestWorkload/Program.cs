@@ -8,8 +8,8 @@ namespace TestWorkload
 {
     /// <summary>
     /// Workload content driven by its settings: work_time (ms), result_value, result_unit, no_result (report none),
-    /// fail_in (the phase that fails: singleinit, init, work or deinit) and work_extra (raise the extra phase during
-    /// work).
+    /// fail_in (the phase that fails: singleinit, init, work or deinit), work_extra (raise the extra phase during
+    /// work) and error_lines (lines written to standard error in singleinit).
     /// </summary>
     internal class Content : IWorkloadContent
     {
@@ -29,6 +29,10 @@ namespace TestWorkload
 
         public WorkloadContentResult SingleInit()
         {
+            for (long line = settings.GetLongValue("error_lines", 0); line > 0; line--)
+            {
+                Console.Error.WriteLine("error output line " + line);
+            }
             return Phase("singleinit");
         }
 
