@@ -125,8 +125,7 @@ namespace Minotec.BenchmarkUtility
                 this.collected = false;
                 this.collecting = true;
                 // BeginInvoke returns at once, so Collect does not block. ThreadCollect clears
-                // collecting when it finishes. If collect() throws, collecting stays true until
-                // the worker's dispatcher exits and WorkerThreadProc resets it.
+                // collecting when it finishes, also when collect() throws.
                 this.dispatcher.BeginInvoke(DispatcherPriority.Normal, new NoParametersDelegate(this.ThreadCollect));
             }
         }
@@ -555,11 +554,20 @@ namespace Minotec.BenchmarkUtility
             lock (this.fmsi)
             {
                 Trace.Assert(this.minotecSystemInfo3 != null, "SystemInfo is null");
-                this.minotecSystemInfo3.collect();
-                // Both flags change inside the lock, after collect() returns. If collect() throws,
-                // neither flag changes here.
-                this.collected = true;
-                this.collecting = false;
+                // Both flags change inside the lock. If collect() throws, collected stays false.
+                try
+                {
+                    this.minotecSystemInfo3.collect();
+                    this.collected = true;
+                }
+                catch (Exception)
+                {
+                    this.collected = false;
+                }
+                finally
+                {
+                    this.collecting = false;
+                }
             }
         }
 
