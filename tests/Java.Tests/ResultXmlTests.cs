@@ -90,6 +90,40 @@ namespace Java.Tests
         }
 
         [Fact]
+        public void AFreshResultHasNoErrorAndAPassCopyKeepsItsSystemInfo()
+        {
+            var result = new BenchmarkResultImpl();
+            Assert.False(result.hasError());
+            var systemInfo = new com.minotec.arielle.model.systeminfo.SystemInfo();
+            result.setSystemInfo(systemInfo);
+            Assert.Same(systemInfo, result.copyWithOnlyPass(0).getSystemInfo());
+        }
+
+        [Fact]
+        public void ARunErrorIsFoundByItsOwnStatus()
+        {
+            BenchmarkRunState state = Run();
+            state.addRunError(new BenchmarkRunError(Status.WORK_FAIL, "failed"));
+            Assert.True(state.hasErrorWithStatus(Status.WORK_FAIL).booleanValue());
+        }
+
+        [Fact]
+        public void AnArmVersionReadsBackAndAShorterStringReplacesAllParts()
+        {
+            var arm = new Version(1, 2, 0, 0, Version.Flavor.WINDOWS_DESKTOP_ARM);
+            Assert.Equal(arm, new Version(arm.toString()));
+            var version = new Version("1.2.3 s64");
+            version.setVersionString("2");
+            Assert.Equal(new Version("2"), version);
+        }
+
+        [Fact]
+        public void AStrictMapperRejectsAnUnknownResultTypeKey()
+        {
+            Assert.ThrowsAny<System.Exception>(() => com.minotec.arielle.json.ResultTypeKeyDeserializer.INSTANCE.deserializeKey("NO_SUCH_RESULT_TYPE", null));
+        }
+
+        [Fact]
         public void ExportsAResultPackageToAnHtmlReport()
         {
             HtmlReportResources.Provide();
