@@ -50,5 +50,29 @@ namespace Java.Tests
             VirtualMachineState vm = Evaluate(EvaluationMode.LOOSE, "unknown.fmscore");
             Assert.True(double.IsNaN(vm.dereferenceVariable("a").doubleValue()));
         }
+
+        [Fact]
+        public void AreAllGreaterOrEqualAcceptsValuesEqualToTheThreshold()
+        {
+            Assert.Equal(1, FmScoreMath.areAllGreaterOrEqual(2.0, 2.0, 3.0).intValue());
+        }
+
+        [Fact]
+        public void AScalarMinusAnArraySubtractsEachElementFromTheScalar()
+        {
+            var array = new FmArrayVariable(com.google.common.collect.ImmutableList.of(new FmTemporaryVariable(java.lang.Integer.valueOf(3)), new FmTemporaryVariable(java.lang.Double.valueOf(4.5))));
+            var elements = new FmSingleValueVariable(java.lang.Integer.valueOf(10)).subtract(array).getCallParameters();
+            Assert.Equal(7.0, ((java.lang.Number)elements.get(0)).doubleValue());
+            Assert.Equal(5.5, ((java.lang.Number)elements.get(1)).doubleValue());
+        }
+
+        [Fact]
+        public void EqualVariablesOfIntegerAndDoubleAreOneSetEntry()
+        {
+            var set = new java.util.HashSet();
+            set.add(new FmTemporaryVariable(java.lang.Integer.valueOf(2)));
+            set.add(new FmTemporaryVariable(java.lang.Double.valueOf(2.0)));
+            Assert.Equal(1, set.size());
+        }
     }
 }
