@@ -66,6 +66,23 @@ namespace Java.Tests
         }
 
         [Fact]
+        public void AnEmptyMobileSystemInfoAndMemoryModulePrint()
+        {
+            Assert.StartsWith("MobileSystemInfoImpl [", new MobileSystemInfoImpl().toString());
+            Assert.Contains("UNKNOWN", new com.minotec.arielle.model.si.CpuIdSpdModuleXmlModel().toString());
+        }
+
+        [Fact]
+        public void DeviceIdsBeyondTheIntRangeCanBeHashed()
+        {
+            var set = new java.util.HashSet();
+            set.add(new DeviceId(3000000000L));
+            set.add(new DeviceMapping(3000000000L, 4000000000L));
+            Assert.True(set.contains(new DeviceId(3000000000L)));
+            Assert.True(set.contains(new DeviceMapping(3000000000L, 4000000000L)));
+        }
+
+        [Fact]
         public void AccumulateCarriesTheStrongestPowerSource()
         {
             var earlier = new SystemInfo();
