@@ -76,5 +76,18 @@ namespace Java.Tests
             var cause = Assert.IsType<java.lang.reflect.InvocationTargetException>(e.getCause());
             Assert.Equal("broken handler", java.lang.Throwable.instancehelper_getMessage(cause.getTargetException()));
         }
+
+        [Fact]
+        public void ARunErrorWithoutRefreshedSystemInfoFinalizesTheRun()
+        {
+            TestDbData.Load();
+            var runState = new com.minotec.arielle.model.BenchmarkRunState(com.minotec.arielle.model.types.Product.TestProduct, new com.minotec.arielle.model.Version("1.2.3"));
+            var fsm = new com.minotec.arielle.bmrun.CommonBenchmarkRunFsm(runState);
+            var state = new com.minotec.arielle.model.BmRunExecutionState(com.minotec.arielle.model.BmRunExecutionFsmState.WORKLOAD_RESULT_AVAILABLE, 0, 0);
+            var runErrors = com.google.common.collect.ImmutableList.of(new com.minotec.arielle.model.BenchmarkRunError(com.minotec.arielle.model.Status.WORK_FAIL, "failed"));
+            var fsmEvent = new com.minotec.arielle.bmrun.BmRunFsmEvent(com.minotec.arielle.bmrun.BmRunFsmEventType.INTERNAL_TRANSITION, state, com.google.common.collect.ImmutableList.of(), runErrors,
+                com.google.common.collect.ImmutableSet.of(), null, 0, true, false, new com.minotec.arielle.model.systeminfo.SystemInfo(), 0L, 0L, 0L);
+            Assert.Same(com.minotec.arielle.model.BmRunExecutionFsmState.FINALIZE_BENCHMARK_RESULT, fsm.processFsmEvent(fsmEvent).getFsmState());
+        }
     }
 }
