@@ -5,8 +5,8 @@ namespace com.minotec.arielle.model.structure
     {
         /// <summary>
         /// The default bounds are double.Epsilon, the smallest positive double, and
-        /// double.MaxValue. With these bounds, zero and every negative number fail isValid, and
-        /// isRanged reports false.
+        /// double.MaxValue. A min equal to that sentinel sets no lower bound, so zero and negative
+        /// numbers pass isValid, and isRanged reports false.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 163, 122 })]
@@ -63,7 +63,7 @@ namespace com.minotec.arielle.model.structure
             for (int index = 0; index < num2; ++index)
             {
                 // The bounds are read from the fields, which initWithRange sets.
-                if (doubleArray[index].doubleValue() < this.min || doubleArray[index].doubleValue() > this.max)
+                if ((this.min != double.Epsilon && doubleArray[index].doubleValue() < this.min) || doubleArray[index].doubleValue() > this.max)
                 {
                     return false;
                 }
