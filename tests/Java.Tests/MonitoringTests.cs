@@ -40,5 +40,16 @@ namespace Java.Tests
             list.add(temperature);
             Assert.Throws<java.lang.IllegalArgumentException>(() => type.getSample(1, list));
         }
+
+        [Fact]
+        public void AnUnnamedEventIsNotEqualToANamedOne()
+        {
+            var unnamed = new Event("BeginSetWork:Pcm8Writing::1:1");
+            var named = new Event("BeginSetWork:intro:Pcm8Writing::1:1");
+
+            Assert.False(unnamed.equals(named));
+            Assert.False(named.equals(unnamed));
+            Assert.True(named.equals(new Event("BeginSetWork:intro:Pcm8Writing::1:1")));
+        }
     }
 }
