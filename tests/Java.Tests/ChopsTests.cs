@@ -245,6 +245,13 @@ namespace Java.Tests
         }
 
         [Fact]
+        public void AVramFlagGivesItsSizeInGb()
+        {
+            Assert.Equal(1.5, com.minotec.arielle.productdb.DlcProvidedTestFlag.VRAM_1_5_GB.getGBCount());
+            Assert.Equal(10.0, com.minotec.arielle.productdb.DlcProvidedTestFlag.VRAM_10_GB.getGBCount());
+        }
+
+        [Fact]
         public void ChunkHashIsSha256HexAndRejectsBadText()
         {
             ChunkHash hash = new ChunkHashServiceImpl().getHash(System.Text.Encoding.ASCII.GetBytes("abc"));
