@@ -137,6 +137,63 @@ namespace Java.Tests
                 Assert.NotNull(archive.GetEntry("css/orb.css"));
             }
         }
+
+        [Fact]
+        public void EachTestIsFoundByItsOwnShortCode()
+        {
+            // Result files store a test by its short code.
+            Assert.Same(BenchmarkTestApiFamily.VR_PERFORMANCE_CYAN_ROOM, BenchmarkTestApiFamily.parseShortName(BenchmarkTestApiFamily.VR_PERFORMANCE_CYAN_ROOM.getShortName()));
+            Assert.Same(BenchmarkTestApiFamily.PCM10_APPLICATIONS_BENCHMARK, BenchmarkTestApiFamily.parseShortName(BenchmarkTestApiFamily.PCM10_APPLICATIONS_BENCHMARK.getShortName()));
+            Assert.Same(BenchmarkTestApiFamily.VR_PERFORMANCE_ORANGE_ROOM, BenchmarkTestApiFamily.parseShortName("vrpor"));
+            Assert.Same(BenchmarkTestApiFamily.PCM10_STORAGE_BENCHMARK, BenchmarkTestApiFamily.parseShortName("pcm10sb"));
+        }
+    }
+
+    /// <summary>
+    /// Setting values of a run: their checks and the value sources that derive them.
+    /// </summary>
+    public class SettingValueTests
+    {
+        [Fact]
+        public void AnIfSourcePicksItsBranchByTheConfiguredValue()
+        {
+            var source = new com.minotec.arielle.model.structure.IfValueSource();
+            source.setValue("on");
+            foreach (var branch in new[] { "doThen", "doElse" })
+            {
+                var constant = new com.minotec.arielle.model.structure.ConstantValueSource();
+                constant.setValue(branch);
+                typeof(com.minotec.arielle.model.structure.IfValueSource).GetField(branch, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(source, constant);
+            }
+
+            Assert.Equal("doThen", source.valueFor("on", new java.util.HashMap()));
+            Assert.Equal("doElse", source.valueFor("off", new java.util.HashMap()));
+            // An environment entry stands in for the incoming value.
+            source.setComparisonValueFromEnv(SettingType.nrk);
+            var env = new java.util.HashMap();
+            env.put(SettingType.nrk, "on");
+            Assert.Equal("doThen", source.valueFor("off", env));
+        }
+
+        [Fact]
+        public void AnIntegerWithADisabledValueStillChecksItsRange()
+        {
+            // Set to its disabled value 0, with the range 1 to 10.
+            var setting = new com.minotec.arielle.model.structure.IntegerValue(java.lang.Integer.valueOf(0), java.lang.Integer.valueOf(0), false, 1, 10, ImmutableMultimap.builder().build());
+
+            Assert.False(setting.trySet(java.lang.Integer.valueOf(11)));
+            Assert.True(setting.trySet(java.lang.Integer.valueOf(10)));
+        }
+
+        [Fact]
+        public void AFloatWithoutBoundsTakesZeroAndNegatives()
+        {
+            var setting = new com.minotec.arielle.model.structure.FloatValue();
+
+            Assert.True(setting.trySetString("0"));
+            Assert.True(setting.trySetString("-2.5"));
+            Assert.True(new com.minotec.arielle.model.structure.FloatArrayValue().trySetString("0,-1.5"));
+        }
     }
 
     /// <summary>
