@@ -262,6 +262,26 @@ namespace Java.Tests
         }
 
         [Fact]
+        public void ADlcZipWithoutFolderEntriesExtracts()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "dlc-zip-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            try
+            {
+                string zip = Path.Combine(root, "dlc.zip");
+                using (var archive = new System.IO.Compression.ZipArchive(File.Create(zip), System.IO.Compression.ZipArchiveMode.Create))
+                using (var writer = new StreamWriter(archive.CreateEntry("pack/data/file.txt").Open()))
+                    writer.Write("content");
+                Assert.True(com.minotec.arielle.util.ZipUtil.extractDlcsFromZip(new java.io.File(zip), java.nio.file.Paths.get(Path.Combine(root, "out"), new string[0])));
+                Assert.Equal("content", File.ReadAllText(Path.Combine(root, "out", "pack", "data", "file.txt")));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
         public void LocalStateKeepsManifestsAndUpdateProgress()
         {
             string root = Path.Combine(Path.GetTempPath(), "chops-state-" + Guid.NewGuid().ToString("N"));

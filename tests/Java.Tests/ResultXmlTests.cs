@@ -68,6 +68,83 @@ namespace Java.Tests
             }
         }
 
+        private static ResultPackageAsModelsFromZip WriteAndOpen(ResultPackageWriter writer)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "arielle-" + System.Guid.NewGuid().ToString("N") + ".zip");
+            try
+            {
+                writer.setSystemInfoBytes(Encoding.UTF8.GetBytes("<System_Info/>"));
+                Assert.NotNull(writer.writeTo(new java.io.File(file)));
+                return new ResultPackageOpenServiceImpl().openZip(com.google.common.io.ByteSource.wrap(File.ReadAllBytes(file)), Product.TestProduct, "test");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AnOpenedPackageGivesItsProductBeforeItsRunState()
+        {
+            var writer = new ResultPackageWriter();
+            writer.setRunState(Run());
+            Assert.Same(Product.TestProduct, WriteAndOpen(writer).getProduct());
+        }
+
+        [Fact]
+        public void APackageKeepsEveryMonitoringSeriesOfOneName()
+        {
+            // One temperature sampled two ways: both series fall under the name before the sampling.
+            string csv = Path.GetTempFileName();
+            File.WriteAllText(csv, "\"BM/RunTimeSeconds:E\";\"CPUID/ProcessorCoreTemperature/0/0:I1000\";\"CPUID/ProcessorCoreTemperature/0/0:I500\"\r\n3.000;50;60\r\n4.000;52;62\r\n");
+            try
+            {
+                var writer = new ResultPackageWriter();
+                writer.setRunState(Run());
+                writer.setMonitoringCsv(new java.io.File(csv));
+                var series = (ImmutableList)WriteAndOpen(writer).getRawMonitoringDataModel().get("CPUID/ProcessorCoreTemperature/0/0:");
+                Assert.Equal(4, series.size());
+            }
+            finally
+            {
+                File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void AMissingExtraFileStillLeavesAPackage()
+        {
+            BenchmarkRunState state = Run();
+            var set = new WorkloadSet(state);
+            var workload = new Workload(set);
+            var result = new WorkloadResult();
+            result.setOutputs(ImmutableList.of(new WorkloadOutput(OutputItemType.EXTRA_FILE, "missing-" + System.Guid.NewGuid().ToString("N") + ".txt")));
+            workload.setResults(ImmutableList.of(result));
+            set.addWorkload(workload);
+            state.addSet(set);
+            state.setTempDirectory(new java.io.File(Path.GetTempPath()));
+            var writer = new ResultPackageWriter();
+            writer.setRunState(state);
+            Assert.NotNull(WriteAndOpen(writer));
+        }
+
+        [Fact]
+        public void AResultWithoutStatusReadsBack()
+        {
+            BenchmarkRunState state = Run();
+            state.addResult(new BenchmarkResult(1, Score, 2.5, null));
+            BenchmarkRunState read = new JavaxDomResultXmlSerializerImpl().deserializeDocument(XmlUtil.stringToDocument(Xml(state)));
+            Assert.Equal(2, read.getResults().size());
+            Assert.Null(((BenchmarkResult)read.getResults().get(1)).getStatus());
+        }
+
+        [Fact]
+        public void AFileInfoWithoutChecksumKeepsTheOtherFields()
+        {
+            ApplicationInfo info = ApplicationInfoDeserializer.deserializeApplicationInfo(XmlUtil.stringToDocument("<benchmark><application_info><file_info><info><name>a.dll</name></info></file_info></application_info></benchmark>"));
+            Assert.Equal("a.dll", ((FileInfoItem)info.getFileInfoItems().get(0)).getName());
+        }
+
         [Fact]
         public void ExportsAResultPackageToXml()
         {
@@ -239,6 +316,16 @@ namespace Java.Tests
             Assert.Equal("Pcm85LibreOfficeCalcO", libreOffice.getType().getName());
             var output = (WorkloadOutput)((WorkloadResult)((Workload)libreOffice.getWorkloads().get(0)).getResults().get(0)).getOutputs().get(0);
             Assert.Equal("0.0", output.getValue());
+        }
+
+        [Fact]
+        public void AStatusWithoutCodeKeepsItsMessage()
+        {
+            string xml = "<benchmark><product>pcm8</product><test_info /><sets>"
+                + Set("Pcm8Writing", "Pcm8Writing", "<result pass_index=\"0\"><status>Workload crashed</status></result>") + "</sets></benchmark>";
+            BenchmarkRunState state = new JavaxDomResultXmlSerializerImpl().deserializeDocumentInvalid(XmlUtil.stringToDocument(xml));
+            var workload = (Workload)((WorkloadSet)state.getSets().get(0)).getWorkloads().get(0);
+            Assert.Equal("Workload crashed", ((WorkloadResult)workload.getResults().get(0)).getErrorMessage());
         }
 
         [Fact]
