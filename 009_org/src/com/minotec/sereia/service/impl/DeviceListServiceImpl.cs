@@ -530,7 +530,10 @@ namespace com.minotec.sereia.service.impl
             List list = DeviceUtil.filter(deviceListJson.getDevices(), amount, "", "", false, new string[0], "", this.getTestAndPresetTypeForFiltering());
             deviceListJson.setDevices(list);
             DeviceListMetadata deviceListMetadata = deviceListJson.getDeviceListMetadata();
-            deviceListMetadata.setResultCount(list.size());
+            if (deviceListMetadata != null)
+            {
+                deviceListMetadata.setResultCount(list.size());
+            }
             string result;
             try
             {
@@ -566,8 +569,11 @@ namespace com.minotec.sereia.service.impl
             }
             deviceListJson.setDevices(list);
             DeviceListMetadata deviceListMetadata = deviceListJson.getDeviceListMetadata();
-            deviceListMetadata.setResultCount(list.size());
-            deviceListMetadata.setTotalResultCount(num);
+            if (deviceListMetadata != null)
+            {
+                deviceListMetadata.setResultCount(list.size());
+                deviceListMetadata.setTotalResultCount(num);
+            }
             string result;
             try
             {
@@ -651,7 +657,10 @@ namespace com.minotec.sereia.service.impl
             List list = DeviceUtil.filterScoreDetails(deviceListJson.getDevices(), amount, id, benchmarkTest);
             deviceListJson.setDevices(list);
             DeviceListMetadata deviceListMetadata = deviceListJson.getDeviceListMetadata();
-            deviceListMetadata.setResultCount(list.size());
+            if (deviceListMetadata != null)
+            {
+                deviceListMetadata.setResultCount(list.size());
+            }
             string result;
             try
             {
