@@ -148,6 +148,31 @@ namespace Java.Tests
                 Assert.Throws<java.io.IOException>(() => ChunkFetcher.fetchBytes(config.getCloudfrontChunksBaseUrl() + "/" + chunk.getHash() + ".chunk", 2000, 21));
             }
         }
+
+        private sealed class RefusingStream : InMemoryChunkOutputStream
+        {
+            public int Writes;
+
+            public RefusingStream() : base(6) { }
+
+            public override bool write(byte[] data, int downloadedBytes, ChunkHash hash, int index, int count, double bytesPerSecond)
+            {
+                Writes++;
+                return false;
+            }
+        }
+
+        [Fact]
+        public void FetchStopsWhenTheSaverRefusesAChunk()
+        {
+            using (var content = new ChopsContent())
+            {
+                ChopsFile file = content.PublishFile("bin/data.bin", Data(6000, 2));
+                var stream = new RefusingStream();
+                new ChunkFetcherServiceImpl(content.Config(), new ChunkHashServiceImpl(), 10, java.util.concurrent.TimeUnit.SECONDS).fetchChunkStream(stream, file.getChunks());
+                Assert.Equal(1, stream.Writes);
+            }
+        }
     }
 
     public class ChopsClientTests
