@@ -243,6 +243,44 @@ namespace Java.Tests
             }
         }
 
+        [Fact]
+        public void InstallOfAChunkShorterThanDeclaredDoesNotHang()
+        {
+            using (var content = new ChopsContent())
+            {
+                string install = content.Root + "-install";
+                ChopsFile published = content.PublishFile("data/demo.bin", new byte[500]);
+                var chunks = new java.util.ArrayList();
+                Chunk real = (Chunk)published.getChunks().get(0);
+                chunks.add(new DisembodiedChunk(real.getHash(), real.getLength() + 100, real.getCompressedLength()));
+                Publish(content, new ChopsDlcManifest(new ChopsDlcKey("demo", new Version(1, 0, 0, 0)), ImmutableList.of(new ChopsFile("data/demo.bin", chunks))));
+                var listener = new TransitionGatheringListener();
+                var config = new ChopsClientConfig().setEnv(ChopsEnvironment.LIVE).setInstallDir(new java.io.File(install)).setTimeoutSeconds(10).addStateListener(listener)
+                    .setProductVersionKey(new com.minotec.arielle.model.types.ProductVersionKey(com.minotec.arielle.model.types.Product.PcMark10Product, new Version(2, 0, 0, 0)));
+                config.setOverrideDlcDefinitions(ImmutableList.of(new com.minotec.arielle.productdb.DlcDefinition("demo")));
+                config.setClientFlags(ImmutableSet.of(ChopsClientFlags.SEND_CHOPS_STATE_IN_SAME_THREAD));
+                var key = new ChopsDlcToProductBindingKey("demo");
+                var client = new ChopsClientImpl(config, new com.minotec.chops.engine.impl.ChopsEngineImpl(config, content.Config()));
+                try
+                {
+                    Run(client, listener, () => client.fireCommand(OverallCommand.START_DISCOVERY), key, InstallState.INSTALL_AVAILABLE);
+                    client.fireCommand(key, DlcCommand.INSTALL);
+                    var done = System.Threading.Tasks.Task.Run(() =>
+                    {
+                        do
+                            listener.waitTransitionTo(OverallState.IdleDiscoveryDoneState);
+                        while (client.getState().getOverallState() != OverallState.IdleDiscoveryDoneState || client.getState().getDlcInstallState(key) == InstallState.INSTALLING);
+                    });
+                    Assert.True(done.Wait(60000), "install still running");
+                }
+                finally
+                {
+                    client.shutdown();
+                    try { Directory.Delete(install, true); } catch (IOException) { }
+                }
+            }
+        }
+
         private sealed class Recorder : java.lang.Object, ChopsStateListener
         {
             private readonly System.Collections.Concurrent.ConcurrentQueue<ChopsTransition> seen;
