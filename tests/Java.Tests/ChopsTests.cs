@@ -379,6 +379,23 @@ namespace Java.Tests
             }
         }
 
+        private sealed class ProgressModel : UpdateProgressModel
+        {
+            public ProgressModel(long total) : base(total) { }
+
+            protected override void onSample() { }
+        }
+
+        [Fact]
+        public void CompletingTheRemainingBytesEndsAtTheTotal()
+        {
+            var model = new ProgressModel(1000);
+            model.onProcessedBytes(100);
+            model.completeRemaining();
+            Assert.Equal(1000, model.getReadySample().getProcessedBytes());
+            Assert.Equal(100, model.getReadySample().getPercentage());
+        }
+
         [Fact]
         public void OverallStatesGroupAsTheClientUsesThem()
         {
