@@ -397,6 +397,24 @@ namespace Java.Tests
         }
 
         [Fact]
+        public void RelativePathRejectsASiblingFolderWithTheSamePrefix()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "chops-path-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(root, "data", "a"));
+                Directory.CreateDirectory(Path.Combine(root, "data2"));
+                var baseDir = new java.io.File(Path.Combine(root, "data"));
+                Assert.Equal("a/x.bin", com.minotec.chops.util.FileUtil.getNormalizedPathWithoutPrefix(baseDir, new java.io.File(Path.Combine(root, "data", "a", "x.bin"))));
+                Assert.Throws<java.lang.IllegalArgumentException>(() => com.minotec.chops.util.FileUtil.getNormalizedPathWithoutPrefix(baseDir, new java.io.File(Path.Combine(root, "data2", "x.bin"))));
+            }
+            finally
+            {
+                try { Directory.Delete(root, true); } catch (IOException) { }
+            }
+        }
+
+        [Fact]
         public void OverallStatesGroupAsTheClientUsesThem()
         {
             var s = com.minotec.chops.clientmodel.OverallState.DiscoveringState;
