@@ -415,6 +415,18 @@ namespace Java.Tests
         }
 
         [Fact]
+        public void ManifestsEqualApartFromLocalizationsHashAlike()
+        {
+            var key = new ChopsDlcKey("demo", new Version(1, 0, 0, 0));
+            var localization = new java.util.Properties();
+            localization.setProperty("name", "Demo");
+            var a = new ChopsDlcManifest(key, ImmutableList.of(), ImmutableList.of(), ImmutableList.of(), ImmutableList.of());
+            var b = new ChopsDlcManifest(key, ImmutableList.of(), ImmutableList.of(), ImmutableList.of(localization), ImmutableList.of());
+            Assert.True(a.equals(b));
+            Assert.Equal(a.hashCode(), b.hashCode());
+        }
+
+        [Fact]
         public void OverallStatesGroupAsTheClientUsesThem()
         {
             var s = com.minotec.chops.clientmodel.OverallState.DiscoveringState;
