@@ -426,6 +426,27 @@ namespace Java.Tests
             Assert.Equal(a.hashCode(), b.hashCode());
         }
 
+        private sealed class NoDlcHandlers : java.lang.Object, ChopsDlcStateHandlers
+        {
+            public void onEnterDlcNotDiscovered(ChopsDlcToProductBindingKey key) { }
+            public void onDlcStateEntry(ChopsDlcToProductBindingKey key, com.github.oxo42.stateless4j.transitions.Transition t) { }
+            public void onUnhandledDlcTrigger(ChopsDlcToProductBindingKey key, InstallState state, ChopsTrigger trigger) { throw new java.lang.IllegalStateException(state + " " + trigger); }
+            public void onInstallDlc(ChopsDlcToProductBindingKey key) { }
+            public void onRepairDlc(ChopsDlcToProductBindingKey key) { }
+            public void onUninstallDlc(ChopsDlcToProductBindingKey key) { }
+            public bool isMediaAvailable(ChopsDlcToProductBindingKey key) { return true; }
+        }
+
+        [Fact]
+        public void AChainedDlcStaysChainedWhileTheEngineUpdatesIt()
+        {
+            var machine = ChopsStateMachineFactory.getDlcMachine(new ChopsDlcToProductBindingKey("demo"), new NoDlcHandlers(), InstallState.INSTALLED_CHAINED);
+            machine.fire(com.minotec.chops.engine.UpdateCallback.UpdateState.UPDATE_ABOUT_TO_START);
+            Assert.Equal(InstallState.INSTALLING_CHAINED, machine.getState());
+            machine.fire(com.minotec.chops.engine.UpdateCallback.UpdateState.COMPLETED);
+            Assert.Equal(InstallState.INSTALLED_CHAINED, machine.getState());
+        }
+
         [Fact]
         public void OverallStatesGroupAsTheClientUsesThem()
         {
