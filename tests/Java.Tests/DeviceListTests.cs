@@ -26,9 +26,16 @@ namespace Java.Tests
 
         private sealed class Provider : java.lang.Object, DataProvider
         {
+            private readonly string json;
+
+            public Provider(string json = DeviceList)
+            {
+                this.json = json;
+            }
+
             public java.io.InputStream getData()
             {
-                return new java.io.ByteArrayInputStream(Encoding.UTF8.GetBytes(DeviceList));
+                return new java.io.ByteArrayInputStream(Encoding.UTF8.GetBytes(json));
             }
 
             public string getImagePath()
@@ -51,6 +58,16 @@ namespace Java.Tests
             Assert.True(service.isDeviceListLoaded());
             Assert.Equal("Acme X1", service.getMyDeviceObject().getName());
             Assert.Contains("Other Y2", service.getDeviceById(2));
+        }
+
+        [Fact]
+        public void AListWithNullMetadataLoadsAndFilters()
+        {
+            var me = new MyDeviceInfo("Acme", "X1", "a1", "Acme Inc", "octa", new Dimension(1080, 1920), "7");
+            var service = new DeviceListServiceImpl(Product.PcmAndroidProduct, me, new Provider(DeviceList.Replace("{ \"timestamp\": \"2016-01-01\", \"referenceScores\": [] }", "null")));
+            Assert.Equal(2, service.refreshDeviceList());
+            Assert.True(service.isDeviceListLoaded());
+            Assert.Contains("\"devices\"", service.filterDeviceList(10));
         }
 
         [Theory]
