@@ -93,6 +93,16 @@ namespace Java.Tests
         }
 
         [Fact]
+        public void AHeaderCutInsideAPackedNumberIsAnEndOfFileError()
+        {
+            byte[] bytes = { (byte)'C', (byte)'R', (byte)'A', (byte)'E', 42, 0, 0, 0, 0x81 };
+            DatFileUtils.encrypt(bytes, 0, bytes.Length);
+
+            var e = Assert.Throws<java.lang.RuntimeException>(() => DatFileUtils.readDatFile(bytes));
+            Assert.IsType<java.io.EOFException>(e.getCause());
+        }
+
+        [Fact]
         public void MissingArchiveGivesTheDefault()
         {
             Assert.Null(DatFileUtils.readDatFileOr(Path.Combine(dir, "missing.dat"), null));
