@@ -33,5 +33,18 @@ namespace WorkloadUtility.Tests
                 Assert.Equal(0, listener.Successes.Count);
             }
         }
+
+        [Fact]
+        public void DisposingTheWatcherWhileTheThreadRunsReportsNoFailure()
+        {
+            var listener = new Listener();
+            using (var watcher = new Watcher(listener.Fail, listener.Log, listener.Success, null))
+            {
+                watcher.CreateWatcherThread(new Thread(() => Thread.Sleep(5000)) { Name = "disposed" }, 30.0);
+                Thread.Sleep(300);
+            }
+
+            Assert.False(listener.Failures.TryTake(out WatcherEventArgs failure, 2500));
+        }
     }
 }
