@@ -40,6 +40,20 @@ namespace PDUConsoleApplication.Tests
         }
 
         [Fact]
+        public void UnreachableDeviceIsLoggedAndExitsWithOne()
+        {
+            string dir = NewDir();
+
+            var run = ProgramRunner.Run(Exe, "127.0.0.1 3 on", dir);
+
+            Assert.Equal(1, run.ExitCode);
+            Assert.DoesNotContain("Unhandled", run.Error);
+            string log = File.ReadAllText(Path.Combine(dir, "logfile.txt"));
+            Assert.Contains("Exception during connection attempt: ", log);
+            Assert.DoesNotContain("Connected", log);
+        }
+
+        [Fact]
         public void TooFewArgumentsShowUsageAndExitWithOne()
         {
             string dir = NewDir();
