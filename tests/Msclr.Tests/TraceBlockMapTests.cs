@@ -42,6 +42,20 @@ namespace Msclr.Tests
         }
 
         [Fact]
+        public void Map_whose_first_chunk_starts_at_block_zero_keeps_cluster_zero_as_first_used()
+        {
+            var map = new trace_block_map();
+            Assert.True(map.Load(Map.Replace("<block>64</block><leading_free_block_count>64", "<block>0</block><leading_free_block_count>0")));
+            map.set_cluster_size_bytes(4096);
+            map.set_available_cluster_count(10);
+
+            Assert.True(map.calculate());
+
+            Assert.Equal(0, map.first_used_cluster());
+            Assert.Equal(12 * 512, map.block_to_byte_offset(12));
+        }
+
+        [Fact]
         public void Map_needing_more_clusters_than_available_fails()
         {
             Assert.False(LoadMap(4).calculate());
