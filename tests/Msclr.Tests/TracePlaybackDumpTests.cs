@@ -45,6 +45,20 @@ namespace Msclr.Tests
             Assert.Equal(new[] { "0", "0", "1", "0" }, ops.Select(o => o.Element("sequential").Value.Trim()));
         }
 
+        [Fact]
+        public void Operations_beyond_4_GiB_keep_their_byte_offsets()
+        {
+            var dump = new trace_playback_dump();
+            dump.add_operation(Read, 0, 0, 8, 1, 0);
+            dump.add_operation(Read, 0, 16777224, 8, 1, 0);
+
+            var ops = XElement.Parse(Write_report(dump)).Element("ops").Elements("op").ToList();
+
+            // Sector 16777224 lies 8 GiB + 4096 bytes in, not right after the first read.
+            Assert.Equal(new[] { "0", "8589938688" }, ops.Select(o => o.Element("block").Value.Trim()));
+            Assert.Equal(new[] { "0", "0" }, ops.Select(o => o.Element("sequential").Value.Trim()));
+        }
+
         [Theory]
         [InlineData(Flush, 0u, "flush")]
         [InlineData(Done, Write, "done write")]
