@@ -124,5 +124,17 @@ namespace PCMark8Gui.Tests
 
             Assert.Equal("3500MHz", Assert.Single(config.Processors).StockClockFrequency);
         }
+
+        [Fact]
+        public void ProcessorWithoutCoresOrMaximumInternalClock_StillLoads()
+        {
+            Configuration config = Read(@"<System_Info>
+  <CPUID_Info><Processor><Core_Count>4</Core_Count><Stock_Clock_Frequency>-1</Stock_Clock_Frequency></Processor></CPUID_Info>
+</System_Info>");
+
+            Processor cpu = Assert.Single(config.Processors);
+            Assert.Equal(4, cpu.CoreCount);
+            Assert.Equal("-1 MHz", cpu.StockClockFrequency);
+        }
     }
 }
