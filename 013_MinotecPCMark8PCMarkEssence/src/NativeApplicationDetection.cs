@@ -230,8 +230,8 @@ namespace Minotec.PCMark8.PCMarkEssence
             {
                 if (Directory.Exists(programDirectory))
                 {
-                    // A recursive search. An access-denied subfolder makes EnumerateDirectories
-                    // throw, and nothing here catches it.
+                    try
+                    {
                     foreach (string dirPath in Directory.EnumerateDirectories(programDirectory, "Support Files", SearchOption.AllDirectories))
                     {
 
@@ -240,14 +240,17 @@ namespace Minotec.PCMark8.PCMarkEssence
                         if (File.Exists(aerenderPath) && File.Exists(afterFXPath))
                         {
                             FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(afterFXPath);
-                            // FileDescription can be null, which would throw
-                            // NullReferenceException here.
                             if (myFileVersionInfo.FileDescription.Contains("After Effects CS"))
                             {
                                 AdobeAfterEffectsCSIsInstalled = true;
                                 return;
                             }
                         }
+                    }
+                    }
+                    catch (Exception)
+                    {
+                        // Do nothing. An unreadable folder or file description leaves the flag false.
                     }
                 }
             }
