@@ -850,13 +850,13 @@ namespace Minotec.PCMark8.PCMark8Gui
             // The selected index is seeded from the OpenCL12Device setting, and the TwoWay binding
             // below then keeps settingName in step with the box.
             cb.SelectedIndex = Properties.Settings.Default.OpenCL12Device;
-            openCL12 = cb.SelectedItem as OpenCLItem;
             setOpenCLCombobox(cb);
 
             Binding binding = new Binding(settingName);
             binding.Source = Properties.Settings.Default;
             binding.Mode = BindingMode.TwoWay;
             cb.SetBinding(Selector.SelectedIndexProperty, binding);
+            openCL12 = cb.SelectedItem as OpenCLItem;
             if (syncSelections)
             {
                     cb.SelectionChanged += openCL12_SelectionChanged;
