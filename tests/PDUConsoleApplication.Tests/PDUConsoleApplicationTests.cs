@@ -54,6 +54,17 @@ namespace PDUConsoleApplication.Tests
         }
 
         [Fact]
+        public void LogIsKeptWhenTheAddressIsRefused()
+        {
+            string dir = NewDir();
+
+            var run = ProgramRunner.Run(Exe, "localhost 3 on", dir);
+
+            Assert.NotEqual(0, run.ExitCode);
+            Assert.Equal("The PDU IP is: localhost and the PDU Command is: on 3\n", File.ReadAllText(Path.Combine(dir, "logfile.txt")));
+        }
+
+        [Fact]
         public void TooFewArgumentsShowUsageAndExitWithOne()
         {
             string dir = NewDir();
