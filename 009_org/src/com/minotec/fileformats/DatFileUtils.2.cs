@@ -61,7 +61,7 @@ namespace com.minotec.fileformats
                                     nameBytes = new byte[(int)nameLength];
                                     com.google.common.io.ByteStreams.read(dataInput, nameBytes, 0, (int)nameLength);
                                     string name;
-                                    name = java.lang.String.newhelper(nameBytes, 0, (int)nameLength, com.google.common.@base.Charsets.gyi);
+                                    name = java.lang.String.newhelper(nameBytes, 0, (int)nameLength, com.google.common.@base.Charsets.UTF_8);
                                     java.nio.@file.Path relativePath;
                                     relativePath = java.nio.@file.Paths.@get(name, new string[] { });
                                     if (relativePath.isAbsolute() || relativePath.getRoot() != null || relativePath.normalize().startsWith(".."))

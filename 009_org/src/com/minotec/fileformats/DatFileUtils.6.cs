@@ -46,8 +46,8 @@ namespace com.minotec.fileformats
                     @stringBuilder.append('/');
                     @stringBuilder.append(((global::java.nio.file.Path)@iterator.next()).toString());
                 }
-                // The joined name is encoded with Charsets.gyi before it is returned.
-                return global::java.lang.String.instancehelper_getBytes(@stringBuilder.toString(), global::com.google.common.@base.Charsets.gyi);
+                // The joined name is encoded with Charsets.UTF_8 before it is returned.
+                return global::java.lang.String.instancehelper_getBytes(@stringBuilder.toString(), global::com.google.common.@base.Charsets.UTF_8);
             }
         }
     }

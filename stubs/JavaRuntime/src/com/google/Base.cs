@@ -85,13 +85,6 @@ namespace com.google.common.@base
     public static class Charsets
     {
         public static readonly java.nio.charset.Charset UTF_8 = java.nio.charset.StandardCharsets.UTF_8;
-
-        /// <summary>
-        /// The charset the converted code reads as Charsets.gyi (an obfuscated name in this copy of Guava).
-        /// Its callers decode JSON, CSV text and archive entry names that the same code writes as UTF-8, so it
-        /// is UTF-8.
-        /// </summary>
-        public static readonly java.nio.charset.Charset gyi = UTF_8;
     }
 
     public static class Objects

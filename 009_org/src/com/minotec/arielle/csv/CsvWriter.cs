@@ -207,7 +207,7 @@ namespace com.minotec.arielle.csv
 		/// <exception cref="java.io.IOException"/>
 		public static string toString(MonitoringData data)
 		{
-			return java.lang.String.newhelper(CsvWriter.toBytes(data), Charsets.gyi);
+			return java.lang.String.newhelper(CsvWriter.toBytes(data), Charsets.UTF_8);
 		}
 		
 		/// <summary>

@@ -107,7 +107,7 @@ namespace com.minotec.arielle.util
 		[global::java.lang.Deprecated]
 		public override string toString()
 		{
-			return global::java.lang.String.newhelper(((global::java.io.ByteArrayOutputStream)(object)outputStream).toByteArray(), global::com.google.common.@base.Charsets.gyi);
+			return global::java.lang.String.newhelper(((global::java.io.ByteArrayOutputStream)(object)outputStream).toByteArray(), global::com.google.common.@base.Charsets.UTF_8);
 		}
 	}
 }

@@ -91,7 +91,7 @@ namespace com.minotec.arielle.serialization.json.impl
 			{
 				return null;
 			}
-			return this.deserialize(java.lang.String.newhelper(jsonBytes, Charsets.gyi));
+			return this.deserialize(java.lang.String.newhelper(jsonBytes, Charsets.UTF_8));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -105,9 +105,9 @@ namespace com.minotec.arielle.serialization.json.impl
 			{
 				return null;
 			}
-			// The bytes are decoded with the Charsets.gyi charset before the string overload is
+			// The bytes are decoded with the Charsets.UTF_8 charset before the string overload is
 			// called.
-			return this.deserializeServermarkSysteminfo(java.lang.String.newhelper(jsonBytes, Charsets.gyi));
+			return this.deserializeServermarkSysteminfo(java.lang.String.newhelper(jsonBytes, Charsets.UTF_8));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
