@@ -33,7 +33,7 @@ namespace com.minotec.arielle.util
 				// A constant missing from the loaded Jackson version raises NoSuchFieldError. It
 				// is swallowed so that its slot stays 0, which falls through the switch in
 				// handleNode. Any other exception is rethrown.
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anrh.ordinal()] = 1;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.ARRAY.ordinal()] = 1;
 			}
 			catch (System.Exception ex)
 			{
@@ -44,7 +44,7 @@ namespace com.minotec.arielle.util
 			}
 			try
 			{
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anri.ordinal()] = 2;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.BINARY.ordinal()] = 2;
 			}
 			catch (System.Exception ex2)
 			{
@@ -55,7 +55,7 @@ namespace com.minotec.arielle.util
 			}
 			try
 			{
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anrj.ordinal()] = 3;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.BOOLEAN.ordinal()] = 3;
 			}
 			catch (System.Exception ex3)
 			{
@@ -66,7 +66,7 @@ namespace com.minotec.arielle.util
 			}
 			try
 			{
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anrk.ordinal()] = 4;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.MISSING.ordinal()] = 4;
 			}
 			catch (System.Exception ex4)
 			{
@@ -77,7 +77,7 @@ namespace com.minotec.arielle.util
 			}
 			try
 			{
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anrl.ordinal()] = 5;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.NULL.ordinal()] = 5;
 			}
 			catch (System.Exception ex5)
 			{
@@ -88,7 +88,7 @@ namespace com.minotec.arielle.util
 			}
 			try
 			{
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anrm.ordinal()] = 6;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.NUMBER.ordinal()] = 6;
 			}
 			catch (System.Exception ex6)
 			{
@@ -99,7 +99,7 @@ namespace com.minotec.arielle.util
 			}
 			try
 			{
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anrn.ordinal()] = 7;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.OBJECT.ordinal()] = 7;
 			}
 			catch (System.Exception ex7)
 			{
@@ -110,7 +110,7 @@ namespace com.minotec.arielle.util
 			}
 			try
 			{
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anro.ordinal()] = 8;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.POJO.ordinal()] = 8;
 			}
 			catch (System.Exception ex8)
 			{
@@ -121,7 +121,7 @@ namespace com.minotec.arielle.util
 			}
 			try
 			{
-				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.anrp.ordinal()] = 9;
+				CaseIndexByNodeType[com.fasterxml.jackson.databind.node.JsonNodeType.STRING.ordinal()] = 9;
 			}
 			catch (System.Exception ex9)
 			{
