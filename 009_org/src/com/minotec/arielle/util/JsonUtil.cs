@@ -252,16 +252,16 @@ namespace com.minotec.arielle.util
             // Runs after the explicit Guava and Joda registrations, so modules found on the
             // classpath are registered later and can add to them.
             objectMapper.findAndRegisterModules();
-            objectMapper.configure(JsonParser.Feature.amou, true);
-            objectMapper.configure(JsonParser.Feature.amox, true);
-            objectMapper.configure(JsonParser.Feature.amow, true);
+            objectMapper.configure(JsonParser.Feature.ALLOW_COMMENTS, true);
+            objectMapper.configure(JsonParser.Feature.ALLOW_SINGLE_QUOTES, true);
+            objectMapper.configure(JsonParser.Feature.ALLOW_UNQUOTED_FIELD_NAMES, true);
             // Only the default mapper sets this feature; the order-retaining mapper leaves it at
             // its default, which is the only difference between the two shared mappers.
             if (!retainOrder)
             {
-                objectMapper.configure(SerializationFeature.amzy, true);
+                objectMapper.configure(SerializationFeature.ORDER_MAP_ENTRIES_BY_KEYS, true);
             }
-            objectMapper.configure(SerializationFeature.amzo, false);
+            objectMapper.configure(SerializationFeature.WRITE_DATES_AS_TIMESTAMPS, false);
             return objectMapper;
         }
 

@@ -22,7 +22,7 @@ namespace com.minotec.chops.service
 			module.addDeserializer(ClassLiteral<Chunk>.Value, new ChunkAsDisembodied());
 			mapper.registerModule(module);
 			// Strict reading fails on properties the model does not know (Jackson's FAIL_ON_UNKNOWN_PROPERTIES).
-			mapper.configure(DeserializationFeature.amus, config != null && config.getStrictJson());
+			mapper.configure(DeserializationFeature.FAIL_ON_UNKNOWN_PROPERTIES, config != null && config.getStrictJson());
 		}
 
 		private object read(byte[] bytes, java.lang.Class type)

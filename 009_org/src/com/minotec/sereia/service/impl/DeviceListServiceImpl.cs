@@ -379,7 +379,7 @@ namespace com.minotec.sereia.service.impl
             Preconditions.checkNotNull(deviceListProvider);
             this.product = product;
             mapper.registerModule(new SereiaJsonDeserializeModule());
-            mapper.configure(DeserializationFeature.amus, false);
+            mapper.configure(DeserializationFeature.FAIL_ON_UNKNOWN_PROPERTIES, false);
             this.myDeviceInfo = myDeviceInfo;
             this.deviceListProvider = deviceListProvider;
         }
