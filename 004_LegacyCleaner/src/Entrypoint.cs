@@ -87,7 +87,7 @@ namespace LegacyCleaner {
 
       }
 
-      string junk = SeachRegistry(guid);
+      string junk = SearchRegistry(guid);
       if (!string.IsNullOrEmpty(junk)) {
 
         if (!string.IsNullOrEmpty(processes))
@@ -136,7 +136,7 @@ namespace LegacyCleaner {
       return RemoveFailed;
     }
 
-    private static string SeachRegistry(string guid) {
+    private static string SearchRegistry(string guid) {
       Log("Searching Registry");
       string path86 = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + guid;
       string path64 = @"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + guid;

@@ -27,8 +27,8 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 			// Matching is by process name, so the count includes this process; more than one means
 			// another copy is running.
-			Process[] runningProccesses = Process.GetProcessesByName(processName);
-			if (runningProccesses.Length > 1)
+			Process[] runningProcesses = Process.GetProcessesByName(processName);
+			if (runningProcesses.Length > 1)
 			{
 				MessageBox.Show("PCMark 8 is already running. Please close it and try again.");
 				currentProcess.Kill();

@@ -309,11 +309,11 @@ namespace Minotec.PCMark8.PCMark8Gui
             mainWindow.applicationWorkloadSelector.EnableWorkloadListCheckBoxes(stackPanelWorkloads, adobeVersions, false);
             // Runs after the per-test enabling so that the edition can narrow it further.
             mainWindow.applicationWorkloadSelector.EnableApplicationWorkloadsForPanel(stackPanelWorkloads, mainWindow.m_Controller.LicenseManager.Edition);
-            setApplicationCompatabilityMode();
+            setApplicationCompatibilityMode();
             checkIfRunPossible();
         }
 
-        private void setApplicationCompatabilityMode()
+        private void setApplicationCompatibilityMode()
         {
             applicationVersionSelector.Visibility =
                 (Settings.Default.EnableWorkloadCompatabilityMode &&
@@ -404,7 +404,7 @@ namespace Minotec.PCMark8.PCMark8Gui
             applicationVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Adobe, "WorkloadCompatabilityModeSelectionAdobeCreativeSuite");
             storageVersionSelector.InitEdition(view, BenchmarkTestType.BaseType.Storage, "WorkloadCompatabilityModeSelectionStorage");
 
-            setApplicationCompatabilityMode();
+            setApplicationCompatibilityMode();
         }
 
         private void initializePanelFader()

@@ -582,14 +582,14 @@ namespace Minotec.PCMark8.PCMarkEssence
             return result;
         }
 
-        private static string FormatWorkloadResultNoName(WorkloadType wordloadId, WorkloadResult result)
+        private static string FormatWorkloadResultNoName(WorkloadType workloadId, WorkloadResult result)
         {
-            return FormatWorkloadResult(wordloadId, result.Value, result.Unit, result.Quantity, false);
+            return FormatWorkloadResult(workloadId, result.Value, result.Unit, result.Quantity, false);
         }
 
-        public static string FormatWorkloadResult(WorkloadType wordloadId, WorkloadResult result)
+        public static string FormatWorkloadResult(WorkloadType workloadId, WorkloadResult result)
         {
-            return FormatWorkloadResult(wordloadId, result.Value, result.Unit, result.Quantity, true);
+            return FormatWorkloadResult(workloadId, result.Value, result.Unit, result.Quantity, true);
         }
 
         public static string FormatResidual(double residual)

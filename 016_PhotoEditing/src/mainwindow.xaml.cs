@@ -514,13 +514,13 @@ namespace PhotoEditing
 
         private bool TransformImageAtIndex(int index)
         {
-            bool tranformationCompleted = true;
+            bool transformationCompleted = true;
             // The && short-circuits, so the thumbnail is reloaded only when the transform
             // succeeded.
-            tranformationCompleted = tranformationCompleted && m_ImageMatrixElements[index].TransformImage(m_TargetBrightness, m_TargetContrast, m_TargetSaturation, m_TargetGamma);
-            tranformationCompleted = tranformationCompleted && m_ImageMatrixElements[index].LoadThumbnail(ThumbnailWidth, ThumbnailHeight, true);
+            transformationCompleted = transformationCompleted && m_ImageMatrixElements[index].TransformImage(m_TargetBrightness, m_TargetContrast, m_TargetSaturation, m_TargetGamma);
+            transformationCompleted = transformationCompleted && m_ImageMatrixElements[index].LoadThumbnail(ThumbnailWidth, ThumbnailHeight, true);
 
-            if (tranformationCompleted)
+            if (transformationCompleted)
             {
                 // As in LoadThumbnailAtIndex, the UI update is queued without waiting, so it falls
                 // outside the batch timing.
@@ -532,7 +532,7 @@ namespace PhotoEditing
                     image.Source = m_ImageMatrixElements[index].Thumbnail;
                 }));
             }
-            return tranformationCompleted;
+            return transformationCompleted;
         }
     }
 }

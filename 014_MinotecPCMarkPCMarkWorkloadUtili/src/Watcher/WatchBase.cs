@@ -11,7 +11,7 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
     public abstract class WatchBase : IDisposable
     {
         internal ulong uniqueID;
-        private static ulong nextUniqeNumber = 0;
+        private static ulong nextUniqueNumber = 0;
         private readonly IList<WatcherEventHandler> failedLock = new List<WatcherEventHandler>();
         private readonly IList<WatcherLogEventHandler> logLock = new List<WatcherLogEventHandler>();
         private readonly IList<WatcherEventHandler> successLock = new List<WatcherEventHandler>();
@@ -56,8 +56,8 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
             Triggered = false;
             // The counter is static and not locked, so watchers created on different threads at
             // the same moment can get the same ID.
-            uniqueID = nextUniqeNumber;
-            nextUniqeNumber++;
+            uniqueID = nextUniqueNumber;
+            nextUniqueNumber++;
             this.listnerFail = listnerFail;
             this.listnerLog = listnerLog;
             this.listnerSuccess = listnerSuccess;
@@ -82,7 +82,7 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
                 Timer timer = new Timer(RemoveListeners, timerState, 3000, 0);
                 // The state object keeps a reference to the timer, so the callback can dispose the
                 // timer itself.
-                timerState.LiftimeReference = timer;
+                timerState.LifetimeReference = timer;
             }
             // This is set after the timer is scheduled, so a second Dispose call does not schedule
             // another removal.
@@ -226,12 +226,12 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
                     Success -= new WatcherEventHandler(listnerSuccess);
                 }
             }
-            timerState.LiftimeReference.Dispose();
+            timerState.LifetimeReference.Dispose();
         }
 
         private class TimerStateObject
         {
-            internal Timer LiftimeReference { get; set; }
+            internal Timer LifetimeReference { get; set; }
         }
     }
 }

@@ -77,16 +77,16 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
         }
 
         /// <summary>
-        /// With maanage false the thread watcher is not tracked, so this watcher's Dispose does not
+        /// With manage false the thread watcher is not tracked, so this watcher's Dispose does not
         /// dispose it and the caller must.
         /// </summary>
-        public WatchThread CreateWatcherThread(Thread thr, double waitRunTime, bool killOnFail = false, bool maanage = true)
+        public WatchThread CreateWatcherThread(Thread thr, double waitRunTime, bool killOnFail = false, bool manage = true)
         {
             lock (WatchThreadCreated)
             {
                 WatchThread th = new WatchThread(thr, waitRunTime, FailedForward, LogForward, SuccessForward, killOnFail);
                 // Untracked watchers are still started by their own constructor.
-                if (maanage)
+                if (manage)
                 {
                     WatchThreadCreated.Add(th);
                 }
