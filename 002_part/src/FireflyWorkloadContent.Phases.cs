@@ -111,7 +111,7 @@ public unsafe partial class FireflyWorkloadContent
 	{
 		m_result_builder.AddQuantity("loops", "Rendering passes in the measured time");
 		m_result_builder.AddPrimaryResult("fps", m_result);
-		m_result_builder.AddSecondaryResultValue("loops", null, (long)m_loops);
+		m_result_builder.AddSecondaryResultValue("loops", null, m_loops);
 		return m_result_builder.GetXMLString();
 	}
 }

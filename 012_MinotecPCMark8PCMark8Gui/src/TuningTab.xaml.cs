@@ -183,10 +183,7 @@ namespace Minotec.PCMark8.PCMark8Gui
             // for the log.
             LogContainer.Height = double.NaN;
 
-            double addded = 0;
-            addded = height - 150;
-
-            LogContainer.Height = addded;
+            LogContainer.Height = height - 150;
         }
 
 

@@ -169,11 +169,11 @@ namespace Minotec.PCMark8.PCMark8Gui {
     private void buttonRunWithOpenCL_Click(object sender, RoutedEventArgs e) {
       // The accelerated button runs in Accelerated compute mode, and the conventional one runs without
       // OpenCL.
-      mainWindow.runBenchmark((string)Utils.UIMODE_DEVELOPER, BenchmarkComputeMode.Accelerated, true);
+      mainWindow.runBenchmark(Utils.UIMODE_DEVELOPER, BenchmarkComputeMode.Accelerated, true);
     }
 
     private void buttonRunConventional_Click(object sender, RoutedEventArgs e) {
-      mainWindow.runBenchmark((string)Utils.UIMODE_DEVELOPER, BenchmarkComputeMode.Conventional, true);
+      mainWindow.runBenchmark(Utils.UIMODE_DEVELOPER, BenchmarkComputeMode.Conventional, true);
     }
 
     private void ensureTextBoxIntegerOnly(object sender, TextChangedEventArgs e) {

@@ -139,7 +139,7 @@ namespace java.util.zip
 
         private Stream current;
 
-        private int level = -1;
+        private int level = Deflater.DEFAULT_COMPRESSION;
 
         private bool finished;
 
@@ -153,7 +153,7 @@ namespace java.util.zip
 
         public virtual void setLevel(int level)
         {
-            if ((level < 0 || level > 9) && level != -1)
+            if ((level < 0 || level > 9) && level != Deflater.DEFAULT_COMPRESSION)
                 throw new java.lang.IllegalArgumentException("invalid compression level");
             this.level = level;
         }
