@@ -123,7 +123,7 @@ namespace com.minotec.arielle.model.scores
 		/// <summary>The result types that have a value, in the order they were first stored.</summary>
 		public virtual ImmutableList getGlobalVariables()
 		{
-			return ImmutableList.copyOf((java.util.Collection)globals.keySet());
+			return ImmutableList.copyOf(globals.keySet());
 		}
 
 		public virtual FmVariable dereferenceVariable(ResultType type)

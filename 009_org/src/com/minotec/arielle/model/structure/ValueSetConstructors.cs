@@ -14,7 +14,7 @@ namespace com.minotec.arielle.model.structure
 		protected internal double max;
 
 		public FloatValue(global::java.lang.Double value, bool immutable, double min, double max, ImmutableList allowedValues)
-			: this(value, null, immutable, min, max, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build())
+			: this(value, null, immutable, min, max, ImmutableMultimap.builder().putAll("allowedValues", allowedValues).build())
 		{
 		}
 
@@ -33,7 +33,7 @@ namespace com.minotec.arielle.model.structure
 		protected internal double max;
 
 		public FloatArrayValue(global::java.lang.Double[] value, bool immutable, double min, double max, ImmutableList allowedValues)
-			: this(value, null, immutable, min, max, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build())
+			: this(value, null, immutable, min, max, ImmutableMultimap.builder().putAll("allowedValues", allowedValues).build())
 		{
 		}
 
@@ -52,7 +52,7 @@ namespace com.minotec.arielle.model.structure
 		protected internal int max;
 
 		public IntegerValue(global::java.lang.Integer value, bool immutable, int min, int max, ImmutableList allowedValues)
-			: this(value, null, immutable, min, max, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build())
+			: this(value, null, immutable, min, max, ImmutableMultimap.builder().putAll("allowedValues", allowedValues).build())
 		{
 		}
 
@@ -71,7 +71,7 @@ namespace com.minotec.arielle.model.structure
 		protected internal double max;
 
 		public IntArrayValue(global::java.lang.Integer[] value, bool immutable, double min, double max, ImmutableList allowedValues)
-			: this(value, null, immutable, min, max, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build())
+			: this(value, null, immutable, min, max, ImmutableMultimap.builder().putAll("allowedValues", allowedValues).build())
 		{
 		}
 
@@ -86,7 +86,7 @@ namespace com.minotec.arielle.model.structure
 	public partial class BooleanValue
 	{
 		public BooleanValue(global::java.lang.Boolean value, bool immutable, ImmutableList allowedValues)
-			: this(value, null, immutable, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build(), "allowedValues")
+			: this(value, null, immutable, ImmutableMultimap.builder().putAll("allowedValues", allowedValues).build(), "allowedValues")
 		{
 		}
 
@@ -104,7 +104,7 @@ namespace com.minotec.arielle.model.structure
 	public partial class TextValue
 	{
 		public TextValue(string value, bool immutable, ImmutableList allowedValues)
-			: this(value, null, immutable, ImmutableMultimap.builder().putAll("allowedValues", (java.lang.Iterable)allowedValues).build(), "allowedValues")
+			: this(value, null, immutable, ImmutableMultimap.builder().putAll("allowedValues", allowedValues).build(), "allowedValues")
 		{
 		}
 

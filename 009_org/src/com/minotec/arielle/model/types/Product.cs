@@ -242,18 +242,18 @@ namespace com.minotec.arielle.model.types
 			ServerMarkVdiProduct = new Product("SERVERMARK_VDI", 21, "ServerMark VDI", "smvdi");
 			ServerMarkMtProduct = new Product("SERVERMARK_MT", 22, "ServerMark MT", "smmt");
 			enumConstants = new Product[] { UnknownProduct, TestProduct, SystemInfoProduct, PcMark05Product, PcMarkVantageProduct, PcMark7Product, PcMark8Product, PcMark10Product, PcmAndroidProduct, PcMarkEProduct, Dm03Product, Dm05Product, Dm06Product, DmVantageProduct, Dm11Product, DmProduct, DmAndroidProduct, DmAndroidSlingShotProduct, VrMarkProduct, VrMarkLatencyProduct, VrmAndroidProduct, ServerMarkVdiProduct, ServerMarkMtProduct };
-			Pcm8OnlySet = com.google.common.collect.ImmutableSet.of((object)PcMark8Product);
-			Pcm10OnlySet = com.google.common.collect.ImmutableSet.of((object)PcMark10Product);
-			PcmaOnlySet = com.google.common.collect.ImmutableSet.of((object)PcmAndroidProduct);
-			ServerMarkOnlySet = com.google.common.collect.ImmutableSet.of((object)ServerMarkVdiProduct, (object)ServerMarkMtProduct);
-			DmWindowsOnlySet = com.google.common.collect.ImmutableSet.of((object)DmProduct);
-			DmMobilePlatformsSet = com.google.common.collect.ImmutableSet.of((object)DmAndroidProduct, (object)DmAndroidSlingShotProduct);
-			DmAllPlatformsSet = com.google.common.collect.ImmutableSet.of((object)DmProduct, (object)DmAndroidProduct, (object)DmAndroidSlingShotProduct);
-			DmProductsSet = com.google.common.collect.ImmutableSet.of((object)Dm03Product, (object)Dm05Product, (object)Dm06Product, (object)DmVantageProduct, (object)Dm11Product, (object)DmProduct, (object)DmAndroidProduct, (object)DmAndroidSlingShotProduct);
-			VrmMobileSet = com.google.common.collect.ImmutableSet.of((object)VrmAndroidProduct);
-			DmVrmSet = com.google.common.collect.ImmutableSet.of((object)DmProduct, (object)VrMarkProduct);
-			Pcm10DmSet = com.google.common.collect.ImmutableSet.of((object)PcMark10Product, (object)DmProduct);
-			WithMultipleResultsPerRunSupportSet = com.google.common.collect.ImmutableSet.of((object)ServerMarkVdiProduct, (object)ServerMarkMtProduct);
+			Pcm8OnlySet = com.google.common.collect.ImmutableSet.of(PcMark8Product);
+			Pcm10OnlySet = com.google.common.collect.ImmutableSet.of(PcMark10Product);
+			PcmaOnlySet = com.google.common.collect.ImmutableSet.of(PcmAndroidProduct);
+			ServerMarkOnlySet = com.google.common.collect.ImmutableSet.of(ServerMarkVdiProduct, ServerMarkMtProduct);
+			DmWindowsOnlySet = com.google.common.collect.ImmutableSet.of(DmProduct);
+			DmMobilePlatformsSet = com.google.common.collect.ImmutableSet.of(DmAndroidProduct, DmAndroidSlingShotProduct);
+			DmAllPlatformsSet = com.google.common.collect.ImmutableSet.of(DmProduct, DmAndroidProduct, DmAndroidSlingShotProduct);
+			DmProductsSet = com.google.common.collect.ImmutableSet.of(Dm03Product, Dm05Product, Dm06Product, DmVantageProduct, Dm11Product, DmProduct, DmAndroidProduct, DmAndroidSlingShotProduct);
+			VrmMobileSet = com.google.common.collect.ImmutableSet.of(VrmAndroidProduct);
+			DmVrmSet = com.google.common.collect.ImmutableSet.of(DmProduct, VrMarkProduct);
+			Pcm10DmSet = com.google.common.collect.ImmutableSet.of(PcMark10Product, DmProduct);
+			WithMultipleResultsPerRunSupportSet = com.google.common.collect.ImmutableSet.of(ServerMarkVdiProduct, ServerMarkMtProduct);
 		}
 	}
 }

@@ -30,11 +30,11 @@ namespace com.minotec.arielle.quirks.plugins
 		{
 			if (!XmlUtil.isRootElement(document, "benchmark") || XmlUtil.findSingleChildElement(XmlUtil.getRootElement(document, "benchmark"), "product") != null)
 			{
-				log.debug("XML Quirk: <{}> - Did nothing", (object)"product");
+				log.debug("XML Quirk: <{}> - Did nothing", "product");
 				return;
 			}
 			XmlUtil.addElement(XmlUtil.getRootElement(document, "benchmark"), "product").setTextContent(product.getShortName());
-			log.debug("XML Quirk: <{}> {} added", (object)"product", (object)product.getShortName());
+			log.debug("XML Quirk: <{}> {} added", "product", product.getShortName());
 		}
 	}
 
@@ -56,7 +56,7 @@ namespace com.minotec.arielle.quirks.plugins
 			ImmutableSet selectedWorkloadSets = applicationInfoNode == null ? ImmutableSet.of() : ApplicationInfoDeserializer.deserializeSelectedWorkloadSets(applicationInfoNode);
 			if (selectedWorkloadSets.isEmpty())
 			{
-				log.debug("XML Quirk: <{}> - Did nothing", (object)"selected_workloads");
+				log.debug("XML Quirk: <{}> - Did nothing", "selected_workloads");
 				return;
 			}
 			QuirksUtils.ensureEmptyTestInfo(log, benchmarkNode);
@@ -83,7 +83,7 @@ namespace com.minotec.arielle.quirks.plugins
 			Element setsNode = benchmarkNode == null ? null : XmlUtil.findSingleChildElement(benchmarkNode, "sets");
 			if (setsNode == null)
 			{
-				log.debug("XML Quirk: <{}> - Did nothing", (object)"sets");
+				log.debug("XML Quirk: <{}> - Did nothing", "sets");
 				return;
 			}
 			ImmutableSet presentWorkloadSets = QuirksUtils.getWorkloadSetTypesFromSets(setsNode, Pcm8QuirksUtil.getPcm8ComputeModePreset(benchmarkNode));
@@ -110,7 +110,7 @@ namespace com.minotec.arielle.quirks.plugins
 			// Without a selection every set would go, so nothing is removed then.
 			if (selected.isEmpty())
 			{
-				log.debug("XML Quirk: <{}> - Did nothing", (object)"sets");
+				log.debug("XML Quirk: <{}> - Did nothing", "sets");
 				return;
 			}
 			java.util.Iterator iterator = ResultXmlDomUtil.getPresentWorkloadSetElements(document).entrySet().iterator();
@@ -119,7 +119,7 @@ namespace com.minotec.arielle.quirks.plugins
 				java.util.Map.Entry entry = (java.util.Map.Entry)iterator.next();
 				if (!selected.containsKey(entry.getKey()))
 				{
-					log.debug("XML Quirk: <{}> removed not selected {}", (object)"sets", entry.getKey());
+					log.debug("XML Quirk: <{}> removed not selected {}", "sets", entry.getKey());
 					XmlUtil.removeNode((Element)entry.getValue());
 				}
 			}
@@ -153,7 +153,7 @@ namespace com.minotec.arielle.quirks.plugins
 				XmlUtil.removeNode(outputsElement);
 				num++;
 			}
-			log.debug("XML Quirk: <{}> moved from {} workloads to their results", (object)"outputs", java.lang.Integer.valueOf(num));
+			log.debug("XML Quirk: <{}> moved from {} workloads to their results", "outputs", java.lang.Integer.valueOf(num));
 		}
 	}
 
@@ -184,7 +184,7 @@ namespace com.minotec.arielle.quirks.plugins
 					// The preset is what the set's name adds to its deprecated name, e.g. "A" of "Pcm8VideoChatA".
 					string preset = setType.getName().Substring(((WorkloadSetType)DeprecatedWorkloadSetTypes.GoodToDeprecatedSetTypes.get(setType)).getName().Length);
 					XmlUtil.getSingleChildElement((Element)entry.getValue(), "name").setTextContent(workloadType.getName() + preset);
-					log.debug("XML Quirk: <{}> - <{}>", (object)workloadType.getName(), (object)(workloadType.getName() + preset));
+					log.debug("XML Quirk: <{}> - <{}>", workloadType.getName(), (workloadType.getName() + preset));
 				}
 			}
 		}
@@ -219,7 +219,7 @@ namespace com.minotec.arielle.quirks.plugins
 			// Without a selection every score would go, so nothing is removed then.
 			if (!XmlUtil.isRootElement(document, "benchmark") || ResultXmlDomUtil.getSelectedToRunTests(document).isEmpty())
 			{
-				log.debug("XML Quirk: <{}> - Did nothing", (object)"results");
+				log.debug("XML Quirk: <{}> - Did nothing", "results");
 				return;
 			}
 			java.util.Iterator iterator = ResultXmlDomUtil.getOverallResultElements(document).entrySet().iterator();
@@ -228,7 +228,7 @@ namespace com.minotec.arielle.quirks.plugins
 				java.util.Map.Entry entry = (java.util.Map.Entry)iterator.next();
 				if (!ResultXmlDomUtil.isSelectedToRun(document, (ResultType)entry.getKey()))
 				{
-					log.debug("XML Quirk: <{}> removed {} of a test not selected to run", (object)"results", entry.getKey());
+					log.debug("XML Quirk: <{}> removed {} of a test not selected to run", "results", entry.getKey());
 					XmlUtil.removeNode((Element)entry.getValue());
 				}
 			}
@@ -251,11 +251,11 @@ namespace com.minotec.arielle.quirks.plugins
 			Element benchmarkNode = XmlUtil.findRootElement(document, "benchmark");
 			if (benchmarkNode == null || XmlUtil.findSingleChildElement(benchmarkNode, "execution_state") != null)
 			{
-				log.debug("XML Quirk: <{}> - Did nothing", (object)"execution_state");
+				log.debug("XML Quirk: <{}> - Did nothing", "execution_state");
 				return;
 			}
 			benchmarkNode.appendChild(BmRunExecutionStateSerializer.serializeBmRunExecutionState(document, new BmRunExecutionState(BmRunExecutionFsmState.BENCHMARK_COMPLETED_AND_FINISHED, 0, 0)));
-			log.debug("XML Quirk: <{}> added", (object)"execution_state");
+			log.debug("XML Quirk: <{}> added", "execution_state");
 		}
 	}
 
@@ -297,7 +297,7 @@ namespace com.minotec.arielle.quirks.plugins
 					num++;
 				}
 			}
-			log.debug("XML Quirk: LibreOffice Calc OpenCL device added to {} outputs", (object)java.lang.Integer.valueOf(num));
+			log.debug("XML Quirk: LibreOffice Calc OpenCL device added to {} outputs", java.lang.Integer.valueOf(num));
 		}
 	}
 }
