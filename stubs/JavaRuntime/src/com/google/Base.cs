@@ -124,17 +124,17 @@ namespace com.google.common.@base
 
             public ToStringHelper add(string name, long value)
             {
-                return add(name, (object)Long.toString(value));
+                return add(name, Long.toString(value));
             }
 
             public ToStringHelper add(string name, int value)
             {
-                return add(name, (object)Integer.toString(value));
+                return add(name, Integer.toString(value));
             }
 
             public ToStringHelper add(string name, bool value)
             {
-                return add(name, (object)(value ? "true" : "false"));
+                return add(name, value ? "true" : "false");
             }
 
             public override string toString()

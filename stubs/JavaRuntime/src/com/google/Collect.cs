@@ -452,7 +452,7 @@ namespace com.google.common.collect
 
         public static ImmutableSortedSet copyOf(System.IComparable[] elements)
         {
-            return copyOf((Collection)Arrays.asList(elements));
+            return copyOf(Arrays.asList(elements));
         }
 
         public static new ImmutableSortedSet copyOf(Collection elements)
@@ -1342,7 +1342,7 @@ namespace com.google.common.collect
         {
             var list = Lists.newArrayList(elements);
             Collections.sort(list, this);
-            return ImmutableList.copyOf((Collection)list);
+            return ImmutableList.copyOf(list);
         }
     }
 
