@@ -469,7 +469,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 			if (m_watcher == null)
 			{
-				m_watcher = new Watcher(listnerFail: ListenFail, listnerLog: ListenLog, listnerSuccess: ListenSuccess);
+				m_watcher = new Watcher(listenerFail: ListenFail, listenerLog: ListenLog, listenerSuccess: ListenSuccess);
 			}
 
 			if (computeMode == BenchmarkPlanner.BenchmarkComputeMode.Accelerated)
@@ -555,7 +555,7 @@ namespace Minotec.PCMark8.PCMark8Gui
 
 			if (m_watcher == null)
 			{
-				m_watcher = new Watcher(listnerFail: ListenFail, listnerLog: ListenLog, listnerSuccess: ListenSuccess);
+				m_watcher = new Watcher(listenerFail: ListenFail, listenerLog: ListenLog, listenerSuccess: ListenSuccess);
 			}
 
 			if (computeMode == BenchmarkPlanner.BenchmarkComputeMode.Accelerated)

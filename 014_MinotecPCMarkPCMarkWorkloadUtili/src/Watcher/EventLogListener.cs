@@ -19,8 +19,8 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
         private readonly IList<EventLog> eLogLock = new List<EventLog>();
         private readonly IList<EntryWrittenEventHandler> eventWrittenHandlerLock = new List<EntryWrittenEventHandler>();
 
-        public EventLogListener(EventLogName logName, string sourceName, IList<EventLogEntryType> types, Action<object, WatcherEventArgs> listnerFail, Action<object, WatcherLogEventArgs> listnerLog, Action<object, WatcherEventArgs> listnerSuccess, bool failOnError = false)
-            : base(listnerFail, listnerLog, listnerSuccess)
+        public EventLogListener(EventLogName logName, string sourceName, IList<EventLogEntryType> types, Action<object, WatcherEventArgs> listenerFail, Action<object, WatcherLogEventArgs> listenerLog, Action<object, WatcherEventArgs> listenerSuccess, bool failOnError = false)
+            : base(listenerFail, listenerLog, listenerSuccess)
         {
             // If the log does not exist nothing is set up, so ELog stays null and IsRunning is
             // false for the life of this object.
@@ -198,11 +198,11 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
         /// </summary>
         internal static IDictionary<EventLogName, string> GetDefaultListeners()
         {
-            IDictionary<EventLogName, string> listners = new Dictionary<EventLogName, string>();
-            listners.Add(EventLogName.Application, "PCMark");
-            listners.Add(EventLogName.Security, "PCMark Security");
-            listners.Add(EventLogName.System, "PCMark System");
-            return listners;
+            IDictionary<EventLogName, string> listeners = new Dictionary<EventLogName, string>();
+            listeners.Add(EventLogName.Application, "PCMark");
+            listeners.Add(EventLogName.Security, "PCMark Security");
+            listeners.Add(EventLogName.System, "PCMark System");
+            return listeners;
         }
 
         internal override void Run(object data = null)

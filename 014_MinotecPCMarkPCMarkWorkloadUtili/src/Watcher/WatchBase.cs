@@ -16,9 +16,9 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
         private readonly IList<WatcherLogEventHandler> logLock = new List<WatcherLogEventHandler>();
         private readonly IList<WatcherEventHandler> successLock = new List<WatcherEventHandler>();
         private bool isDisposed;
-        private Action<object, WatcherEventArgs> listnerFail;
-        private Action<object, WatcherLogEventArgs> listnerLog;
-        private Action<object, WatcherEventArgs> listnerSuccess;
+        private Action<object, WatcherEventArgs> listenerFail;
+        private Action<object, WatcherLogEventArgs> listenerLog;
+        private Action<object, WatcherEventArgs> listenerSuccess;
 
         public event WatcherEventHandler Failed;
 
@@ -46,11 +46,11 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
 
         private DateTime Created { get; set; }
 
-        internal WatchBase(Action<object, WatcherEventArgs> listnerFail, Action<object, WatcherLogEventArgs> listnerLog, Action<object, WatcherEventArgs> listnerSuccess)
+        internal WatchBase(Action<object, WatcherEventArgs> listenerFail, Action<object, WatcherLogEventArgs> listenerLog, Action<object, WatcherEventArgs> listenerSuccess)
         {
-            System.Diagnostics.Trace.Assert(listnerFail != null, "No fail listener action");
-            System.Diagnostics.Trace.Assert(listnerLog != null, "No log listener action");
-            System.Diagnostics.Trace.Assert(listnerSuccess != null, "No success listener action");
+            System.Diagnostics.Trace.Assert(listenerFail != null, "No fail listener action");
+            System.Diagnostics.Trace.Assert(listenerLog != null, "No log listener action");
+            System.Diagnostics.Trace.Assert(listenerSuccess != null, "No success listener action");
             Created = DateTime.Now;
             IsDisposed = false;
             Triggered = false;
@@ -58,12 +58,12 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
             // the same moment can get the same ID.
             uniqueID = nextUniqueNumber;
             nextUniqueNumber++;
-            this.listnerFail = listnerFail;
-            this.listnerLog = listnerLog;
-            this.listnerSuccess = listnerSuccess;
-            Failed += new WatcherEventHandler(listnerFail);
-            Log += new WatcherLogEventHandler(listnerLog);
-            Success += new WatcherEventHandler(listnerSuccess);
+            this.listenerFail = listenerFail;
+            this.listenerLog = listenerLog;
+            this.listenerSuccess = listenerSuccess;
+            Failed += new WatcherEventHandler(listenerFail);
+            Log += new WatcherLogEventHandler(listenerLog);
+            Success += new WatcherEventHandler(listenerSuccess);
         }
 
         public void Dispose()
@@ -209,21 +209,21 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
                 {
                     // A new delegate for the same method compares equal, so this removes the
                     // handler that the constructor added.
-                    Failed -= new WatcherEventHandler(listnerFail);
+                    Failed -= new WatcherEventHandler(listenerFail);
                 }
             }
             lock (logLock)
             {
                 if (Log != null)
                 {
-                    Log -= new WatcherLogEventHandler(listnerLog);
+                    Log -= new WatcherLogEventHandler(listenerLog);
                 }
             }
             lock (successLock)
             {
                 if (Success != null)
                 {
-                    Success -= new WatcherEventHandler(listnerSuccess);
+                    Success -= new WatcherEventHandler(listenerSuccess);
                 }
             }
             timerState.LifetimeReference.Dispose();

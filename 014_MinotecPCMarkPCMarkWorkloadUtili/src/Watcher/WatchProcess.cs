@@ -28,8 +28,8 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
         /// <param name="waitRunTime">Time to wait for process to exit</param>
         /// <param name="checkProcessResponding">Check if process is checkProcessResponding State if not </param>
         /// <param name="killOnFail">kill on fail, called in default FailedForward </param>
-        public WatchProcess(string name, string path, double waitStartTime, Action<object, WatcherEventArgs> listnerFail, Action<object, WatcherLogEventArgs> listnerLog, Action<object, WatcherEventArgs> listnerSuccess, double waitRunTime = 0.0, double checkProcessResponding = 0.0, bool killOnFail = false)
-            : base(listnerFail, listnerLog, listnerSuccess)
+        public WatchProcess(string name, string path, double waitStartTime, Action<object, WatcherEventArgs> listenerFail, Action<object, WatcherLogEventArgs> listenerLog, Action<object, WatcherEventArgs> listenerSuccess, double waitRunTime = 0.0, double checkProcessResponding = 0.0, bool killOnFail = false)
+            : base(listenerFail, listenerLog, listenerSuccess)
         {
             Trace.Assert(Directory.Exists(path), string.Format("Directory \"{0}\" does not exist", path));
             Trace.Assert(waitStartTime >= 0.0, "waitStartTime must be > 0");

@@ -12,8 +12,8 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
     {
         private const int TimeStep = 1000;
 
-        public WatchThread(Thread watchThread, double waitRunTime, Action<object, WatcherEventArgs> listnerFail, Action<object, WatcherLogEventArgs> listnerLog, Action<object, WatcherEventArgs> listnerSuccess, bool killOnFail)
-            : base(listnerFail, listnerLog, listnerSuccess)
+        public WatchThread(Thread watchThread, double waitRunTime, Action<object, WatcherEventArgs> listenerFail, Action<object, WatcherLogEventArgs> listenerLog, Action<object, WatcherEventArgs> listenerSuccess, bool killOnFail)
+            : base(listenerFail, listenerLog, listenerSuccess)
         {
             // The time must be above zero, since IsRunning treats a zero time as stopped.
             Trace.Assert(waitRunTime > 0.0, "WaitRunTime must be > 0");

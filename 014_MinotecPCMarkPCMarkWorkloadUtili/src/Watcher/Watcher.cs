@@ -18,12 +18,12 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
         private readonly IList<WatchProcess> WatchProcessCreated = new List<WatchProcess>();
         private readonly IList<WatchThread> WatchThreadCreated = new List<WatchThread>();
 
-        public Watcher(Action<object, WatcherEventArgs> listnerFail, Action<object, WatcherLogEventArgs> listnerLog, Action<object, WatcherEventArgs> listnerSuccess)
-            : this(listnerFail, listnerLog, listnerSuccess, EventLogListener.GetDefaultListeners())
+        public Watcher(Action<object, WatcherEventArgs> listenerFail, Action<object, WatcherLogEventArgs> listenerLog, Action<object, WatcherEventArgs> listenerSuccess)
+            : this(listenerFail, listenerLog, listenerSuccess, EventLogListener.GetDefaultListeners())
         { }
 
-        public Watcher(Action<object, WatcherEventArgs> listnerFail, Action<object, WatcherLogEventArgs> listnerLog, Action<object, WatcherEventArgs> listnerSuccess, IDictionary<EventLogName, string> createEventListeners)
-            : base(listnerFail, listnerLog, listnerSuccess)
+        public Watcher(Action<object, WatcherEventArgs> listenerFail, Action<object, WatcherLogEventArgs> listenerLog, Action<object, WatcherEventArgs> listenerSuccess, IDictionary<EventLogName, string> createEventListeners)
+            : base(listenerFail, listenerLog, listenerSuccess)
         {
             LogEventVerbose(this, "Created");
             // Passing null creates no event log listeners at all.
@@ -45,7 +45,7 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
         }
 
         /// <summary>
-        /// Creates event log listeners on the specified ListOfListners
+        /// Creates event log listeners on the specified ListOfListeners
         /// </summary>
         public EventLogListener CreateEventLogListener(EventLogName logName, string sourceName, IList<EventLogEntryType> types, bool failOnError = false)
         {
@@ -53,9 +53,9 @@ namespace Minotec.PCMark.PCMarkWorkloadUtility.Watcher
             {
                 // Children report through this watcher's forwards, so one set of caller callbacks
                 // gets every event.
-                EventLogListener eventListner = new EventLogListener(logName, sourceName, types, FailedForward, LogForward, SuccessForward, failOnError);
-                LogListenersCreated.Add(logName, eventListner);
-                return eventListner;
+                EventLogListener eventListener = new EventLogListener(logName, sourceName, types, FailedForward, LogForward, SuccessForward, failOnError);
+                LogListenersCreated.Add(logName, eventListener);
+                return eventListener;
             }
         }
 
