@@ -225,7 +225,7 @@ namespace Minotec.BenchmarkUtility
                 Raise(BenchmarkRunEventArgs.Type.Error, message: "Benchmark run failed: " + e.Message);
                 if (monitoring != null)
                 {
-                    monitoring.EmmergencyClear();
+                    monitoring.EmergencyClear();
                 }
             }
             finally

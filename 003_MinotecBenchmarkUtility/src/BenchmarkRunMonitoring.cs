@@ -31,7 +31,7 @@ namespace Minotec.BenchmarkUtility
         /// </summary>
         public void BenchmarkRunEvent(object sender, BenchmarkRunEventArgs args)
         {
-            // After Clear or EmmergencyClear every further event is ignored.
+            // After Clear or EmergencyClear every further event is ignored.
             if (cleared)
             {
                 return;
@@ -87,12 +87,12 @@ namespace Minotec.BenchmarkUtility
         /// <summary>
         /// Unlike Clear, this stops polling even when EndMainTest was never received.
         /// </summary>
-        internal void EmmergencyClear()
+        internal void EmergencyClear()
         {
             cleared = true;
             if (systemInfoPoller != null)
             {
-                systemInfoPoller.EmmergencyClear();
+                systemInfoPoller.EmergencyClear();
                 systemInfoPoller = null;
             }
         }

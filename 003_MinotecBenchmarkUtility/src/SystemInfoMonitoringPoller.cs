@@ -72,7 +72,7 @@ namespace Minotec.BenchmarkUtility
         /// Stops the thread from any state without the transition checks, so it can be used after a
         /// transition has thrown.
         /// </summary>
-        public void EmmergencyClear()
+        public void EmergencyClear()
         {
             lock (this)
             {

@@ -16,7 +16,7 @@ namespace Minotec.PCMark8.PCMarkEssence
         public NativeApplicationDetection()
         {
             DetectInternetExplorer10();
-            DetectMicorosoftOfficeApps();
+            DetectMicrosoftOfficeApps();
             DetectAdobePhotoshop();
             DetectAdobeIllustrator();
             DetectAdobeInDesign();
@@ -92,7 +92,7 @@ namespace Minotec.PCMark8.PCMarkEssence
         /// Scans the current-user and machine hives under both native and Wow6432Node paths. A flag
         /// set in any one of them stays true.
         /// </summary>
-        private void DetectMicorosoftOfficeApps()
+        private void DetectMicrosoftOfficeApps()
         {
             MicrosoftWordIsInstalled = false;
             MicrosoftExcelIsInstalled = false;

@@ -111,7 +111,7 @@ namespace BenchmarkUtility.Tests
             var poller = new SystemInfoMonitoringPoller(TestSupport.Factory.CreateSystemInfo(), new SamplingInfo(SamplingInfoTypeEnum.SLEEP, 100), new MonitoringDataManager(new MonitoringData()));
             poller.Start();
             var watch = System.Diagnostics.Stopwatch.StartNew();
-            poller.EmmergencyClear();
+            poller.EmergencyClear();
             Assert.True(poller.Stopped);
             Assert.InRange(watch.ElapsedMilliseconds, 0, 10000);
         }

@@ -68,7 +68,7 @@ namespace Minotec.BenchmarkUtility.Monitoring
 		/// Splits a line to an array of strings
 		/// </summary>
 		/// <returns>Null if line==null, else an array, possibly zero length</returns>
-		public static string[] SplitLine(string line, int lineNumer)
+		public static string[] SplitLine(string line, int lineNumber)
 		{
 			if (line == null)
 				return null;
@@ -80,7 +80,7 @@ namespace Minotec.BenchmarkUtility.Monitoring
 
 			// Separators inside a quoted field belong to that field and do not split it.
 			string[] split = SplitOutsideQuotes(line);
-			string[] escapeFixed = split.Select((piece) => RemoveQuotes(piece, lineNumer)).ToArray();
+			string[] escapeFixed = split.Select((piece) => RemoveQuotes(piece, lineNumber)).ToArray();
 			return escapeFixed;
 		}
 
