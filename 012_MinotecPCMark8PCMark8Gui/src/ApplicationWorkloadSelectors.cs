@@ -358,12 +358,12 @@ namespace Minotec.PCMark8.PCMark8Gui
                             if (content is CheckBox)
                             {
                                 CheckBox lcb = content as CheckBox;
-                                String ccc = lcb.Content as String;
-                                String yuyu = cb.Content as String;
+                                String otherCaption = lcb.Content as String;
+                                String clickedCaption = cb.Content as String;
 
                                 // Boxes with the same caption in different groups represent the
                                 // same workload, so their check states are mirrored.
-                                if (ccc == yuyu)
+                                if (otherCaption == clickedCaption)
                                 {
                                     if (lcb != cb)
                                     {

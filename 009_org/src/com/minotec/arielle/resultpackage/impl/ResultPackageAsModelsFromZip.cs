@@ -32,7 +32,7 @@ namespace com.minotec.arielle.resultpackage.impl
 	{
 		// Written for the build: callers invoke this to make sure the class is initialised before use;
 		// the method itself is missing from the sources.
-		public static void PlaceholderPackage()
+		public static void ClassInitializer()
 		{
 		}
 

@@ -55,7 +55,7 @@ namespace com.minotec.arielle.resultpackage.impl {
 			// Monitoring data is resolved before the model is built and passed in complete, JSON
 			// first and CSV second.
 			global::com.google.common.collect.ImmutableMap rawMonitoringData = this.getRawMonitoringData(rawFiles);
-			global::com.minotec.arielle.resultpackage.impl.ResultPackageAsModelsFromZip.PlaceholderPackage();
+			global::com.minotec.arielle.resultpackage.impl.ResultPackageAsModelsFromZip.ClassInitializer();
 			// Every instance shares the same static serializer objects, so they must be usable
 			// across instances.
 			return new global::com.minotec.arielle.resultpackage.impl.ResultPackageAsModelsFromZip(rawFiles, rawXml, rawMonitoringData, this.usedQuirksMode, systemInfoSerializer, mobileSystemInfoSerializer, servermarkSystemInfoSerializer, resultSerializer);
