@@ -21,7 +21,7 @@ namespace PCMark8Gui.Tests
         [Fact]
         public void EnglishDictionary_HoldsEveryKeyTheProgramReads()
         {
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../012_MinotecPCMark8PCMark8Gui/src");
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../Minotec.PCMark8.PCMark8Gui/src");
             XNamespace xaml = "http://schemas.microsoft.com/winfx/2006/xaml";
             var used = new List<string>();
             var defined = new HashSet<string>(XDocument.Load(Path.Combine(source, "Resources/ResourceDictionary_en-US.xaml"))
