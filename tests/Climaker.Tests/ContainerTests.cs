@@ -1,5 +1,5 @@
 using System;
-using NativeRuntime010;
+using NativeRuntime;
 using Xunit;
 
 namespace Climaker.Tests

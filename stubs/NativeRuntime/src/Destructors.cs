@@ -1,7 +1,7 @@
 // Stand-in for the destructors the unoidl headers and the standard library's range destroy put into the
 // module: each member releases its string handles and frees its vectors, in reverse declaration order.
 // A flag with bit 0 set also frees the element itself (the scalar deleting destructor).
-namespace NativeRuntime010
+namespace NativeRuntime
 {
     public static unsafe partial class Native
     {

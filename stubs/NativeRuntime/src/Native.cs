@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-namespace NativeRuntime010
+namespace NativeRuntime
 {
     public static unsafe partial class Native
     {
