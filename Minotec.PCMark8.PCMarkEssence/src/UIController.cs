@@ -347,8 +347,9 @@ namespace Minotec.PCMark8.PCMarkEssence {
 						RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, CreateNoWindow = true
 					};
 					p.Start();
-					// Only stderr is drained asynchronously; stdout is redirected but never read,
-					// so heavy output on stdout could fill its pipe before WaitForExit returns.
+					// Both redirected streams are drained asynchronously, so heavy output on either
+					// cannot fill its pipe before WaitForExit returns.
+					p.BeginOutputReadLine();
 					p.BeginErrorReadLine();
 					p.WaitForExit();
 					// wkhtmltopdf signals failure only through its exit code, so a nonzero code is
