@@ -147,17 +147,6 @@ namespace com.google.common.@base
 
 namespace com.google.common.primitives
 {
-    public static class Ints
-    {
-        public static int checkedCast(long value)
-        {
-            int result = (int)value;
-            if (result != value)
-                throw new IllegalArgumentException("Out of range: " + value);
-            return result;
-        }
-    }
-
     public static class Longs
     {
         public static int hashCode(long value)
