@@ -135,19 +135,8 @@ namespace com.minotec.arielle.util
 						else
 						{
 							File file2 = new File(to, file.getName());
-							if (file2.exists() && file2.isFile())
-							{
-								if (!overwriteAllowed)
-								{
-									string text6 = "Overwrite not allowed and there is matching file in the target directory";
-									throw new RuntimeException(text6);
-								}
-								if (!file2.delete())
-								{
-									string text7 = "Failed to remove the previous file " + file2.getPath();
-									throw new RuntimeException(text7);
-								}
-							}
+							// For a plain file, move only applies the overwrite check to the target.
+							RecursiveFileUtil.move(file, file2, overwriteAllowed);
 							// renameTo can fail across file systems or when the target name
 							// already exists as a directory.
 							if (!file.renameTo(file2))
