@@ -42,36 +42,33 @@ namespace com.google.common.@base
         }
     }
 
-    /// <summary>Joins parts with a separator; a null part fails unless skipNulls/useForNull was asked for.</summary>
+    /// <summary>Joins parts with a separator; a null part fails unless useForNull was asked for.</summary>
     public class Joiner : java.lang.Object
     {
         private readonly string separator;
 
-        private readonly bool skip;
-
         private readonly string nullText;
 
-        private Joiner(string separator, bool skip, string nullText = null)
+        private Joiner(string separator, string nullText = null)
         {
             this.separator = separator;
-            this.skip = skip;
             this.nullText = nullText;
         }
 
         public static Joiner on(string separator)
         {
-            return new Joiner(separator, false);
+            return new Joiner(separator);
         }
 
         public static Joiner on(char separator)
         {
-            return new Joiner(separator.ToString(), false);
+            return new Joiner(separator.ToString());
         }
 
         /// <summary>A joiner that writes nullText for each null part.</summary>
         public virtual Joiner useForNull(string nullText)
         {
-            return new Joiner(separator, false, nullText);
+            return new Joiner(separator, nullText);
         }
 
         public virtual string join(Iterable parts)
@@ -87,11 +84,7 @@ namespace com.google.common.@base
             {
                 object part = parts.next() ?? nullText;
                 if (part == null)
-                {
-                    if (skip)
-                        continue;
                     throw new NullPointerException();
-                }
                 if (!first)
                     sb.Append(separator);
                 sb.Append(String.valueOf(part));

@@ -30,12 +30,7 @@ namespace java.util
         /// <summary>The elements as "[a, b]", or "null" for a null array.</summary>
         public static string toString(object[] a)
         {
-            if (a == null)
-                return "null";
-            var text = new System.Text.StringBuilder("[");
-            for (int i = 0; i < a.Length; i++)
-                text.Append(i == 0 ? "" : ", ").Append(String.valueOf(a[i]));
-            return text.Append(']').ToString();
+            return a == null ? "null" : new ArrayView(a).toString();
         }
 
         public static int hashCode(object[] a)
