@@ -92,9 +92,6 @@ namespace Minotec.BenchmarkUtility
             return true;
         }
 
-        /// <summary>
-        /// Reports through the "set_begin" action despite the method name.
-        /// </summary>
         public bool RequestSetComplete(string benchmarkRunId, string set, out string url)
         {
             url = String.Empty;
@@ -105,7 +102,7 @@ namespace Minotec.BenchmarkUtility
             request["benchmark_run_id"] = benchmarkRunId;
 
 
-            RequestResult rr = DoRequest("set_begin", request);
+            RequestResult rr = DoRequest("set_complete", request);
             if (rr.Error != null)
             {
                 SimpleErrorHandler.Instance.Handle(rr.Error);

@@ -325,8 +325,7 @@ namespace Minotec.BenchmarkUtility
                         // One builder instance is reused for all results. It must be repointed at
                         // each result before anything is read from it, otherwise the previous
                         // result's system data would leak in. The BenchmarkInfo block below
-                        // depends on this call as well, so it only sees current data when
-                        // SystemInfo is also requested.
+                        // repoints it too, for exports without SystemInfo.
                         appInfo.SetBenchmarkXml(res);
 
                         xResult.Add(new XElement(ApplicationInfoName.SystemCPU, appInfo.GetInfo(ApplicationInfoName.SystemCPU)));
@@ -347,6 +346,7 @@ namespace Minotec.BenchmarkUtility
                     // Add benchmark info if requested
                     if ((details & ResultExporterDetailLevel.BenchmarkInfo) == ResultExporterDetailLevel.BenchmarkInfo)
                     {
+                        appInfo.SetBenchmarkXml(res);
                         var benchmarkEndDate = appInfo.GetTimeInfo(ApplicationInfoName.BenchmarkFinishTime);
                         if(benchmarkEndDate.HasValue)
                         {       

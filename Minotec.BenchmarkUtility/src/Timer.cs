@@ -28,13 +28,12 @@ namespace Minotec.BenchmarkUtility
         }
 
         /// <summary>
-        /// The ratio of wall-clock ticks to stopwatch milliseconds, computed with integer division
-        /// before the conversion to double. It throws DivideByZeroException when less than 1 ms has
-        /// elapsed.
+        /// The ratio of wall-clock ticks to stopwatch milliseconds, with the milliseconds' fraction
+        /// kept, so runs under 1 ms give a value too.
         /// </summary>
         public double GetDeviation()
         {
-            return (stopTicks - startTicks) / Elapsed();
+            return (stopTicks - startTicks) / (1000.0 * stopwatch.ElapsedTicks / Stopwatch.Frequency);
         }
 
         public void Start()

@@ -1,7 +1,7 @@
 // Stand-in for the benchmark's online service (it cannot be had here), served over HTTP on the prefix it is given:
 //  - messaging, GET <any path>/<action>?<fields>, answered with XML as OnlineMessenger reads it:
 //    application_update (compares benchmark_version with the latest version it knows), activate_key (as a licence
-//    server it refuses every key), benchmark_begin, set_begin (answered with the set's page), benchmark_complete;
+//    server it refuses every key), benchmark_begin, set_complete (answered with the set's page), benchmark_complete;
 //  - result receiver, POST <any path> with a multipart form holding a "result" zip: the result XML (Result.xml) is
 //    checked and kept, and the answer names the page where it can be fetched back (GET <prefix>result/<n>);
 //  - benchmark run lookup, GET <any path>/benchmarkRun?resultUuid=<benchmark_run_id>: JSON with the landingUri of the
@@ -150,7 +150,7 @@ namespace OnlineServer
                 case "benchmark_complete":
                     Required(runId, "benchmark_run_id");
                     return new XElement("response");
-                case "set_begin":
+                case "set_complete":
                     return new XElement("response",
                         new XElement("url", prefix + "run/" + Uri.EscapeDataString(Required(runId, "benchmark_run_id")) + "/"
                             + Uri.EscapeDataString(Required(query["set"], "set"))));

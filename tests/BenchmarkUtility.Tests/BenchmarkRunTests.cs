@@ -210,5 +210,15 @@ namespace BenchmarkUtility.Tests
             WaitForEnd(run);
             Assert.Single(run.GetBenchmarkXml().Descendants("results").Single().Elements("result"));
         }
+
+        [Fact]
+        public void ATimerGivesTheDeviationOfARunUnderAMillisecond()
+        {
+            ITimer timer = TestSupport.Factory.CreateTimer();
+            timer.Start();
+            timer.Stop();
+            // Under 1 ms the stopwatch shows no whole milliseconds to divide by.
+            timer.GetDeviation();
+        }
     }
 }

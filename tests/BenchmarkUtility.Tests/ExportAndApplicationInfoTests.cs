@@ -84,6 +84,20 @@ namespace BenchmarkUtility.Tests
         }
 
         [Fact]
+        public void BenchmarkInfoIsExportedFromEachResultWithoutSystemInfo()
+        {
+            var finish = new DateTime(2021, 5, 6, 7, 8, 9, DateTimeKind.Utc);
+            IApplicationInfoBuilder info = TestSupport.Factory.CreateApplicationInfoBuilder();
+            info.SetBenchmarkXml(Result());
+            info.AddTimeInfo(ApplicationInfoName.BenchmarkFinishTime, finish);
+
+            XElement exported = TestSupport.Factory.CreateResultExporter().Export(info.GetBenchmarkXml(), ResultExporterDetailLevel.BenchmarkInfo)
+                .Element("results").Element("result");
+
+            Assert.Equal(finish, DateTime.Parse((string)exported.Element(ApplicationInfoName.BenchmarkFinishTime)).ToUniversalTime());
+        }
+
+        [Fact]
         public void ExportLeavesOutWhatTheDetailLevelDoesNotAsk()
         {
             XElement exported = TestSupport.Factory.CreateResultExporter().Export(Result(), ResultExporterDetailLevel.PrimaryResults | ResultExporterDetailLevel.RepeatIndices)
