@@ -183,7 +183,7 @@ namespace LegacyCleaner {
 
       foreach (Process proc in Process.GetProcesses())
         foreach (string name in names)
-          if (proc.ProcessName.Equals(name, StringComparison.OrdinalIgnoreCase)) {
+          if (proc.ProcessName.Equals(Regex.Replace(name, @"\.exe$", "", RegexOptions.IgnoreCase), StringComparison.OrdinalIgnoreCase)) {
             ToBeKilled.Add(proc);
             found++;
           }

@@ -102,8 +102,10 @@ namespace LegacyCleaner.Tests
             Assert.Equal(searched, run.Output.Contains("No Legacy Installers Found"));
         }
 
-        [Fact]
-        public void NamedProcessesAreStoppedOnlyWhenAnEntryIsFound()
+        [Theory]
+        [InlineData("legacyvictim")]
+        [InlineData("legacyvictim.exe")] // as the usage text writes them
+        public void NamedProcessesAreStoppedOnlyWhenAnEntryIsFound(string name)
         {
             string dir = NewDir();
             string guid = NewGuid();
@@ -114,17 +116,17 @@ namespace LegacyCleaner.Tests
             {
                 try
                 {
-                    var none = ProgramRunner.Run(Exe, guid + " legacyvictim,other /verbose", dir);
-                    Assert.Contains("Process names: legacyvictim,other", none.Output);
+                    var none = ProgramRunner.Run(Exe, guid + " " + name + ",other /verbose", dir);
+                    Assert.Contains("Process names: " + name + ",other", none.Output);
                     Assert.False(victim.WaitForExit(200));
 
                     WriteEntry(Uninstall + guid, "\"" + dir + "/setup.exe\"");
-                    var found = ProgramRunner.Run(Exe, guid + " legacyvictim,other /verbose", dir);
+                    var found = ProgramRunner.Run(Exe, guid + " " + name + ",other /verbose", dir);
                     // The program reads the name of every process without a guard, so a process elsewhere that
                     // exits at that moment crashes it ("... has exited"); that race is the program's, run it again.
                     for (int attempt = 1; attempt < 3 && found.Error.Contains("has exited"); attempt++)
                     {
-                        found = ProgramRunner.Run(Exe, guid + " legacyvictim,other /verbose", dir);
+                        found = ProgramRunner.Run(Exe, guid + " " + name + ",other /verbose", dir);
                     }
                     Assert.Contains("Stopped 1/1 processes", found.Output);
                     Assert.True(victim.WaitForExit(5000));
