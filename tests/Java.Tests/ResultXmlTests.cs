@@ -224,6 +224,27 @@ namespace Java.Tests
             Assert.Same(BenchmarkTestApiFamily.VR_PERFORMANCE_ORANGE_ROOM, BenchmarkTestApiFamily.parseShortName("vrpor"));
             Assert.Same(BenchmarkTestApiFamily.PCM10_STORAGE_BENCHMARK, BenchmarkTestApiFamily.parseShortName("pcm10sb"));
         }
+
+        [Fact]
+        public void EachPresetIsFoundByItsOwnShortNameAndId()
+        {
+            // JSON stores a preset by its short name; the id lookup restores a persisted id. Default shares Unknown's id 0.
+            foreach (Preset preset in Preset.values())
+            {
+                Assert.Same(preset, Preset.getPresetByShortName(preset.getShortNameOrDefaultD()));
+                if (preset != Preset.DEFAULT)
+                {
+                    Assert.Same(preset, Preset.getPreset(preset.getId()));
+                }
+            }
+        }
+
+        [Fact]
+        public void ARuntimeInSecondsIsExportedInMinutes()
+        {
+            // Score lists format without the unit suffix.
+            Assert.Equal("90", ResultBaseType.PCM10_BATTERYLIFE_RUNTIME.getExportFormatter().formatForUiWithoutSuffixUnit(5400));
+        }
     }
 
     /// <summary>

@@ -4,17 +4,14 @@ namespace com.minotec.arielle.model.systeminfo
 {
 	public class CpuCore : java.lang.Object
 	{
-		/// <summary>
-		/// An int in hertz tops out just above 2.1 GHz.
-		/// </summary>
-		private int clockSpeedHz;
+		private long clockSpeedHz;
 
-		public virtual void setClockSpeedHz(int clockSpeedHz)
+		public virtual void setClockSpeedHz(long clockSpeedHz)
 		{
 			this.clockSpeedHz = clockSpeedHz;
 		}
 
-		public virtual int getClockSpeedHz()
+		public virtual long getClockSpeedHz()
 		{
 			return clockSpeedHz;
 		}

@@ -94,9 +94,7 @@ namespace com.minotec.arielle.model.types
             ConventionalPreset = new Preset("CONVENTIONAL", 18, 21, "Conventional", "O");
             AcceleratedPreset = new Preset("ACCELERATED", 19, 22, "Accelerated", "A");
             VulkanPreset = new Preset("VULKAN", 20, 23, "Vulkan", "B");
-            // This short name repeats HighPreset's "H". Short-name lookups never return this
-            // entry.
-            VulkanUnlimitedPreset = new Preset("VULKAN_UNLIMITED", 21, 24, "Vulkan Unlimited", "H");
+            VulkanUnlimitedPreset = new Preset("VULKAN_UNLIMITED", 21, 24, "Vulkan Unlimited", "Q");
             Dx11Preset = new Preset("DX_11", 22, 25, "DirectX 11", "Z");
             Dx11UnlimitedPreset = new Preset("DX_11_UNLIMITED", 23, 26, "DirectX 11 Unlimited", "S");
             // From this point, ids sit in separate numeric ranges rather than following on from
@@ -104,9 +102,7 @@ namespace com.minotec.arielle.model.types
             DesktopPreset = new Preset("DESKTOP", 24, 202, "Desktop", "DE");
             HmdPreset = new Preset("HMD", 25, 203, "HMD", "HMD");
             ExperienceDesktopPreset = new Preset("EXPERIENCE_DESKTOP", 26, 204, "Experience Desktop", "EXPD");
-            // This id repeats ExperienceDesktopPreset's 204. getPreset(204) never returns this
-            // entry.
-            ExperienceHmdPreset = new Preset("EXPERIENCE_HMD", 27, 204, "Experience HMD", "EXPH");
+            ExperienceHmdPreset = new Preset("EXPERIENCE_HMD", 27, 210, "Experience HMD", "EXPH");
             StressPreset = new Preset("STRESS", 28, 205, "Stress", "STR");
             SustQuickPreset = new Preset("SUST_QUICK", 29, 206, "Sustainability Quick", "SUSTQUICK");
             SustHourPreset = new Preset("SUST_HOUR", 30, 207, "Sustainability Hour", "SUSTHOUR");
@@ -238,9 +234,7 @@ namespace com.minotec.arielle.model.types
             {
                 return DefaultPreset;
             }
-            // The scan runs in declaration order and returns the first match. Short names are not
-            // unique: "H" belongs to both HighPreset and VulkanUnlimitedPreset, so "H" always
-            // resolves to HighPreset.
+            // The scan runs in declaration order and returns the first match.
             foreach (Preset preset in values())
             {
                 if (preset.getShortName() == shortName)
@@ -264,8 +258,7 @@ namespace com.minotec.arielle.model.types
             }
             foreach (Preset preset in values())
             {
-                // The first match in declaration order wins. "H" therefore gives HighPreset, never
-                // VulkanUnlimitedPreset.
+                // The first match in declaration order wins.
                 if (shortName == preset.shortName)
                 {
                     return preset;
@@ -300,8 +293,7 @@ namespace com.minotec.arielle.model.types
         public static Preset getPreset(int id)
         {
             // Ids are not unique, and the first match in declaration order is returned.
-            // getPreset(0) gives UnknownPreset, never DefaultPreset, and getPreset(204) gives
-            // ExperienceDesktopPreset, never ExperienceHmdPreset. Unmatched ids return
+            // getPreset(0) gives UnknownPreset, never DefaultPreset. Unmatched ids return
             // DefaultPreset.
             foreach (Preset preset in values())
             {

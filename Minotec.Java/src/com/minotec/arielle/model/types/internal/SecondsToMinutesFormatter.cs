@@ -41,12 +41,9 @@ namespace com.minotec.arielle.model.types.@internal
 			return formatNumberForUi(minutes);
 		}
 
-		/// <summary>
-		/// Unlike formatForUi this does not divide by 60, so the value must already be in minutes.
-		/// </summary>
 		public virtual string formatForUiWithoutSuffixUnit(double value)
 		{
-			return formatNumberForUi(value);
+			return formatForUi(value);
 		}
 
 		public virtual Unit getUnit()
