@@ -217,6 +217,7 @@ namespace Java.Tests
                 try
                 {
                     Assert.Throws<java.lang.IllegalStateException>(() => client.fireCommand(key, DlcCommand.INSTALL));
+                    Assert.True(client.canFireCommand(OverallCommand.START_DISCOVERY));
                     Run(client, listener, () => client.fireCommand(OverallCommand.START_DISCOVERY), key, InstallState.INSTALL_AVAILABLE);
                     Run(client, listener, () => client.fireCommand(key, DlcCommand.INSTALL), key, InstallState.INSTALLED);
                     Assert.Equal(v1, File.ReadAllBytes(file));
@@ -394,6 +395,33 @@ namespace Java.Tests
             model.completeRemaining();
             Assert.Equal(1000, model.getReadySample().getProcessedBytes());
             Assert.Equal(100, model.getReadySample().getPercentage());
+        }
+
+        [Fact]
+        public void LocalCopiesWriteAtTheirOwnOffsetsInAnyOrder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "chops-copy-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(root, "old"));
+                File.WriteAllText(Path.Combine(root, "old", "f.bin"), "abcdefgh");
+                var remote = new ChopsFile("f.bin");
+                var model = new ProgressModel(8);
+                var statistics = new com.minotec.chops.engine.impl.UpdatePhase.UpdatePhaseStatistics();
+                // The second half is copied first, so the first half goes to a range before the file's end.
+                foreach (long start in new long[] { 4, 0 })
+                {
+                    var copy = new com.minotec.chops.engine.impl.InstallOperation.LocalCopyOperation(start, start + 4, start, start + 4, remote);
+                    copy.setDlcDirectory(new java.io.File(Path.Combine(root, "new")));
+                    copy.setOriginalDlcDirectory(new java.io.File(Path.Combine(root, "old")));
+                    copy.run(null, model, model, statistics);
+                }
+                Assert.Equal("abcdefgh", File.ReadAllText(Path.Combine(root, "new", "f.bin")));
+            }
+            finally
+            {
+                try { Directory.Delete(root, true); } catch (IOException) { }
+            }
         }
 
         [Fact]

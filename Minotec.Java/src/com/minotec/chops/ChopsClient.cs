@@ -9,10 +9,7 @@ namespace com.minotec.chops
 	public interface ChopsClient
 	{
 		global::com.minotec.chops.clientmodel.ChopsState getState();
-		/// <summary>
-		/// This overload returns void, unlike the DLC overload, which returns a bool.
-		/// </summary>
-		void canFireCommand(global::com.minotec.chops.clientmodel.OverallCommand oc);
+		bool canFireCommand(global::com.minotec.chops.clientmodel.OverallCommand oc);
 		void fireCommand(global::com.minotec.chops.clientmodel.OverallCommand oc);
 		void fireCommand(global::com.minotec.chops.values.ChopsDlcToProductBindingKey cdtpbk, global::com.minotec.chops.clientmodel.DlcCommand dc);
 		bool canFireCommand(global::com.minotec.chops.values.ChopsDlcToProductBindingKey cdtpbk, global::com.minotec.chops.clientmodel.DlcCommand dc);

@@ -294,6 +294,8 @@ namespace java.io
     {
         private readonly NativeOutputStream stream;
 
+        private readonly bool append;
+
         public FileOutputStream(File file)
             : this(file, false)
         {
@@ -301,8 +303,8 @@ namespace java.io
 
         public FileOutputStream(File file, bool append)
         {
-            // Append mode opens at the end but keeps the file seekable, so a channel on it can write at
-            // given positions (as Java's positional channel writes do on Windows).
+            this.append = append;
+            // Append mode opens at the end; as in Java, a channel on it writes at the end whatever its position.
             System.IO.FileStream fs = NativeFiles.open(file.getPath(), append ? System.IO.FileMode.OpenOrCreate : System.IO.FileMode.Create, System.IO.FileAccess.Write, false);
             if (append)
                 fs.Seek(0, System.IO.SeekOrigin.End);
@@ -317,7 +319,7 @@ namespace java.io
         /// <summary>A channel on the same open file; closing either closes the file.</summary>
         public virtual java.nio.channels.FileChannel getChannel()
         {
-            return new java.nio.channels.FileChannel((System.IO.FileStream)stream.Native, this);
+            return new java.nio.channels.FileChannel((System.IO.FileStream)stream.Native, this, append);
         }
 
         public override void write(int b)
@@ -351,6 +353,12 @@ namespace java.io
             if (mode != "r" && mode != "rw" && mode != "rws" && mode != "rwd")
                 throw new IllegalArgumentException("Illegal mode \"" + mode + "\" must be one of \"r\", \"rw\", \"rws\", or \"rwd\"");
             stream = NativeFiles.open(file.getPath(), mode == "r" ? System.IO.FileMode.Open : System.IO.FileMode.OpenOrCreate, mode == "r" ? System.IO.FileAccess.Read : System.IO.FileAccess.ReadWrite, false);
+        }
+
+        /// <summary>A channel on the same open file; closing either closes the file.</summary>
+        public virtual java.nio.channels.FileChannel getChannel()
+        {
+            return new java.nio.channels.FileChannel(stream, this);
         }
 
         public virtual long length()

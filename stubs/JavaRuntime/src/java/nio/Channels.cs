@@ -20,12 +20,15 @@ namespace java.nio.channels
 
         private readonly java.io.Closeable owner;
 
+        private readonly bool append;
+
         private bool open = true;
 
-        internal FileChannel(System.IO.FileStream file, java.io.Closeable owner)
+        internal FileChannel(System.IO.FileStream file, java.io.Closeable owner, bool append = false)
         {
             this.file = file;
             this.owner = owner;
+            this.append = append;
         }
 
         public virtual void close()
@@ -51,7 +54,7 @@ namespace java.nio.channels
             return this;
         }
 
-        /// <summary>Reads up to count bytes from src and writes them at position; the channel position is unchanged.</summary>
+        /// <summary>Reads up to count bytes from src and writes them at position (at the end in append mode); the channel position is unchanged.</summary>
         public virtual long transferFrom(ReadableByteChannel src, long position, long count)
         {
             ensureOpen();
@@ -63,7 +66,7 @@ namespace java.nio.channels
             try
             {
                 byte[] buf = new byte[(int)System.Math.Min(count, 65536)];
-                file.Position = position;
+                file.Position = append ? file.Length : position;
                 while (done < count)
                 {
                     int want = (int)System.Math.Min(buf.Length, count - done);
@@ -85,7 +88,7 @@ namespace java.nio.channels
             return done;
         }
 
-        /// <summary>Writes up to count bytes from position of this file to target (at target's position).</summary>
+        /// <summary>Writes up to count bytes from position of this file to target (at target's position, or its end in append mode).</summary>
         public virtual long transferTo(long position, long count, WritableByteChannel target)
         {
             ensureOpen();
@@ -97,6 +100,8 @@ namespace java.nio.channels
             try
             {
                 file.Position = position;
+                if (dest.append)
+                    dest.file.Position = dest.file.Length;
                 byte[] buf = new byte[65536];
                 while (done < count)
                 {

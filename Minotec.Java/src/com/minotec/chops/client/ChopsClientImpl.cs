@@ -82,13 +82,11 @@ namespace com.minotec.chops.client
 			}
 		}
 
-		/// <summary>Throws IllegalStateException when the command is not accepted in the current overall state.</summary>
-		public virtual void canFireCommand(OverallCommand oc)
+		public virtual bool canFireCommand(OverallCommand oc)
 		{
 			lock (fsmLock)
 			{
-				if (!overallMachine.canFire(oc))
-					throw new java.lang.IllegalStateException(new java.lang.StringBuilder().append("Command ").append(oc).append(" not accepted in ").append(overallMachine.getState()).toString());
+				return overallMachine.canFire(oc);
 			}
 		}
 

@@ -187,11 +187,11 @@ namespace com.minotec.chops.engine.impl
 					string msg2 = "failed to create directories for file";
 					throw new java.lang.RuntimeException(msg2);
 				}
-				// The second argument opens in append mode so existing bytes in a partly built
-				// file are kept rather than truncated. Earlier steps may already have written
-				// other ranges of the same file.
-				java.io.FileOutputStream fileOutputStream = new java.io.FileOutputStream(file, true);
-				java.nio.channels.FileChannel channel = fileOutputStream.getChannel();
+				// Opened for reading and writing, so existing bytes in a partly built file are kept
+				// rather than truncated, and each step writes at its own position. Earlier steps
+				// may already have written other ranges of the same file.
+				java.io.RandomAccessFile randomAccessFile = new java.io.RandomAccessFile(file, "rw");
+				java.nio.channels.FileChannel channel = randomAccessFile.getChannel();
 				// The runnable owns the positioning and writing. This method only opens the
 				// channel and closes it again in every case.
 				try
