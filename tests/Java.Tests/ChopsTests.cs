@@ -245,7 +245,7 @@ namespace Java.Tests
         }
 
         [Fact]
-        public void InstallOfAChunkShorterThanDeclaredDoesNotHang()
+        public void InstallOfAChunkShorterThanDeclaredEndsWithoutBeingInstalled()
         {
             using (var content = new ChopsContent())
             {
@@ -273,6 +273,7 @@ namespace Java.Tests
                         while (client.getState().getOverallState() != OverallState.IdleDiscoveryDoneState || client.getState().getDlcInstallState(key) == InstallState.INSTALLING);
                     });
                     Assert.True(done.Wait(60000), "install still running");
+                    Assert.NotEqual(InstallState.INSTALLED, client.getState().getDlcInstallState(key));
                 }
                 finally
                 {

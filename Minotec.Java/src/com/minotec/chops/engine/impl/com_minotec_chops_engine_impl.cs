@@ -200,9 +200,10 @@ namespace com.minotec.chops.engine.impl
 				}
 				catch (java.lang.Exception t)
 				{
-					// An exception from the runnable is logged here and does not propagate to the
-					// caller of run.
+					// An exception from the runnable is logged here and passed on to the caller of
+					// run, so a step that failed does not count as installed.
 					InstallOperation.__Fields.log.error("failed to run update", t);
+					throw;
 				}
 				finally
 				{
