@@ -91,7 +91,7 @@ namespace LegacyCleaner {
       if (!string.IsNullOrEmpty(junk)) {
 
         if (!string.IsNullOrEmpty(processes))
-          StopProcessesContaining(processes.Split(','));
+          StopProcessesContaining(Regex.Replace(processes, @"\.exe(?=,|$)", "", RegexOptions.IgnoreCase).Split(','));
 
         int result = Remove(junk, guid);
         Log("Exit Code: " + result);
@@ -183,7 +183,7 @@ namespace LegacyCleaner {
 
       foreach (Process proc in Process.GetProcesses())
         foreach (string name in names)
-          if (proc.ProcessName.Equals(Regex.Replace(name, @"\.exe$", "", RegexOptions.IgnoreCase), StringComparison.OrdinalIgnoreCase)) {
+          if (proc.ProcessName.Equals(name, StringComparison.OrdinalIgnoreCase)) {
             ToBeKilled.Add(proc);
             found++;
           }

@@ -319,15 +319,14 @@ namespace Minotec.BenchmarkUtility
                     }
 
 
+                    // One builder instance is reused for all results. It must be repointed at
+                    // each result before anything is read from it, otherwise the previous
+                    // result's data would leak into the SystemInfo and BenchmarkInfo blocks.
+                    appInfo.SetBenchmarkXml(res);
+
                     // Add system specs if requested
                     if ((details & ResultExporterDetailLevel.SystemInfo) == ResultExporterDetailLevel.SystemInfo)
                     {
-                        // One builder instance is reused for all results. It must be repointed at
-                        // each result before anything is read from it, otherwise the previous
-                        // result's system data would leak in. The BenchmarkInfo block below
-                        // repoints it too, for exports without SystemInfo.
-                        appInfo.SetBenchmarkXml(res);
-
                         xResult.Add(new XElement(ApplicationInfoName.SystemCPU, appInfo.GetInfo(ApplicationInfoName.SystemCPU)));
                         xResult.Add(new XElement(ApplicationInfoName.SystemGPU, appInfo.GetInfo(ApplicationInfoName.SystemGPU)));
                         xResult.Add(new XElement(ApplicationInfoName.SystemOS, appInfo.GetInfo(ApplicationInfoName.SystemOS)));
@@ -346,7 +345,6 @@ namespace Minotec.BenchmarkUtility
                     // Add benchmark info if requested
                     if ((details & ResultExporterDetailLevel.BenchmarkInfo) == ResultExporterDetailLevel.BenchmarkInfo)
                     {
-                        appInfo.SetBenchmarkXml(res);
                         var benchmarkEndDate = appInfo.GetTimeInfo(ApplicationInfoName.BenchmarkFinishTime);
                         if(benchmarkEndDate.HasValue)
                         {       

@@ -33,7 +33,7 @@ namespace Minotec.BenchmarkUtility
         /// </summary>
         public double GetDeviation()
         {
-            return (stopTicks - startTicks) / (1000.0 * stopwatch.ElapsedTicks / Stopwatch.Frequency);
+            return (stopTicks - startTicks) / stopwatch.Elapsed.TotalMilliseconds;
         }
 
         public void Start()
